@@ -1,0 +1,539 @@
+namespace IXVANOR.BaseInfo
+{
+    partial class frmPrjGoodsBuyList
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.panelEx5 = new DevComponents.DotNetBar.PanelEx();
+            this.panelEx2 = new DevComponents.DotNetBar.PanelEx();
+            this.panelEx6 = new DevComponents.DotNetBar.PanelEx();
+            this.tdgData = new BELVATRA.Lib.tToolBox.tDataGrid.tDataGridPage();
+            this.panelEx3 = new DevComponents.DotNetBar.PanelEx();
+            this.panelEx1 = new DevComponents.DotNetBar.PanelEx();
+            this.panelEx7 = new DevComponents.DotNetBar.PanelEx();
+            this.cmbType = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.labelX6 = new DevComponents.DotNetBar.LabelX();
+            this.txtGoodsName = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.labelX5 = new DevComponents.DotNetBar.LabelX();
+            this.datEnd = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
+            this.datStart = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
+            this.cmbState = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.labelX2 = new DevComponents.DotNetBar.LabelX();
+            this.labelX1 = new DevComponents.DotNetBar.LabelX();
+            this.btnQuery = new DevComponents.DotNetBar.ButtonX();
+            this.labelX4 = new DevComponents.DotNetBar.LabelX();
+            this.panelEx8 = new DevComponents.DotNetBar.PanelEx();
+            this.tToolBar161 = new BELVATRA.Lib.tToolBox.tToolBar.tToolBar16();
+            this.panelEx5.SuspendLayout();
+            this.panelEx2.SuspendLayout();
+            this.panelEx6.SuspendLayout();
+            this.panelEx1.SuspendLayout();
+            this.panelEx7.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.datEnd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.datStart)).BeginInit();
+            this.panelEx8.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panelEx5
+            // 
+            this.panelEx5.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelEx5.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelEx5.Controls.Add(this.panelEx2);
+            this.panelEx5.Controls.Add(this.panelEx3);
+            this.panelEx5.Controls.Add(this.panelEx1);
+            this.panelEx5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelEx5.Location = new System.Drawing.Point(0, 0);
+            this.panelEx5.Name = "panelEx5";
+            this.panelEx5.Size = new System.Drawing.Size(986, 507);
+            this.panelEx5.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelEx5.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelEx5.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panelEx5.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelEx5.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelEx5.Style.GradientAngle = 90;
+            this.panelEx5.TabIndex = 4;
+            // 
+            // panelEx2
+            // 
+            this.panelEx2.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelEx2.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelEx2.Controls.Add(this.panelEx6);
+            this.panelEx2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelEx2.Location = new System.Drawing.Point(0, 65);
+            this.panelEx2.Name = "panelEx2";
+            this.panelEx2.Size = new System.Drawing.Size(986, 421);
+            this.panelEx2.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelEx2.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelEx2.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panelEx2.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelEx2.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelEx2.Style.GradientAngle = 90;
+            this.panelEx2.TabIndex = 6;
+            // 
+            // panelEx6
+            // 
+            this.panelEx6.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelEx6.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelEx6.Controls.Add(this.tdgData);
+            this.panelEx6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelEx6.Location = new System.Drawing.Point(0, 0);
+            this.panelEx6.Name = "panelEx6";
+            this.panelEx6.Size = new System.Drawing.Size(986, 421);
+            this.panelEx6.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelEx6.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelEx6.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panelEx6.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelEx6.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelEx6.Style.GradientAngle = 90;
+            this.panelEx6.TabIndex = 9;
+            // 
+            // tdgData
+            // 
+            this.tdgData.AllowUserToAddRows = false;
+            this.tdgData.AllowUserToDeleteRows = false;
+            this.tdgData.AllowUserToOrderColumns = false;
+            this.tdgData.AllowUserToResizeColumns = true;
+            this.tdgData.AllowUserToResizeRows = true;
+            this.tdgData.BackgroundColor = System.Drawing.Color.White;
+            this.tdgData.btnExportAllExcelVisible = true;
+            this.tdgData.btnExportExcelVisible = true;
+            this.tdgData.ColumnCount = 0;
+            this.tdgData.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Raised;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.tdgData.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.tdgData.ColumnHeadersHeight = 18;
+            this.tdgData.ColumnHeadersVisible = true;
+            this.tdgData.ColumnsNoShow = null;
+            this.tdgData.CurrentCell = null;
+            this.tdgData.DataSource = null;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.tdgData.DefaultCellStyle = dataGridViewCellStyle2;
+            this.tdgData.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tdgData.Location = new System.Drawing.Point(0, 0);
+            this.tdgData.MultiSelect = true;
+            this.tdgData.Name = "tdgData";
+            this.tdgData.PageSize = 50;
+            this.tdgData.PageVisible = true;
+            this.tdgData.ReadOnly = true;
+            this.tdgData.RowHeadersVisible = true;
+            this.tdgData.RowHeadersWidth = 25;
+            this.tdgData.RowsDefaultCellStyle = dataGridViewCellStyle3;
+            this.tdgData.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.tdgData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.tdgData.ShowCellToolTips = true;
+            this.tdgData.Size = new System.Drawing.Size(986, 421);
+            this.tdgData.TabIndex = 16;
+            this.tdgData.TitleName = null;
+            this.tdgData.OnColumnWidthChanged += new BELVATRA.Lib.tToolBox.tDataGrid.tDataGridPage.ColumnWidthChanged(this.tdgData_OnColumnWidthChanged);
+            this.tdgData.OnCellMouseDoubleClick += new BELVATRA.Lib.tToolBox.tDataGrid.tDataGridPage.CellMouseDoubleClick(this.tdgData_OnCellMouseDoubleClick);
+            // 
+            // panelEx3
+            // 
+            this.panelEx3.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelEx3.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelEx3.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelEx3.Location = new System.Drawing.Point(0, 486);
+            this.panelEx3.Name = "panelEx3";
+            this.panelEx3.Size = new System.Drawing.Size(986, 21);
+            this.panelEx3.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelEx3.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelEx3.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panelEx3.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelEx3.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelEx3.Style.GradientAngle = 90;
+            this.panelEx3.TabIndex = 7;
+            this.panelEx3.Visible = false;
+            // 
+            // panelEx1
+            // 
+            this.panelEx1.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelEx1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelEx1.Controls.Add(this.panelEx7);
+            this.panelEx1.Controls.Add(this.panelEx8);
+            this.panelEx1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelEx1.Location = new System.Drawing.Point(0, 0);
+            this.panelEx1.Name = "panelEx1";
+            this.panelEx1.Size = new System.Drawing.Size(986, 65);
+            this.panelEx1.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelEx1.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelEx1.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panelEx1.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelEx1.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelEx1.Style.GradientAngle = 90;
+            this.panelEx1.TabIndex = 5;
+            // 
+            // panelEx7
+            // 
+            this.panelEx7.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelEx7.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelEx7.Controls.Add(this.cmbType);
+            this.panelEx7.Controls.Add(this.labelX6);
+            this.panelEx7.Controls.Add(this.txtGoodsName);
+            this.panelEx7.Controls.Add(this.labelX5);
+            this.panelEx7.Controls.Add(this.datEnd);
+            this.panelEx7.Controls.Add(this.datStart);
+            this.panelEx7.Controls.Add(this.cmbState);
+            this.panelEx7.Controls.Add(this.labelX2);
+            this.panelEx7.Controls.Add(this.labelX1);
+            this.panelEx7.Controls.Add(this.btnQuery);
+            this.panelEx7.Controls.Add(this.labelX4);
+            this.panelEx7.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelEx7.Location = new System.Drawing.Point(0, 25);
+            this.panelEx7.Name = "panelEx7";
+            this.panelEx7.Size = new System.Drawing.Size(986, 40);
+            this.panelEx7.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelEx7.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelEx7.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panelEx7.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.panelEx7.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelEx7.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelEx7.Style.GradientAngle = 90;
+            this.panelEx7.TabIndex = 6;
+            // 
+            // cmbType
+            // 
+            this.cmbType.DisplayMember = "Text";
+            this.cmbType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.cmbType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbType.FormattingEnabled = true;
+            this.cmbType.ItemHeight = 15;
+            this.cmbType.Location = new System.Drawing.Point(61, 7);
+            this.cmbType.Name = "cmbType";
+            this.cmbType.Size = new System.Drawing.Size(83, 21);
+            this.cmbType.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.cmbType.TabIndex = 21;
+            this.cmbType.TextChanged += new System.EventHandler(this.cmbType_TextChanged);
+            // 
+            // labelX6
+            // 
+            this.labelX6.AutoSize = true;
+            this.labelX6.BackgroundStyle.Class = "";
+            this.labelX6.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX6.Location = new System.Drawing.Point(3, 8);
+            this.labelX6.Name = "labelX6";
+            this.labelX6.Size = new System.Drawing.Size(68, 18);
+            this.labelX6.TabIndex = 20;
+            this.labelX6.Text = "预算类型：";
+            // 
+            // txtGoodsName
+            // 
+            this.txtGoodsName.Border.Class = "TextBoxBorder";
+            this.txtGoodsName.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtGoodsName.Location = new System.Drawing.Point(368, 7);
+            this.txtGoodsName.Name = "txtGoodsName";
+            this.txtGoodsName.Size = new System.Drawing.Size(126, 21);
+            this.txtGoodsName.TabIndex = 19;
+            this.txtGoodsName.TextChanged += new System.EventHandler(this.txtGoodsName_TextChanged);
+            // 
+            // labelX5
+            // 
+            this.labelX5.AutoSize = true;
+            this.labelX5.BackgroundStyle.Class = "";
+            this.labelX5.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX5.Location = new System.Drawing.Point(307, 8);
+            this.labelX5.Name = "labelX5";
+            this.labelX5.Size = new System.Drawing.Size(68, 18);
+            this.labelX5.TabIndex = 18;
+            this.labelX5.Text = "材料名称：";
+            // 
+            // datEnd
+            // 
+            this.datEnd.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.datEnd.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.datEnd.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.AltDown;
+            this.datEnd.ButtonDropDown.Visible = true;
+            this.datEnd.Format = DevComponents.Editors.eDateTimePickerFormat.Long;
+            this.datEnd.IsPopupCalendarOpen = false;
+            this.datEnd.Location = new System.Drawing.Point(725, 7);
+            this.datEnd.MonthCalendar.AnnuallyMarkedDates = new System.DateTime[0];
+            this.datEnd.MonthCalendar.BackgroundStyle.Class = "";
+            this.datEnd.MonthCalendar.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.datEnd.MonthCalendar.CalendarDimensions = new System.Drawing.Size(1, 1);
+            this.datEnd.MonthCalendar.ClearButtonVisible = true;
+            this.datEnd.MonthCalendar.CommandsBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground2;
+            this.datEnd.MonthCalendar.CommandsBackgroundStyle.BackColorGradientAngle = 90;
+            this.datEnd.MonthCalendar.CommandsBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground;
+            this.datEnd.MonthCalendar.CommandsBackgroundStyle.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.datEnd.MonthCalendar.CommandsBackgroundStyle.BorderTopColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarDockedBorder;
+            this.datEnd.MonthCalendar.CommandsBackgroundStyle.BorderTopWidth = 1;
+            this.datEnd.MonthCalendar.CommandsBackgroundStyle.Class = "";
+            this.datEnd.MonthCalendar.CommandsBackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.datEnd.MonthCalendar.DisplayMonth = new System.DateTime(2012, 5, 1, 0, 0, 0, 0);
+            this.datEnd.MonthCalendar.MarkedDates = new System.DateTime[0];
+            this.datEnd.MonthCalendar.MonthlyMarkedDates = new System.DateTime[0];
+            this.datEnd.MonthCalendar.NavigationBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.datEnd.MonthCalendar.NavigationBackgroundStyle.BackColorGradientAngle = 90;
+            this.datEnd.MonthCalendar.NavigationBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.datEnd.MonthCalendar.NavigationBackgroundStyle.Class = "";
+            this.datEnd.MonthCalendar.NavigationBackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.datEnd.MonthCalendar.TodayButtonVisible = true;
+            this.datEnd.MonthCalendar.WeeklyMarkedDays = new System.DayOfWeek[0];
+            this.datEnd.Name = "datEnd";
+            this.datEnd.Size = new System.Drawing.Size(122, 21);
+            this.datEnd.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.datEnd.TabIndex = 17;
+            this.datEnd.TextChanged += new System.EventHandler(this.datEnd_TextChanged);
+            // 
+            // datStart
+            // 
+            this.datStart.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.datStart.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.datStart.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.AltDown;
+            this.datStart.ButtonDropDown.Visible = true;
+            this.datStart.Format = DevComponents.Editors.eDateTimePickerFormat.Long;
+            this.datStart.IsPopupCalendarOpen = false;
+            this.datStart.Location = new System.Drawing.Point(572, 7);
+            this.datStart.MonthCalendar.AnnuallyMarkedDates = new System.DateTime[0];
+            this.datStart.MonthCalendar.BackgroundStyle.Class = "";
+            this.datStart.MonthCalendar.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.datStart.MonthCalendar.CalendarDimensions = new System.Drawing.Size(1, 1);
+            this.datStart.MonthCalendar.ClearButtonVisible = true;
+            this.datStart.MonthCalendar.CommandsBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground2;
+            this.datStart.MonthCalendar.CommandsBackgroundStyle.BackColorGradientAngle = 90;
+            this.datStart.MonthCalendar.CommandsBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground;
+            this.datStart.MonthCalendar.CommandsBackgroundStyle.BorderTop = DevComponents.DotNetBar.eStyleBorderType.Solid;
+            this.datStart.MonthCalendar.CommandsBackgroundStyle.BorderTopColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarDockedBorder;
+            this.datStart.MonthCalendar.CommandsBackgroundStyle.BorderTopWidth = 1;
+            this.datStart.MonthCalendar.CommandsBackgroundStyle.Class = "";
+            this.datStart.MonthCalendar.CommandsBackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.datStart.MonthCalendar.DisplayMonth = new System.DateTime(2012, 5, 1, 0, 0, 0, 0);
+            this.datStart.MonthCalendar.MarkedDates = new System.DateTime[0];
+            this.datStart.MonthCalendar.MonthlyMarkedDates = new System.DateTime[0];
+            this.datStart.MonthCalendar.NavigationBackgroundStyle.BackColor2SchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.datStart.MonthCalendar.NavigationBackgroundStyle.BackColorGradientAngle = 90;
+            this.datStart.MonthCalendar.NavigationBackgroundStyle.BackColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.datStart.MonthCalendar.NavigationBackgroundStyle.Class = "";
+            this.datStart.MonthCalendar.NavigationBackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.datStart.MonthCalendar.TodayButtonVisible = true;
+            this.datStart.MonthCalendar.WeeklyMarkedDays = new System.DayOfWeek[0];
+            this.datStart.Name = "datStart";
+            this.datStart.Size = new System.Drawing.Size(131, 21);
+            this.datStart.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.datStart.TabIndex = 16;
+            this.datStart.TextChanged += new System.EventHandler(this.datStart_TextChanged);
+            // 
+            // cmbState
+            // 
+            this.cmbState.DisplayMember = "Text";
+            this.cmbState.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.cmbState.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbState.FormattingEnabled = true;
+            this.cmbState.ItemHeight = 15;
+            this.cmbState.Location = new System.Drawing.Point(211, 7);
+            this.cmbState.Name = "cmbState";
+            this.cmbState.Size = new System.Drawing.Size(90, 21);
+            this.cmbState.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.cmbState.TabIndex = 11;
+            this.cmbState.TextChanged += new System.EventHandler(this.cmbState_TextChanged);
+            // 
+            // labelX2
+            // 
+            this.labelX2.AutoSize = true;
+            this.labelX2.BackgroundStyle.Class = "";
+            this.labelX2.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX2.Location = new System.Drawing.Point(150, 8);
+            this.labelX2.Name = "labelX2";
+            this.labelX2.Size = new System.Drawing.Size(68, 18);
+            this.labelX2.TabIndex = 10;
+            this.labelX2.Text = "订单状态：";
+            // 
+            // labelX1
+            // 
+            this.labelX1.AutoSize = true;
+            this.labelX1.BackgroundStyle.Class = "";
+            this.labelX1.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX1.Location = new System.Drawing.Point(706, 8);
+            this.labelX1.Name = "labelX1";
+            this.labelX1.Size = new System.Drawing.Size(19, 18);
+            this.labelX1.TabIndex = 8;
+            this.labelX1.Text = "至";
+            // 
+            // btnQuery
+            // 
+            this.btnQuery.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnQuery.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnQuery.Image = global::IXVANOR.BaseInfo.Properties.Resources.查询2;
+            this.btnQuery.Location = new System.Drawing.Point(853, 6);
+            this.btnQuery.Name = "btnQuery";
+            this.btnQuery.Size = new System.Drawing.Size(58, 23);
+            this.btnQuery.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btnQuery.TabIndex = 4;
+            this.btnQuery.Text = "查询";
+            this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
+            // 
+            // labelX4
+            // 
+            this.labelX4.AutoSize = true;
+            this.labelX4.BackgroundStyle.Class = "";
+            this.labelX4.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX4.Location = new System.Drawing.Point(510, 8);
+            this.labelX4.Name = "labelX4";
+            this.labelX4.Size = new System.Drawing.Size(68, 18);
+            this.labelX4.TabIndex = 3;
+            this.labelX4.Text = "下单时间：";
+            // 
+            // panelEx8
+            // 
+            this.panelEx8.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelEx8.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelEx8.Controls.Add(this.tToolBar161);
+            this.panelEx8.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelEx8.Location = new System.Drawing.Point(0, 0);
+            this.panelEx8.Name = "panelEx8";
+            this.panelEx8.Size = new System.Drawing.Size(986, 25);
+            this.panelEx8.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelEx8.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelEx8.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panelEx8.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelEx8.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelEx8.Style.GradientAngle = 90;
+            this.panelEx8.TabIndex = 7;
+            // 
+            // tToolBar161
+            // 
+            this.tToolBar161.btnAddEnabled = true;
+            this.tToolBar161.btnAddText = "下单";
+            this.tToolBar161.btnAddVisible = false;
+            this.tToolBar161.btnCancelEnabled = true;
+            this.tToolBar161.btnCancelText = "取消";
+            this.tToolBar161.btnCancelVisible = false;
+            this.tToolBar161.btnCheckEnabled = true;
+            this.tToolBar161.btnCheckText = "审核";
+            this.tToolBar161.btnCheckVisible = false;
+            this.tToolBar161.btnDelEnabled = true;
+            this.tToolBar161.btnDelText = "删除";
+            this.tToolBar161.btnDelVisible = false;
+            this.tToolBar161.btnEditEnabled = true;
+            this.tToolBar161.btnEditText = "批量更改状态";
+            this.tToolBar161.btnEditVisible = true;
+            this.tToolBar161.btnExitEnabled = true;
+            this.tToolBar161.btnExitText = "退出";
+            this.tToolBar161.btnExitVisible = false;
+            this.tToolBar161.btnMoveFirstEnabled = true;
+            this.tToolBar161.btnMoveFirstText = "首张";
+            this.tToolBar161.btnMoveFirstVisible = false;
+            this.tToolBar161.btnMoveLastEnabled = true;
+            this.tToolBar161.btnMoveLastText = "末张";
+            this.tToolBar161.btnMoveLastVisible = false;
+            this.tToolBar161.btnMoveNextEnabled = true;
+            this.tToolBar161.btnMoveNextText = "下张";
+            this.tToolBar161.btnMoveNextVisible = false;
+            this.tToolBar161.btnMovePrevEnabled = true;
+            this.tToolBar161.btnMovePrevText = "前张";
+            this.tToolBar161.btnMovePrevVisible = false;
+            this.tToolBar161.btnPassEnabled = true;
+            this.tToolBar161.btnPassText = "提交订单";
+            this.tToolBar161.btnPassVisible = false;
+            this.tToolBar161.btnPrintEnabled = true;
+            this.tToolBar161.btnPrintText = "打印/导出";
+            this.tToolBar161.btnPrintVisible = false;
+            this.tToolBar161.btnQueryEnabled = true;
+            this.tToolBar161.btnQueryText = "查找";
+            this.tToolBar161.btnQueryVisible = false;
+            this.tToolBar161.btnRefreshEnabled = true;
+            this.tToolBar161.btnRefreshText = "刷新";
+            this.tToolBar161.btnRefreshVisible = false;
+            this.tToolBar161.btnReturnEnabled = true;
+            this.tToolBar161.btnReturnText = "确认收货";
+            this.tToolBar161.btnReturnVisible = false;
+            this.tToolBar161.btnSaveEnabled = true;
+            this.tToolBar161.btnSaveText = "保存";
+            this.tToolBar161.btnSaveVisible = false;
+            this.tToolBar161.btnStorageInEnabled = true;
+            this.tToolBar161.btnStorageInText = "入库";
+            this.tToolBar161.btnStorageInVisible = false;
+            this.tToolBar161.btnStorageOutEnabled = true;
+            this.tToolBar161.btnStorageOutText = "出库";
+            this.tToolBar161.btnStorageOutVisible = false;
+            this.tToolBar161.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tToolBar161.Location = new System.Drawing.Point(0, 0);
+            this.tToolBar161.Name = "tToolBar161";
+            this.tToolBar161.Size = new System.Drawing.Size(986, 27);
+            this.tToolBar161.Spli1Visible = false;
+            this.tToolBar161.Spli2Visible = false;
+            this.tToolBar161.Spli3Visible = false;
+            this.tToolBar161.Spli4Visible = false;
+            this.tToolBar161.TabIndex = 1;
+            this.tToolBar161.OnEditButtonClick += new BELVATRA.Lib.tToolBox.tToolBar.tToolBar16.EditButtonClick(this.tToolBar161_OnEditButtonClick);
+            // 
+            // frmPrjGoodsBuyList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(986, 507);
+            this.Controls.Add(this.panelEx5);
+            this.DoubleBuffered = true;
+            this.Name = "frmPrjGoodsBuyList";
+            this.Text = "材料订单处理";
+            this.Load += new System.EventHandler(this.frmPrjGoodsBuyList_Load);
+            this.panelEx5.ResumeLayout(false);
+            this.panelEx2.ResumeLayout(false);
+            this.panelEx6.ResumeLayout(false);
+            this.panelEx1.ResumeLayout(false);
+            this.panelEx7.ResumeLayout(false);
+            this.panelEx7.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.datEnd)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.datStart)).EndInit();
+            this.panelEx8.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevComponents.DotNetBar.PanelEx panelEx5;
+        private DevComponents.DotNetBar.PanelEx panelEx2;
+        private DevComponents.DotNetBar.PanelEx panelEx6;
+        private DevComponents.DotNetBar.PanelEx panelEx3;
+        private DevComponents.DotNetBar.PanelEx panelEx1;
+        private DevComponents.DotNetBar.PanelEx panelEx7;
+        private DevComponents.DotNetBar.LabelX labelX4;
+        private DevComponents.DotNetBar.PanelEx panelEx8;
+        private DevComponents.DotNetBar.ButtonX btnQuery;
+        private BELVATRA.Lib.tToolBox.tToolBar.tToolBar16 tToolBar161;
+        private BELVATRA.Lib.tToolBox.tDataGrid.tDataGridPage tdgData;
+        private DevComponents.DotNetBar.LabelX labelX1;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbState;
+        private DevComponents.DotNetBar.LabelX labelX2;
+        private DevComponents.Editors.DateTimeAdv.DateTimeInput datEnd;
+        private DevComponents.Editors.DateTimeAdv.DateTimeInput datStart;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtGoodsName;
+        private DevComponents.DotNetBar.LabelX labelX5;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbType;
+        private DevComponents.DotNetBar.LabelX labelX6;
+    }
+}
