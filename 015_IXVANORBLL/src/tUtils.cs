@@ -1078,7 +1078,7 @@ namespace IXVANOR.BLL
 
         public static string getSpell(string cnChar)
         {
-            byte[] arrCN = System.Text.Encoding.Default.GetBytes(cnChar);
+            byte[] arrCN = System.Text.Encoding.GetEncoding(936).GetBytes(cnChar);
             if (arrCN.Length > 1)
             {
                 int m_code = arrCN[0];
