@@ -736,6 +736,7 @@ CREATE TABLE [dbo].[tblAttach] (
 	[fAttachment] varbinary(max) NULL,
 	[fTxt] nvarchar(max) NULL,
 	[fListTypeName] nvarchar(200) NULL,
+	[fListTypeID] nvarchar(50) NULL,
 	[fPrjID] nvarchar(50) NULL,
 	[fWriteUserID] nvarchar(50) NULL,
 	[fWriteUserName] nvarchar(200) NULL,

@@ -446,7 +446,7 @@ namespace IXVANOR.Project
                                     continue;
                                 }
                                 // Image.FromFile keeps the file locked while the image lives.
-                                Image img=Image.FromFile(strNameHz);
+                                Image img=Image.FromFile(fConfirm.FullName);
                                 if(img!=null)
                                 {
                                     // The node key is fAID. The "name_type" text is passed in the

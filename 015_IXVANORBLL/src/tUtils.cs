@@ -2159,6 +2159,7 @@ namespace IXVANOR.BLL
                 byte[] fileBytes = br.ReadBytes((int)(fs.Length));
                 if (tdb.bllclsFile.UpLoadFileS(serverLocation, _WJName + "." + hzName, fileBytes))
                 {
+                    Directory.CreateDirectory(GetClientImgLocation("login", "ClientImg") + "\\ClientImg");
                     string fileName_Client = GetClientImgLocation("login", "ClientImg") + "\\ClientImg\\" + _WJName + "." + hzName;
                     FileStream fs2 = new FileStream(fileName_Client, FileMode.CreateNew, FileAccess.Write);
                     fs2.Write(fileBytes, 0, fileBytes.Length);

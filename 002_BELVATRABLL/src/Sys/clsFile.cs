@@ -43,9 +43,9 @@ namespace BELVATRA.BLL.Sys
         private static string CombineInFolder(string serverPath, string name)
         {
             string baseDir = Path.GetDirectoryName(Path.GetFullPath(serverPath + "x"));
-            if (!baseDir.EndsWith("\\"))
+            if (!baseDir.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
-                baseDir += "\\";
+                baseDir += Path.DirectorySeparatorChar;
             }
             string full = Path.GetFullPath(serverPath + name);
             if (!full.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
