@@ -117,6 +117,22 @@ namespace BaseInfo.Tests
         }
 
         [Fact]
+        public void A_material_is_found_in_the_list_by_the_initials_of_its_name()
+        {
+            Ui.Run(() =>
+            {
+                Form list = OpenMenu("260101");
+                AddTypeAndGoods(list, "卫浴", "花洒龙头");
+                Ui.Get<TextBoxX>(list, "txtName").Text = "hslt";
+                Ui.Click(list, "btnQuery");
+                Ui.Pump();
+
+                Assert.Equal("HSLT", tdb.bllGoodsInfo.GetModelList(" fGoodsName='花洒龙头'")[0].fGoodsJM);
+                Assert.Equal(new List<string> { "花洒龙头" }, GridColumn(Ui.Get<tDataGridPage>(list, "dgData"), "材料名称"));
+            });
+        }
+
+        [Fact]
         public void A_material_without_a_name_is_refused_with_the_screens_message()
         {
             Ui.Run(() =>
@@ -1067,28 +1083,6 @@ namespace BaseInfo.Tests
                 Assert.Equal("0", tdb.bllSHGoodsInfo.GetModel(request.fGuid).fCLSHState);
             });
         }
-        /// <summary>Answers the next file dialog of _dialog: types _File as its file name and presses Open.</summary>
-        private static void AnswerFileDialog(FileDialog _dialog, string _File)
-        {
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.Visible && f.GetType().Assembly == typeof(Form).Assembly && f.GetType() != typeof(Form))
-                    {
-                        timer.Stop();
-                        System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(_dialog)).Text = _File;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(_dialog)).PerformClick();
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-        }
-
         [Fact]
         public void Materials_are_imported_from_an_xls_file_with_their_category_and_supplier_and_incomplete_rows_are_skipped()
         {
@@ -1123,7 +1117,7 @@ namespace BaseInfo.Tests
 
                 Form import = OpenMenu("210101");
                 Ui.Get<DevComponents.DotNetBar.SuperTabControl>(import, "TabControl").SelectedTabIndex = 1;
-                AnswerFileDialog(Ui.Get<OpenFileDialog>(import, "openFileDialog1"), file);
+                Ui.AnswerFileDialog(Ui.Get<OpenFileDialog>(import, "openFileDialog1"), file);
                 Ui.Click(import, "btnFileGoods");
                 Ui.Pump();
                 Assert.Equal(2, Ui.Get<DataGridView>(import, "dgDataGoods").Rows.Count);

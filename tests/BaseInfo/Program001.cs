@@ -219,6 +219,28 @@ namespace BaseInfo.Tests
             throw new MissingMemberException(_toolbar, _button);
         }
 
+        /// <summary>Answers the next file dialog of _dialog: types _File as its file name and presses Open.</summary>
+        public static void AnswerFileDialog(FileDialog _dialog, string _File)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Visible && f.GetType().Assembly == typeof(Form).Assembly && f.GetType() != typeof(Form))
+                    {
+                        timer.Stop();
+                        System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(_dialog)).Text = _File;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(_dialog)).PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
         /// <summary>The text of the balloon tip (tMessage.MsgTip) last set on _control.</summary>
         public static string TipOf(Control _control)
         {

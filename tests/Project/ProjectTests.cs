@@ -228,6 +228,62 @@ namespace Project.Tests
         }
 
         [Fact]
+        public void An_inspection_photo_is_uploaded_with_the_inspection_and_shown_again_when_it_is_viewed()
+        {
+            Ui.Run(() =>
+            {
+                AddSignedProject("P9", "赵六");
+                Sql("update tblPrjInfo set fPrjMgrID='000', fPrjMgrName=N'管理员', fPrjXJY='', fPrjXJYID='' where fPrjID='P9'");
+                Sql("update TblSysConfig set fValue='" + System.IO.Path.GetTempPath() + "photos-" + Guid.NewGuid().ToString("N") + "' where fType=N'服务器文件存放路径'");
+                string photo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "photo-" + Guid.NewGuid().ToString("N") + ".png");
+                new System.Drawing.Bitmap(40, 30).Save(photo, System.Drawing.Imaging.ImageFormat.Png);
+                // The client's image cache as a fresh install has it: none.
+                string cache = tUtils.GetClientImgLocation("login", "ClientImg") + "/ClientImg";
+                if (System.IO.Directory.Exists(cache))
+                {
+                    System.IO.Directory.Delete(cache, true);
+                }
+
+                Form frm = OpenMenu("250502");
+                Ui.When<IXVANOR.Selected.frmSelectProject>(f =>
+                {
+                    SelectRow(Ui.Get<DataGridViewX>(f, "dgData"), "工程名称", "赵六新居");
+                    Ui.Click(f, "btnOK");
+                });
+                Ui.PressCustom(frm, "txtProjectName");
+                Ui.Get<TextBoxX>(frm, "txtfContent").Text = "水电验收";
+                Ui.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(frm, "datTime").Value = DateTime.Today;
+                Ui.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(frm, "dateStartTime").Value = DateTime.Now;
+                Ui.When<IXVANOR.Project.frmPollingImg>(f =>
+                {
+                    Ui.AnswerFileDialog(Ui.Get<OpenFileDialog>(f, "openFileDialog1"), photo);
+                    Ui.Click(f, "btnFile");
+                    Ui.Get<ComboBoxEx>(f, "cmbType").Text = "现场照片";
+                    Ui.Click(f, "btnOK");
+                });
+                Ui.Toolbar(frm, "tToolBar161", "btnAdd");
+                Ui.Click(frm, "btnSave");
+                Ui.Pump();
+
+                DataTable attach = Query("select a.fAID, a.fIsUpdate, p.fID from tblAttach a join tblPolling p on a.fATID=p.fID where a.fType=2 and p.fPrjID='P9'");
+                Assert.True(attach.Rows.Count == 1, Said());
+                Assert.Equal("png", attach.Rows[0]["fIsUpdate"].ToString());
+                // Viewed on a client without the cached copy, the photo comes from the server's store.
+                System.IO.Directory.Delete(cache, true);
+                IXVANOR.Project.frmPollingInfo view = new IXVANOR.Project.frmPollingInfo();
+                view.Type = "view";
+                view.modPoll = tdb.bllPoll.GetModel(attach.Rows[0]["fID"].ToString());
+                view.Show();
+                Ui.Pump(800);
+                DevComponents.AdvTree.AdvTree photos = Ui.Get<DevComponents.AdvTree.AdvTree>(view, "advTree1");
+                Assert.Equal(1, photos.Nodes.Count);
+                Assert.Equal(attach.Rows[0]["fAID"].ToString(), photos.Nodes[0].Name);
+                Assert.Equal(new System.Drawing.Size(40, 30), photos.Nodes[0].Image.Size);
+                System.IO.Directory.Delete(cache, true);
+            });
+        }
+
+        [Fact]
         public void A_stock_out_bill_without_a_receiver_is_refused_with_the_screens_message()
         {
             Ui.Run(() =>
