@@ -234,7 +234,8 @@ namespace Project.Tests
             {
                 AddSignedProject("P9", "赵六");
                 Sql("update tblPrjInfo set fPrjMgrID='000', fPrjMgrName=N'管理员', fPrjXJY='', fPrjXJYID='' where fPrjID='P9'");
-                Sql("update TblSysConfig set fValue='" + System.IO.Path.GetTempPath() + "photos-" + Guid.NewGuid().ToString("N") + "' where fType=N'服务器文件存放路径'");
+                string store = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "photos-" + Guid.NewGuid().ToString("N"));
+                Sql("update TblSysConfig set fValue='" + store + "' where fType=N'服务器文件存放路径'");
                 string photo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "photo-" + Guid.NewGuid().ToString("N") + ".png");
                 new System.Drawing.Bitmap(40, 30).Save(photo, System.Drawing.Imaging.ImageFormat.Png);
                 // The client's image cache as a fresh install has it: none.
@@ -280,6 +281,7 @@ namespace Project.Tests
                 Assert.Equal(attach.Rows[0]["fAID"].ToString(), photos.Nodes[0].Name);
                 Assert.Equal(new System.Drawing.Size(40, 30), photos.Nodes[0].Image.Size);
                 System.IO.Directory.Delete(cache, true);
+                System.IO.Directory.Delete(store, true);
             });
         }
 
