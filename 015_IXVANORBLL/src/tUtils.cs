@@ -1078,7 +1078,7 @@ namespace IXVANOR.BLL
 
         public static string getSpell(string cnChar)
         {
-            byte[] arrCN = System.Text.Encoding.Default.GetBytes(cnChar);
+            byte[] arrCN = System.Text.Encoding.GetEncoding(936).GetBytes(cnChar);
             if (arrCN.Length > 1)
             {
                 int m_code = arrCN[0];
@@ -2159,6 +2159,7 @@ namespace IXVANOR.BLL
                 byte[] fileBytes = br.ReadBytes((int)(fs.Length));
                 if (tdb.bllclsFile.UpLoadFileS(serverLocation, _WJName + "." + hzName, fileBytes))
                 {
+                    Directory.CreateDirectory(GetClientImgLocation("login", "ClientImg") + "\\ClientImg");
                     string fileName_Client = GetClientImgLocation("login", "ClientImg") + "\\ClientImg\\" + _WJName + "." + hzName;
                     FileStream fs2 = new FileStream(fileName_Client, FileMode.CreateNew, FileAccess.Write);
                     fs2.Write(fileBytes, 0, fileBytes.Length);
