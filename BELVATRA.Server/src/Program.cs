@@ -145,10 +145,18 @@ namespace BELVATRA.Server
         }
 
         /// <summary>
-        /// 与同步服务器同步数据
+        /// 与同步服务器同步数据；连接不上时返回失败信息。
         /// </summary>
         public static string Sync(string _ServerIP, string _ServerPort)
         {
+            try
+            {
+                new serverDB(_ServerIP, _ServerPort).dbSQLRemote.getDBDateTime();
+            }
+            catch (Exception ex)
+            {
+                return "同步失败：无法连接 " + _ServerIP + ":" + _ServerPort + "。" + ex.Message;
+            }
             new clsSync().SyncData("127.0.0.1", Port.ToString(), _ServerIP, _ServerPort);
             return "已与 " + _ServerIP + ":" + _ServerPort + " 同步数据。";
         }

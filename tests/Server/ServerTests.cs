@@ -119,5 +119,19 @@ namespace BELVATRA.Server.Tests
                 Assert.Equal("同步客户", copy.fClientTypeName);
             }
         }
+
+        [Fact]
+        public void Sync_to_an_address_where_nothing_answers_reports_the_failure()
+        {
+            using (DbStandIn db = new DbStandIn())
+            using (ServerHost server = ServerHost.Start(db.ConnectionString))
+            {
+                System.Net.Sockets.TcpListener l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                l.Start();
+                string port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port.ToString();
+                l.Stop();
+                Assert.StartsWith("同步失败：无法连接 127.0.0.1:" + port + "。", server.Sync("127.0.0.1", port));
+            }
+        }
     }
 }
