@@ -15,11 +15,13 @@ namespace IXVANOR
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.mnuSystem = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSetNetwork = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAdministrator = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.timerMsg = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -55,6 +57,11 @@ namespace IXVANOR
             this.mnuExit.Text = "退出";
             this.mnuExit.Click += new System.EventHandler(this.mnuExit_Click);
             // 
+            // timerMsg
+            // 
+            this.timerMsg.Interval = 60000;
+            this.timerMsg.Tick += new System.EventHandler(this.timerMsg_Tick);
+            // 
             // frmMain
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -77,5 +84,6 @@ namespace IXVANOR
         private System.Windows.Forms.ToolStripMenuItem mnuSetNetwork;
         private System.Windows.Forms.ToolStripMenuItem mnuAdministrator;
         private System.Windows.Forms.ToolStripMenuItem mnuExit;
+        private System.Windows.Forms.Timer timerMsg;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Reflection;
@@ -105,10 +106,11 @@ namespace IXVANOR
         }
 
         /// <summary>
-        /// 登录后显示预约提醒(IXVANOR.ClientInfo.frmClientRemind)：今天预约的客户和未预约的客户。
+        /// 登录后显示预约提醒(IXVANOR.ClientInfo.frmClientRemind)：今天预约的客户和未预约的客户；开始定时提示新消息。
         /// </summary>
         private void frmMain_Shown(object sender, EventArgs e)
         {
+            timerMsg.Start();
             try
             {
                 string clientIDList = "";
@@ -146,9 +148,41 @@ namespace IXVANOR
             }
         }
 
+        /// <summary>
+        /// 定时提示登录用户的新消息(发件人、时间、主题、内容)，提示后记下提示次数。
+        /// </summary>
+        private void timerMsg_Tick(object sender, EventArgs e)
+        {
+            timerMsg.Stop();
+            try
+            {
+                List<BELVATRA.Model.tblMsg> lstMsg = tdb.bllMsgMgr.getAlertMsgList(loginInfo.loginUserInfo.fUserID);
+                if (lstMsg != null && lstMsg.Count > 0)
+                {
+                    string txt = "";
+                    foreach (BELVATRA.Model.tblMsg mod in lstMsg)
+                    {
+                        txt += (mod.fMailFromUserName ?? "").TrimEnd(',') + "  " + mod.fSendTime + Environment.NewLine
+                            + mod.fSubject + Environment.NewLine + mod.fBody + Environment.NewLine + Environment.NewLine;
+                    }
+                    tMessage.ShowMsg(txt.Trim());
+                    tdb.bllMsgMgr.updateAlertMsgList(lstMsg);
+                }
+            }
+            catch (Exception ex)
+            {
+                BELVATRA.DBUtility.log.WriteTxt("getAlertMsgList: " + ex.Message);
+            }
+            timerMsg.Start();
+        }
+
         private void mnuSetNetwork_Click(object sender, EventArgs e)
         {
-            new frmSetNetwork().ShowDialog();
+            frmSetNetwork frm = new frmSetNetwork();
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                tdb.LoadInit();
+            }
         }
 
         private void mnuAdministrator_Click(object sender, EventArgs e)

@@ -109,6 +109,71 @@ namespace Client.Tests
         }
 
         [Fact]
+        public void A_message_sent_to_the_login_user_shows_on_the_main_windows_timer_and_is_marked_shown()
+        {
+            using (DbStandIn db = new DbStandIn())
+            using (ServerHost server = ServerHost.Start(db.ConnectionString))
+            {
+                Connect(server);
+                DataTable dtMenu = null;
+                string msg = "";
+                Assert.True(Login("admin", "admin", ref dtMenu, ref msg), msg);
+                Assert.True(tdb.bllMsgMgr.SendEMail(loginInfo.loginUserInfo.fUserID, loginInfo.loginUserInfo.fUserName, "工程验收", "明天上午验收", loginInfo.loginUserInfo));
+
+                string shown = null;
+                using (frmMain main = new frmMain(dtMenu))
+                using (Timer closer = new Timer { Interval = 100 })
+                {
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f is BELVATRA.Lib.MessageBox.frmMessageBox) { shown = ((BELVATRA.Lib.MessageBox.frmMessageBox)f).strBody; f.Close(); return; }
+                    };
+                    main.Show();
+                    ((Timer)typeof(frmMain).GetField("timerMsg", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main)).Interval = 100;
+                    closer.Start();
+                    for (int i = 0; i < 100 && shown == null; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(100);
+                    }
+                }
+                Assert.NotNull(shown);
+                Assert.Contains(loginInfo.loginUserInfo.fUserName, shown);
+                Assert.Contains("工程验收", shown);
+                Assert.Contains("明天上午验收", shown);
+                Assert.Equal("1", tdb.dbSQLRemote.Query_dt("select fAlertNumber from tblMsg where fBoxListID='801_01'").Rows[0][0].ToString());
+            }
+        }
+
+        [Fact]
+        public void The_main_windows_network_settings_reconnect_when_saved()
+        {
+            using (DbStandIn db = new DbStandIn())
+            using (ServerHost server = ServerHost.Start(db.ConnectionString))
+            {
+                Connect(server);
+                using (frmMain main = new frmMain(null))
+                using (Timer closer = new Timer { Interval = 100 })
+                {
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f is frmSetNetwork)
+                            {
+                                ((DevComponents.Editors.IntegerInput)f.Controls.Find("intPortApp", true)[0]).Value = server.Port + 1;
+                                ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick();
+                                return;
+                            }
+                    };
+                    closer.Start();
+                    ((ToolStripMenuItem)main.MainMenuStrip.Items[main.MainMenuStrip.Items.Count - 1]).DropDownItems[0].PerformClick();
+                }
+                Assert.Equal(server.Port + 1, loginInfo.ServerPort);
+            }
+        }
+
+        [Fact]
         public void The_main_menu_holds_only_what_checkPopedom_allows()
         {
             using (DbStandIn db = new DbStandIn())
