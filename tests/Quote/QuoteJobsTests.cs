@@ -570,6 +570,59 @@ namespace Quote.Tests
         }
 
         [Fact]
+        public void Budget_reports_print_the_budget_details_with_the_client_its_lines_and_other_costs()
+        {
+            Budget b = NewBudget("预算客户钱");
+            tblPrjPriceList cost = new tblPrjPriceList();
+            cost.fPrjPriceListID = BELVATRA.Common.Utils.getGUID();
+            cost.fPrjID = b.Prj.fPrjID;
+            cost.fPrjQuoteID = b.Quote.fPrjQuoteID;
+            cost.fPriceTypeID = "PRICE_TYPE_01";
+            cost.fPriceName = "管理费";
+            cost.fDecimal = 100m;
+            Assert.True(tdb.bllPrjPriceList.Add(cost));
+            List<string> reports = null, lines = new List<string>(), title = new List<string>();
+            Ui.Run(() =>
+            {
+                Ui.Messages.Clear();
+                frmQuoteReport frm = new frmQuoteReport();
+                frm.ReportPID = "Quote";
+                frm.PrjQuoteID = b.Quote.fPrjQuoteID;
+                Ui.When<IXVANOR.Print.rptDrarelin.frmPrintView>(v =>
+                {
+                    Drarelin.Report report = Ui.Get<Drarelin.Report>(v, "ReportView");
+                    for (int i = 0; i < report.RowCount; i++)
+                    {
+                        List<string> cells = report.Rows[i].Band == Drarelin.Library.Band.Detail ? lines : report.Rows[i].Band == Drarelin.Library.Band.Title ? title : null;
+                        cells?.Add(report.GetCell(i, 0).FormatValue + " " + report.GetCell(i, 1).FormatValue + " " + report.GetCell(i, 5).FormatValue);
+                    }
+                    v.Close();
+                });
+                Ui.When<frmQuotePrint>(f =>
+                {
+                    reports = new List<string>();
+                    foreach (DevComponents.DotNetBar.ComboBoxItem item in Ui.Get<ComboBoxEx>(f, "cmbPrintReport").Items)
+                    {
+                        reports.Add(item.Name);
+                    }
+                    Ui.Click(f, "btnPrint");
+                    f.Close();
+                });
+                Ui.When<frmQuoteReport>(f =>
+                {
+                    Ui.Click(f, "btnQuoteItemInfo");
+                    f.Close();
+                });
+                frm.ShowDialog();
+                Assert.Equal("", string.Join("|", Ui.Messages));
+            });
+            Assert.Contains("Quote_PrjItemA4_H_1", reports);
+            Assert.StartsWith("装修预算明细", title[0]);
+            Assert.Equal("客户： 预算客户钱 预算客户钱新居", title[1]);
+            Assert.Equal(new List<string> { "客厅 墙面乳胶漆 1200", "客厅 地面找平 250", "其它 管理费 100" }, lines.ConvertAll(l => System.Text.RegularExpressions.Regex.Replace(l, @"\.0+\b", "")));
+        }
+
+        [Fact]
         public void Worksheets_screen_stores_the_worksheet_location_of_its_menu()
         {
             Ui.Run(() =>
