@@ -86,6 +86,11 @@ namespace Print.Tests
             return string.Join(" ", _Cells[0], _Cells[1], _Cells[3], decimal.Parse(_Cells[4]).ToString("0.####"), decimal.Parse(_Cells[5]).ToString("0.####"), decimal.Parse(_Cells[6]).ToString("0.####"));
         }
 
+        private static string PdfText(string _File)
+        {
+            return ReportTests.PrinterFixture.Output("pdftotext", "-layout \"" + _File + "\" -");
+        }
+
         [Fact]
         public void A_stock_in_bill_is_previewed_through_its_stored_report_with_the_bill_rows()
         {
@@ -155,6 +160,10 @@ namespace Print.Tests
             iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(pdf);
             Assert.Equal(1, reader.NumberOfPages);
             reader.Close();
+            string text = PdfText(pdf);
+            Assert.Contains("I20261215005", text);
+            Assert.Contains("石膏板", text);
+            Assert.Contains("360", text);
         }
 
         [Fact]

@@ -157,7 +157,7 @@ namespace ReportTests
             Run("lpadmin", "-d PDF");
         }
 
-        private static string Output(string file, string arguments)
+        internal static string Output(string file, string arguments)
         {
             ProcessStartInfo start = new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             using (Process process = Process.Start(start))

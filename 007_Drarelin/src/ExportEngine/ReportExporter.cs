@@ -1585,19 +1585,20 @@ namespace ExportEngine
         }
 
         /// <summary>
-        /// The font file fontconfig lists for the family among the fonts with Chinese glyphs (as the
-        /// Windows fallback SIMYOU.TTF has them), or the first such font, or else fontconfig's
-        /// match for the family.
+        /// The font file fontconfig lists for the family among the TrueType fonts with Chinese glyphs
+        /// and Latin letters and digits (as the Windows fallback SIMYOU.TTF has them; a font of a
+        /// collection as "file,index"), or the first such font, or else fontconfig's match for the family.
         /// </summary>
         private static string FindFontFileWithFontconfig(string family)
         {
             string first = null;
-            foreach (string line in RunFontconfig("fc-list", "-f \"%{file}|%{family}\\n\" \":lang=zh\"").Split('\n'))
+            foreach (string line in RunFontconfig("fc-list", "-f \"%{file}|%{family}|%{index}\\n\" \":lang=zh:fontformat=TrueType:charset=30-39 41-5a 61-7a\"").Split('\n'))
             {
                 string[] parts = line.Split('|');
-                if (parts.Length < 2 || !parts[0].EndsWith(".ttf", StringComparison.OrdinalIgnoreCase)) continue;
-                if (Array.IndexOf(parts[1].Split(','), family) >= 0) return parts[0];
-                if (first == null) first = parts[0];
+                if (parts.Length < 3) continue;
+                string file = parts[0].EndsWith(".ttc", StringComparison.OrdinalIgnoreCase) ? parts[0] + "," + parts[2] : parts[0];
+                if (Array.IndexOf(parts[1].Split(','), family) >= 0) return file;
+                if (first == null) first = file;
             }
             return first ?? RunFontconfig("fc-match", "-f %{file} \"" + family.Replace("\"", string.Empty) + "\"").Trim();
         }
