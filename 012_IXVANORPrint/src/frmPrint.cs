@@ -80,6 +80,12 @@ namespace IXVANOR.Print
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
+            // Mono's printer graphics place text in points whatever the page unit: points scaled to hundredths of an inch.
+            if (Type.GetType("Mono.Runtime") != null && !printDocument.PrintController.IsPreview)
+            {
+                g.PageUnit = GraphicsUnit.Point;
+                g.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0f, 0f, 0.72f, 0f, 0f);
+            }
             Rectangle area = e.MarginBounds;
             intPageNb++;
             using (Font fontTitle = new Font("宋体", 14, FontStyle.Bold))
@@ -169,6 +175,8 @@ namespace IXVANOR.Print
                 dlg.Document = printDocument;
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
+                    // Mono's preview leaves its preview controller on the document: print through the standard one.
+                    printDocument.PrintController = new StandardPrintController();
                     printDocument.Print();
                 }
             }

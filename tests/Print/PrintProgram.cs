@@ -142,6 +142,13 @@ namespace Print.Tests
                     f.Close();
                     return;
                 }
+                if (f.GetType().Name == "DialogForm" && f.Text == "Print")
+                {
+                    // the print dialog (System.Windows.Forms.PrintDialog): OK, to the default printer
+                    handled.Add(f);
+                    ((Button)f.AcceptButton).PerformClick();
+                    return;
+                }
                 for (int i = 0; i < handlers.Count; i++)
                 {
                     if (handlers[i].Key.IsInstanceOfType(f))

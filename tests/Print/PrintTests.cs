@@ -91,6 +91,22 @@ namespace Print.Tests
             return ReportTests.PrinterFixture.Output("pdftotext", "-layout \"" + _File + "\" -");
         }
 
+        /// <summary>The text of the PDF that CUPS's PDF printer writes (to ~/PDF, or its folder for anonymous jobs) for what _Print sends.</summary>
+        private static string PrintedText(Action _Print)
+        {
+            string[] folders = { Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"), "/var/spool/cups-pdf/ANONYMOUS" };
+            Func<string[]> files = () => folders.Where(Directory.Exists).SelectMany(f => Directory.GetFiles(f, "*.pdf")).ToArray();
+            string[] before = files();
+            _Print();
+            for (int i = 0; i < 300; i++)
+            {
+                string file = files().Except(before).FirstOrDefault();
+                if (file != null && File.ReadAllText(file).TrimEnd().EndsWith("%%EOF")) return PdfText(file);
+                System.Threading.Thread.Sleep(100);
+            }
+            return "";
+        }
+
         [Fact]
         public void A_stock_in_bill_is_previewed_through_its_stored_report_with_the_bill_rows()
         {
@@ -164,6 +180,26 @@ namespace Print.Tests
             Assert.Contains("I20261215005", text);
             Assert.Contains("石膏板", text);
             Assert.Contains("360", text);
+        }
+
+        [Fact]
+        public void A_stock_in_bill_printed_from_its_preview_reaches_the_printer_with_its_text()
+        {
+            AddStockInBill("SI6", "I20261215006", new object[] { "防水涂料", 8, 45.5 });
+            string text = PrintedText(() => Ui.Run(() =>
+            {
+                // the preview's print button, then the print dialog's OK
+                Ui.When<frmPrintPreviewDlg>(dlg =>
+                {
+                    Ui.Pump();
+                    Ui.Get<ToolStripButton>(dlg, "tsbPrint").PerformClick();
+                });
+                new frmPrintView().LoadReportData("Storage_in", " and tblStorageIn.fStorageInID='SI6'", false, true);
+            }));
+
+            Assert.Contains("I20261215006", text);
+            Assert.Contains("防水涂料", text);
+            Assert.Contains("364", text);
         }
 
         [Fact]
@@ -292,6 +328,38 @@ namespace Print.Tests
             Assert.True(allPages > halfPages && halfPages > 1, allPages + " pages for 150 rows, " + halfPages + " for 75");
             Assert.True(titled > untitled + 100, "title band: " + titled + " dark pixels with the title, " + untitled + " without");
             Assert.True(lastInk < firstInk, "the last page holds the rows left over");
+        }
+
+        [Fact]
+        public void The_grid_print_sends_the_previewed_rows_to_the_printer()
+        {
+            string text = PrintedText(() => Ui.Run(() =>
+            {
+                DataTable table = new DataTable();
+                table.Columns.Add("fGoodsNb");
+                table.Columns.Add("fName");
+                table.Rows.Add("M100", "地板胶");
+                table.Rows.Add("M101", "踢脚线");
+                using (DataGridViewX grid = new DataGridViewX())
+                using (frmPrint print = new frmPrint())
+                {
+                    grid.BindingContext = new BindingContext();
+                    grid.AllowUserToAddRows = false;
+                    grid.DataSource = table;
+                    print.dataGridViewPrint = grid;
+                    print.PrintTitle = "材料清单";
+                    Ui.When<frmPrint>(shown =>
+                    {
+                        Ui.Pump();
+                        Ui.Click(shown, "btnPrint");
+                    });
+                    print.ShowDialog();
+                }
+            }));
+
+            Assert.Contains("材料清单", text);
+            Assert.Contains("M100", text);
+            Assert.Contains("踢脚线", text);
         }
 
         [Fact]

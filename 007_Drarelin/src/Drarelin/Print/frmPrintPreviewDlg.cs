@@ -256,6 +256,8 @@ namespace Drarelin.Print
                         // printing tells PrintPage it is sending to the printer, so page-range
                         // skipping applies. The preview always renders every page.
                         this.printing = true;
+                        // Mono's preview leaves its preview controller on the document: print through the standard one.
+                        dlg.Document.PrintController = new StandardPrintController();
                         dlg.Document.Print();
                         this.printing = false;
                     }
@@ -734,6 +736,13 @@ namespace Drarelin.Print
             // printer DPI over screen DPI keeps the output the same physical size. Example: a 600
             // DPI printer and a 96 DPI screen give a scale of 6.25.
             e.Graphics.PageScale = e.Graphics.DpiX / this.mXDPI;
+            // Mono's printer graphics ignore PageScale and place text in points whatever the page
+            // unit: there the unit is the point, scaled by 72 over the screen DPI to the same size.
+            if (Type.GetType("Mono.Runtime") != null && !this.Document.PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(72f / this.mXDPI, 0f, 0f, 72f / this.mYDPI, 0f, 0f);
+            }
             // MarginBounds is in hundredths of an inch. Dividing by 100 and multiplying by the
             // screen DPI gives screen pixels. Example: a 100 margin at 96 DPI becomes 96 px.
             this.mRectTotalBound = new RectangleF(e.MarginBounds.X / 100f * this.mXDPI,
