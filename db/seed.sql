@@ -162,6 +162,16 @@
 -- department type, department, duty
 INSERT INTO [dbo].[TWFPartType] ([fPartTypeID], [fPartTypeName], [fMero], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('000', N'公司总部', '', 1, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[TWFPart] ([fPartID], [fPartTypeID], [fPartName], [fPID], [fIsStop], [fMero], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('000', '000', N'公司总部', '0', '0', '', 1, '2026-01-01 00:00:00', 1);
+-- department kinds of the sales targets (frmAimManagerInfo/List): a company (001, at the top) with a branch (002), a
+-- store (003) and a department (004) under it
+INSERT INTO [dbo].[TWFPartType] ([fPartTypeID], [fPartTypeName], [fMero], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('001', N'公司', '', 2, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[TWFPartType] ([fPartTypeID], [fPartTypeName], [fMero], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('002', N'分公司', '', 3, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[TWFPartType] ([fPartTypeID], [fPartTypeName], [fMero], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('003', N'门店', '', 4, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[TWFPartType] ([fPartTypeID], [fPartTypeName], [fMero], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('004', N'部门', '', 5, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[TWFPart] ([fPartID], [fPartTypeID], [fPartName], [fPID], [fIsStop], [fMero], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('001', '001', N'装饰公司', '0', '0', '', 2, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[TWFPart] ([fPartID], [fPartTypeID], [fPartName], [fPID], [fIsStop], [fMero], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('002', '002', N'一分公司', '001', '0', '', 3, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[TWFPart] ([fPartID], [fPartTypeID], [fPartName], [fPID], [fIsStop], [fMero], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('003', '003', N'一号门店', '001', '0', '', 4, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[TWFPart] ([fPartID], [fPartTypeID], [fPartName], [fPID], [fIsStop], [fMero], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('004', '004', N'设计部', '001', '0', '', 5, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[TWFDuty] ([fDutyID], [fDutyName], [fPartID], [fIsStop], [fMero], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('000', N'系统管理员', '000', '0', '', 1, '2026-01-01 00:00:00', 1);
 GO
 
@@ -239,6 +249,14 @@ INSERT INTO [dbo].[tblClientBillListType] ([fCBLTID], [fName], [fNameList1], [fN
 INSERT INTO [dbo].[tblBaseType] ([fTypeID], [fTypeName], [fPID], [fSort], [fIsUpdate], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('CB230901', N'客户咨询', '230901', -100, '0', '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[tblBaseType] ([fTypeID], [fTypeName], [fPID], [fSort], [fIsUpdate], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('CB230902', N'客户投诉', '230902', -100, '0', '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[tblBaseType] ([fTypeID], [fTypeName], [fPID], [fSort], [fIsUpdate], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('CB230903', N'客户回访', '230903', -100, '0', '2026-01-01 00:00:00', 1);
+-- client types (tblClientType, fPClientTypeID '0' = top level) and client sources (list 120) that the client screens
+-- (frmMyClientInfo, frmQDClinetInput) ask for
+INSERT INTO [dbo].[tblClientType] ([fClientTypeID], [fClientTypeName], [fPClientTypeID], [fMero], [fSort], [fIsUpdate], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('CT_01', N'家装', '0', '', 1, '0', '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[tblClientType] ([fClientTypeID], [fClientTypeName], [fPClientTypeID], [fMero], [fSort], [fIsUpdate], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('CT_02', N'工装', '0', '', 2, '0', '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[tblListType] ([fListTypeNb], [fListTypeName], [fIsAutoAdd], [fIsShow], [fIsEdit], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('120', N'客户来源', '1', '1', '1', 29, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[tblList] ([fListID], [fName], [fListTypeNb], [fIsShow], [fIsEdit], [fIsUpdate], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('120_01', N'朋友介绍', '120', '1', '1', '0', 1, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[tblList] ([fListID], [fName], [fListTypeNb], [fIsShow], [fIsEdit], [fIsUpdate], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('120_02', N'网络', '120', '1', '1', '0', 2, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[tblList] ([fListID], [fName], [fListTypeNb], [fIsShow], [fIsEdit], [fIsUpdate], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('120_03', N'电话咨询', '120', '1', '1', '0', 3, '2026-01-01 00:00:00', 1);
 -- marketing events (frmSellManagerInfo): classes below the root 04, activity sizes (list 2301) and ways (list 2302).
 INSERT INTO [dbo].[tblBaseType] ([fTypeID], [fTypeName], [fPID], [fSort], [fIsUpdate], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('0401', N'小区推广', '04', 1, '0', '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[tblBaseType] ([fTypeID], [fTypeName], [fPID], [fSort], [fIsUpdate], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('0402', N'网络推广', '04', 2, '0', '2026-01-01 00:00:00', 1);
@@ -339,12 +357,12 @@ INSERT INTO [dbo].[TblSysConfig] ([fId], [fType], [fValue], [fUserId], [fStatus]
 INSERT INTO [dbo].[TblSysConfig] ([fId], [fType], [fValue], [fUserId], [fStatus], [fTxt], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('2', N'服务器附件存放路径', '', '', 0, N'空值 = 服务器程序所在目录（其下 ServerAttach）', 2, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[TblSysConfig] ([fId], [fType], [fValue], [fUserId], [fStatus], [fTxt], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('3', N'待做预算折扣率', '1', '', 0, '', 3, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[TblSysConfig] ([fId], [fType], [fValue], [fUserId], [fStatus], [fTxt], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('4', N'发包预算金额', '1', '', 0, N'0 = 节点付款前须通过发包预算审核', 4, '2026-01-01 00:00:00', 1);
-INSERT INTO [dbo].[TblSysConfig] ([fId], [fType], [fValue], [fUserId], [fStatus], [fTxt], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('5', N'材料下单审核', '0', '', 0, N'0 = 材料下单须审核', 5, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[TblSysConfig] ([fId], [fType], [fValue], [fUserId], [fStatus], [fTxt], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('5', N'材料下单审核', '1', '', 0, N'0 = 材料下单须审核', 5, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[TblSysConfig] ([fId], [fType], [fValue], [fUserId], [fStatus], [fTxt], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('6', N'工程付款', '1', '', 0, '', 6, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[TblSysConfig] ([fId], [fType], [fValue], [fUserId], [fStatus], [fTxt], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('7', N'短信接口', 'sms', 'sms', 0, 'http://127.0.0.1:7062/Service1.asmx', 7, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[TblSysConfig] ([fId], [fType], [fValue], [fUserId], [fStatus], [fTxt], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('8', N'套餐房间金额公式', '', '', 0, 'tfValueMoney+(tfFactArea-tfValueArea)*tfAddPrice', 8, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[TblSysConfig] ([fId], [fType], [fValue], [fUserId], [fStatus], [fTxt], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('10', N'禁用供货商审核', '0', '', 0, N'1 = 订单自动通过供货商审核', 9, '2026-01-01 00:00:00', 1);
-INSERT INTO [dbo].[TblSysConfig] ([fId], [fType], [fValue], [fUserId], [fStatus], [fTxt], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('11', N'禁用调拨审核', '0', '', 0, N'1 = 调拨单自动通过审核', 10, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[TblSysConfig] ([fId], [fType], [fValue], [fUserId], [fStatus], [fTxt], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('11', N'禁用调拨审核', '1', '', 0, N'1 = 调拨单自动通过审核', 10, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[TblSysConfig] ([fId], [fType], [fValue], [fUserId], [fStatus], [fTxt], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('12', N'禁用出库审核', '0', '', 0, N'1 = 出库单自动通过审核', 11, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[TblSysConfig] ([fId], [fType], [fValue], [fUserId], [fStatus], [fTxt], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('15', N'订单单价修改', '0', '', 0, N'1 = 订单可改单价', 12, '2026-01-01 00:00:00', 1);
 GO
@@ -431,8 +449,8 @@ INSERT INTO [dbo].[TWFBasicStep] ([fID], [fWFName], [fSort], [fStepNb], [fStepNa
 INSERT INTO [dbo].[TWFBasicStep] ([fID], [fWFName], [fSort], [fStepNb], [fStepName], [fIsStop], [fMero], [fOperation], [SetpTag], [fSql], [fSqlOrder], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('BD48D4D7-14FB-592E-9778-9BC8DDD7539F', 'ly_lead', 3, 'ly_lead_3', N'待归还', '0', '', '', '', NULL, NULL, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[TWFBasicStep] ([fID], [fWFName], [fSort], [fStepNb], [fStepName], [fIsStop], [fMero], [fOperation], [SetpTag], [fSql], [fSqlOrder], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('7B33886D-A673-5DB0-8B9F-B24B3CFD987C', 'ly_lead', 4, 'ly_lead_4', N'已归还', '0', '', '', '', NULL, NULL, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[TWFBasicStep] ([fID], [fWFName], [fSort], [fStepNb], [fStepName], [fIsStop], [fMero], [fOperation], [SetpTag], [fSql], [fSqlOrder], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('2EBCA6DF-F077-55D8-A1BB-8C2773A5F130', 'wf_award', 1, 'wf_award_01', N'拟稿', '0', '', 'sqlc', N'请示拟稿', '011802', '', '2026-01-01 00:00:00', 1);
-INSERT INTO [dbo].[TWFBasicStep] ([fID], [fWFName], [fSort], [fStepNb], [fStepName], [fIsStop], [fMero], [fOperation], [SetpTag], [fSql], [fSqlOrder], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('83E0C8FA-8FF7-5ABA-ABE1-4DA10CD0C795', 'wf_award', 2, 'wf_award_02', N'审批', '0', '', '', '', '011803', '', '2026-01-01 00:00:00', 1);
-INSERT INTO [dbo].[TWFBasicStep] ([fID], [fWFName], [fSort], [fStepNb], [fStepName], [fIsStop], [fMero], [fOperation], [SetpTag], [fSql], [fSqlOrder], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('F23CAD68-A709-57D8-9A98-A58E3C716497', 'wf_award', 3, 'wf_award_03', N'完成', '0', '', '', '', NULL, '', '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[TWFBasicStep] ([fID], [fWFName], [fSort], [fStepNb], [fStepName], [fIsStop], [fMero], [fOperation], [SetpTag], [fSql], [fSqlOrder], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('83E0C8FA-8FF7-5ABA-ABE1-4DA10CD0C795', 'wf_award', 2, 'wf_award_02', N'审批', '0', '', '', N'请示拟稿', '011803', '', '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[TWFBasicStep] ([fID], [fWFName], [fSort], [fStepNb], [fStepName], [fIsStop], [fMero], [fOperation], [SetpTag], [fSql], [fSqlOrder], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('F23CAD68-A709-57D8-9A98-A58E3C716497', 'wf_award', 3, 'wf_award_03', N'完成', '0', '', '', N'请示拟稿', NULL, '', '2026-01-01 00:00:00', 1);
 GO
 
 -- who holds each step (TWFBasicList): the administrator role 100 in department 000
@@ -573,6 +591,9 @@ INSERT INTO [dbo].[tblList] ([fListID], [fName], [fListTypeNb], [fIsShow], [fIsE
 INSERT INTO [dbo].[tblList] ([fListID], [fName], [fListTypeNb], [fIsShow], [fIsEdit], [fIsUpdate], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('134_02', N'进口', '134', '1', '1', '0', 2, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[tblListType] ([fListTypeNb], [fListTypeName], [fIsAutoAdd], [fIsShow], [fIsEdit], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('135', N'工艺标准', '1', '1', '1', 14, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[tblList] ([fListID], [fName], [fListTypeNb], [fIsShow], [fIsEdit], [fIsUpdate], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('135_01', N'国家标准', '135', '1', '1', '0', 1, '2026-01-01 00:00:00', 1);
+-- item categories (tblItemType) of frmItemInfo; fITListID = the item class (ITEM_TYPE_01 basic, ITEM_TYPE_02 plumbing/electrics)
+INSERT INTO [dbo].[tblItemType] ([fItemTypeID], [fItemTypeName], [fPItemTypID], [fMero], [fITListID], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('ITEMTYPE_01', N'墙面工程', '0', '', 'ITEM_TYPE_01', 1, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[tblItemType] ([fItemTypeID], [fItemTypeName], [fPItemTypID], [fMero], [fITListID], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('ITEMTYPE_02', N'水电工程', '0', '', 'ITEM_TYPE_02', 2, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[tblListType] ([fListTypeNb], [fListTypeName], [fIsAutoAdd], [fIsShow], [fIsEdit], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('136', N'工序', '1', '1', '1', 15, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[tblList] ([fListID], [fName], [fListTypeNb], [fIsShow], [fIsEdit], [fIsUpdate], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('136_01', N'水电', '136', '1', '1', '0', 1, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[tblList] ([fListID], [fName], [fListTypeNb], [fIsShow], [fIsEdit], [fIsUpdate], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('136_02', N'泥工', '136', '1', '1', '0', 2, '2026-01-01 00:00:00', 1);

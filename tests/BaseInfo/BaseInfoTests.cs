@@ -251,17 +251,10 @@ namespace BaseInfo.Tests
             {
                 Form list = OpenMenu("260102");
                 AddTypeAndGoods(list, "水泥类", "42.5水泥");
-                tblItemType type = new tblItemType();
-                type.fItemTypeID = Guid.NewGuid().ToString();
-                type.fItemTypeName = "墙面工程";
-                type.fSort = 1;
-                type.fSyncRecordStatus = 1;
-                Assert.True(tdb.bllItemType.Add(type));
-
                 frmItemInfo item = new frmItemInfo();
                 item.mType = "add";
                 item.ITEM_TYPE = "ITEM_TYPE_01";
-                item.TypeID = type.fItemTypeID;
+                item.TypeID = "ITEMTYPE_01";
                 item.Show();
                 Ui.Pump();
                 Ui.When<IXVANOR.Selected.frmSelectedGoods>(f =>
@@ -290,7 +283,7 @@ namespace BaseInfo.Tests
 
                 List<tblItem> items = tdb.bllItem.GetModelList(" fItemName='墙面抹灰'");
                 Assert.Single(items);
-                Assert.Equal(type.fItemTypeID, items[0].fItemTypeID);
+                Assert.Equal("ITEMTYPE_01", items[0].fItemTypeID);
                 Assert.Single(tdb.bllItemGoods.GetModelList(" fItemID='" + items[0].fItemID + "' and fGoodsName='42.5水泥'"));
             });
         }
@@ -406,38 +399,47 @@ namespace BaseInfo.Tests
             });
         }
             [Fact]
-        public void A_main_material_of_a_signed_project_is_ordered_from_its_budget()
+        public void A_main_material_of_a_signed_project_ordered_from_its_budget_waits_for_approval_when_approval_is_on()
         {
-            Ui.Run(() =>
+            // order approval on (TblSysConfig 5, 材料下单审核 = 0); the seed ships it off
+            tdb.dbSQLRemote.ExecuteSql("update TblSysConfig set fValue='0' where fId='5'");
+            try
             {
-                Form list = OpenMenu("260101");
-                AddTypeAndGoods(list, "卫浴", "马桶");
-                tblGoodsInfo goods = tdb.bllGoodsInfo.GetModelList(" fGoodsName='马桶'")[0];
-                // A signed project with its main-material budget, as the quote screens leave them.
-                tdb.dbSQLRemote.ExecuteSql("insert into tblPrjInfo (fPrjID, fPrjName, fClientName, fStateTag, fSyncRecordStatus) values ('P1', N'幸福里3-201', N'张先生', 'quote_qd', 1)");
-                tdb.dbSQLRemote.ExecuteSql("insert into tblPrjQuote (fPrjQuoteID, fPrjID, fQuoteName, fQuoteTypeID, fSyncRecordStatus) values ('Q1', 'P1', N'主材预算', 'zc', 1)");
-                tdb.dbSQLRemote.ExecuteSql("insert into tblPrjGoodsQuote (fID, fPrjID, fPrjQuoteID, fGoodsID, fGoodsName, fUnit, fNumber, fCostPriceAvg, fSyncRecordStatus) values ('PGQ1', 'P1', 'Q1', '" + goods.fGoodsID + "', N'马桶', N'个', 2, 800, 1)");
+                Ui.Run(() =>
+                {
+                    Form list = OpenMenu("260101");
+                    AddTypeAndGoods(list, "卫浴", "马桶");
+                    tblGoodsInfo goods = tdb.bllGoodsInfo.GetModelList(" fGoodsName='马桶'")[0];
+                    // A signed project with its main-material budget, as the quote screens leave them.
+                    tdb.dbSQLRemote.ExecuteSql("insert into tblPrjInfo (fPrjID, fPrjName, fClientName, fStateTag, fSyncRecordStatus) values ('P1', N'幸福里3-201', N'张先生', 'quote_qd', 1)");
+                    tdb.dbSQLRemote.ExecuteSql("insert into tblPrjQuote (fPrjQuoteID, fPrjID, fQuoteName, fQuoteTypeID, fSyncRecordStatus) values ('Q1', 'P1', N'主材预算', 'zc', 1)");
+                    tdb.dbSQLRemote.ExecuteSql("insert into tblPrjGoodsQuote (fID, fPrjID, fPrjQuoteID, fGoodsID, fGoodsName, fUnit, fNumber, fCostPriceAvg, fSyncRecordStatus) values ('PGQ1', 'P1', 'Q1', '" + goods.fGoodsID + "', N'马桶', N'个', 2, 800, 1)");
 
-                Form order = OpenMenu("260201");
-                Ui.Get<ComboBoxEx>(order, "cmbType").Text = "主材预算";
-                Ui.Get<ComboBoxEx>(order, "cmbIsXD").Text = "未下单";
-                Ui.Pump();
-                DataGridView grid = Ui.Get<DataGridView>(order, "dgData");
-                Assert.Equal(1, grid.Rows.Count);
-                Assert.Equal("马桶", grid.Rows[0].Cells["fGoodsName"].Value);
-                Assert.Equal(2m, Convert.ToDecimal(grid.Rows[0].Cells["fNumber"].Value));
-                Ui.DoubleClickCell(grid, grid.Columns["fGoodsName"].Index, 0);
-                grid.Rows[0].Cells["fOrderNum"].Value = 2;
-                Ui.Toolbar(order, "tToolBar161", "btnAdd");
-                Ui.Pump();
+                    Form order = OpenMenu("260201");
+                    Ui.Get<ComboBoxEx>(order, "cmbType").Text = "主材预算";
+                    Ui.Get<ComboBoxEx>(order, "cmbIsXD").Text = "未下单";
+                    Ui.Pump();
+                    DataGridView grid = Ui.Get<DataGridView>(order, "dgData");
+                    Assert.Equal(1, grid.Rows.Count);
+                    Assert.Equal("马桶", grid.Rows[0].Cells["fGoodsName"].Value);
+                    Assert.Equal(2m, Convert.ToDecimal(grid.Rows[0].Cells["fNumber"].Value));
+                    Ui.DoubleClickCell(grid, grid.Columns["fGoodsName"].Index, 0);
+                    grid.Rows[0].Cells["fOrderNum"].Value = 2;
+                    Ui.Toolbar(order, "tToolBar161", "btnAdd");
+                    Ui.Pump();
 
-                tblPrjGoodsQuote line = tdb.bllPrjGoodsQuote.GetModel("PGQ1");
-                Assert.Equal(2m, line.fOrderNum);
-                Assert.False(string.IsNullOrEmpty(line.fOrderState));
-                Assert.Equal("系统管理员", line.fOrderUserName);
-                string msg = "";
-                Assert.True(tdb.bllWF.getTaskStepList_DT("goods_order", "PGQ1", ref msg).Rows.Count > 0, msg);
-            });
+                    tblPrjGoodsQuote line = tdb.bllPrjGoodsQuote.GetModel("PGQ1");
+                    Assert.Equal(2m, line.fOrderNum);
+                    Assert.Equal("2", line.fOrderState);
+                    Assert.Equal("系统管理员", line.fOrderUserName);
+                    string msg = "";
+                    Assert.True(tdb.bllWF.getTaskStepList_DT("goods_order", "PGQ1", ref msg).Rows.Count > 0, msg);
+                });
+            }
+            finally
+            {
+                tdb.dbSQLRemote.ExecuteSql("update TblSysConfig set fValue='1' where fId='5'");
+            }
         }
             /// <summary>
         /// Makes out an order through the order screen (frmGoodsDDInfo, as frmGoodsXD opens it): supplier _Supplier
@@ -864,7 +866,7 @@ namespace BaseInfo.Tests
 
         /// <summary>
         /// A signed project _PrjName whose main-material budget holds 2 of a new material _Goods (no supplier) at 800,
-        /// ordered through the order screen (menu 260201) with order approval switched off (TblSysConfig 5, 材料下单审核),
+        /// ordered through the order screen (menu 260201) with order approval off as shipped (TblSysConfig 5, 材料下单审核),
         /// so the line is 已下单 at once. Returns the budget line's ID.
         /// </summary>
         private static string OrderFromBudget(string _Type, string _Goods, string _PrjName)
@@ -878,27 +880,19 @@ namespace BaseInfo.Tests
             tdb.dbSQLRemote.ExecuteSql("insert into tblPrjInfo (fPrjID, fPrjName, fClientName, fStateTag, fSyncRecordStatus) values ('" + prj + "', N'" + _PrjName + "', N'李女士', 'quote_qd', 1)");
             tdb.dbSQLRemote.ExecuteSql("insert into tblPrjQuote (fPrjQuoteID, fPrjID, fQuoteName, fQuoteTypeID, fSyncRecordStatus) values ('" + quote + "', '" + prj + "', N'主材预算', 'zc', 1)");
             tdb.dbSQLRemote.ExecuteSql("insert into tblPrjGoodsQuote (fID, fPrjID, fPrjQuoteID, fGoodsID, fGoodsName, fUnit, fNumber, fCostPriceAvg, fSyncRecordStatus) values ('" + line + "', '" + prj + "', '" + quote + "', '" + goods.fGoodsID + "', N'" + _Goods + "', N'个', 2, 800, 1)");
-            tdb.dbSQLRemote.ExecuteSql("update TblSysConfig set fValue='1' where fId='5'");
-            try
-            {
-                Form order = OpenMenu("260201");
-                Ui.Get<ComboBoxEx>(order, "cmbPrjName").Text = _PrjName;
-                Ui.Get<ComboBoxEx>(order, "cmbType").Text = "主材预算";
-                Ui.Get<ComboBoxEx>(order, "cmbIsXD").Text = "未下单";
-                Ui.Pump();
-                DataGridView grid = Ui.Get<DataGridView>(order, "dgData");
-                int row = RowOf(grid, "fID", line);
-                Assert.True(row >= 0, "the budget line is not offered for ordering");
-                Ui.DoubleClickCell(grid, grid.Columns["fGoodsName"].Index, row);
-                grid.Rows[row].Cells["fOrderNum"].Value = 2;
-                Ui.Toolbar(order, "tToolBar161", "btnAdd");
-                Ui.Pump();
-                order.Close();
-            }
-            finally
-            {
-                tdb.dbSQLRemote.ExecuteSql("update TblSysConfig set fValue='0' where fId='5'");
-            }
+            Form order = OpenMenu("260201");
+            Ui.Get<ComboBoxEx>(order, "cmbPrjName").Text = _PrjName;
+            Ui.Get<ComboBoxEx>(order, "cmbType").Text = "主材预算";
+            Ui.Get<ComboBoxEx>(order, "cmbIsXD").Text = "未下单";
+            Ui.Pump();
+            DataGridView grid = Ui.Get<DataGridView>(order, "dgData");
+            int row = RowOf(grid, "fID", line);
+            Assert.True(row >= 0, "the budget line is not offered for ordering");
+            Ui.DoubleClickCell(grid, grid.Columns["fGoodsName"].Index, row);
+            grid.Rows[row].Cells["fOrderNum"].Value = 2;
+            Ui.Toolbar(order, "tToolBar161", "btnAdd");
+            Ui.Pump();
+            order.Close();
             Assert.Equal("goods_order_01", tdb.bllPrjGoodsQuote.GetModel(line).fOrderState);
             return line;
         }

@@ -14,30 +14,13 @@ namespace ClientInfo.Tests
 {
     /// <summary>
     /// Part 004's jobs through its screens, each opened as the main window opens it (the TWFMenu row's dll and form,
-    /// Tag = menu number), on clients entered through the screens. Client types and client sources have no screen
-    /// in the program, so the test enters them through the BLL once.
+    /// Tag = menu number), on clients entered through the screens. Client types
+    /// (家装) and client sources (朋友介绍) come with the seed.
     /// </summary>
     public class ClientInfoTests : IClassFixture<Program001>
     {
-        private static bool listsReady;
-
         public ClientInfoTests(Program001 _program)
         {
-            if (!listsReady)
-            {
-                tblClientType type = new tblClientType();
-                type.fClientTypeID = BELVATRA.Common.Utils.getGUID();
-                type.fClientTypeName = "家装";
-                type.fPClientTypeID = "0";
-                Assert.True(tdb.bllClientType.Add(type));
-                tblList from = new tblList();
-                from.fListID = BELVATRA.Common.Utils.getGUID();
-                from.fName = "朋友介绍";
-                from.fListTypeNb = "120";
-                from.fIsShow = "1";
-                Assert.True(tdb.bllList.Add(from));
-                listsReady = true;
-            }
         }
 
         /// <summary>Opens a menu screen as frmMain.OpenMenu does (dll and form of its TWFMenu row, Tag, Text, Show).</summary>
@@ -229,12 +212,6 @@ namespace ClientInfo.Tests
         {
             Ui.Run(() =>
             {
-                TWFPart company = new TWFPart();
-                company.fPartID = BELVATRA.Common.Utils.getGUID();
-                company.fPartName = "一分公司";
-                company.fPartTypeID = "001";
-                company.fPID = "0";
-                Assert.True(tdb.bllPart.Add(company));
                 Form list = OpenMenu("230101");
                 Ui.When<frmAimClass>(f =>
                 {
@@ -266,7 +243,7 @@ namespace ClientInfo.Tests
                 List<tblAimManager> aims = tdb.bllAimManager.GetModelList(" fAimName='年度签单50户'");
                 Assert.Single(aims);
                 Assert.Equal("新客户签单", aims[0].fAimTypeName);
-                Assert.Equal(company.fPartID, aims[0].fPartID);
+                Assert.Equal("002", aims[0].fPartID);
                 Assert.Equal("AIM_01", aims[0].fListTypeID);
                 Assert.Equal(DateTime.Now.Year, aims[0].fStartYear);
             });

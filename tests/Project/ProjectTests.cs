@@ -94,9 +94,8 @@ namespace Project.Tests
         /// <summary>A signed project (client, client type, budget in state 4) as the dispatch list shows it.</summary>
         private static void AddSignedProject(string _PrjID, string _Name)
         {
-            Sql("insert into tblClientType (fClientTypeID, fClientTypeName, fSyncRecordStatus) values ('CT" + _PrjID + "', N'家装', 1)");
             Sql("insert into tblClientInfo (fClientID, fClientName, fSyncRecordStatus) values ('C" + _PrjID + "', N'" + _Name + "', 1)");
-            Sql("insert into tblPrjInfo (fPrjID, fPrjName, fClientID, fClientName, fClientTypeID, fSyncRecordStatus) values ('" + _PrjID + "', N'" + _Name + "新居', 'C" + _PrjID + "', N'" + _Name + "', 'CT" + _PrjID + "', 1)");
+            Sql("insert into tblPrjInfo (fPrjID, fPrjName, fClientID, fClientName, fClientTypeID, fSyncRecordStatus) values ('" + _PrjID + "', N'" + _Name + "新居', 'C" + _PrjID + "', N'" + _Name + "', 'CT_01', 1)");
             Sql("insert into tblPrjQuote (fPrjQuoteID, fPrjID, fQuoteTypeID, fYWStateListID, fStateType, fSyncRecordStatus) values ('Q" + _PrjID + "', '" + _PrjID + "', 'item', 'STATE_4', '1', 1)");
         }
 
@@ -515,7 +514,7 @@ namespace Project.Tests
             }
             finally
             {
-                Sql("update TblSysConfig set fValue='0' where fID='11'");
+                Sql("update TblSysConfig set fValue='1' where fID='11'");
             }
         }
 

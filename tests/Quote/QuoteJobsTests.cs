@@ -20,23 +20,13 @@ namespace Quote.Tests
             public tblPrjQuote Quote;
         }
 
-        private static string ClientTypeID;
-
         /// <summary>A client with a project and a base budget ("item") holding two lines in the room 客厅.</summary>
         private static Budget NewBudget(string _Client, bool _Lines = true)
         {
-            if (ClientTypeID == null)
-            {
-                tblClientType type = new tblClientType();
-                type.fClientTypeID = BELVATRA.Common.Utils.getGUID();
-                type.fClientTypeName = "家装";
-                Assert.True(tdb.bllClientType.Add(type));
-                ClientTypeID = type.fClientTypeID;
-            }
             tblClientInfo client = new tblClientInfo();
             client.fClientID = BELVATRA.Common.Utils.getGUID();
             client.fClientName = _Client;
-            client.fClientTypeID = ClientTypeID;
+            client.fClientTypeID = "CT_01";
             client.fDate = "2026-06-01";
             Assert.True(tdb.bllClientInfo.Add(client));
             Budget b = new Budget();
