@@ -445,6 +445,8 @@ namespace OA.Tests
                 Assert.Equal("wf_award", first.fListID);
                 Assert.Equal(1, first.fAskState);
                 Assert.Equal("wf_award_02", StepOf(first.fID));
+                // the submit notice names the workflow (the next step's SetpTag)
+                Assert.NotEmpty(tdb.bllMsg.GetModelList(" fSubject='请示拟稿-提交审核'"));
 
                 // The approval screen (menu 011803) passes the first and returns the second with a reason.
                 Form approve = OpenMenu("011803");
