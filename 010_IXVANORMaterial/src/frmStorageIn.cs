@@ -619,6 +619,12 @@ namespace IXVANOR.Material
                     _msg = "材料“" + line.fGoodsName + "”记账失败。";
                     return false;
                 }
+                //更新材料成本价（出库按它计价）
+                Dictionary<string, object> parms = new Dictionary<string, object>();
+                parms["fPriceCost"] = gs.fAvgPrice;
+                parms["fSyncLastModifyDate"] = Utils.GetDateTimeF();
+                parms["fGoodsID"] = line.fGoodsID;
+                tdb.dbSQLRemote.ExecuteSql("update tblGoodsInfo set fPriceCost=@fPriceCost, fSyncLastModifyDate=@fSyncLastModifyDate where fGoodsID=@fGoodsID", parms);
                 line.fIsRK = "1";
                 line.fRKUserID = loginInfo.loginUserInfo.fUserID;
                 line.fRKUserName = loginInfo.loginUserInfo.fUserName;
