@@ -8,6 +8,7 @@ namespace IXVANOR.ClientInfo
         public frmChoiceUser()
         {
             this.Text = "选择处理人";
+            modUser = null;
         }
     }
 }

@@ -9,11 +9,11 @@ namespace IXVANOR.BaseInfo
 {
     /// <summary>
     /// Staff picker: lists users (optionally of one role and one department tree) and hands back the chosen one
-    /// as modUser (null when the dialog is cancelled).
+    /// as modUser (an empty user when the dialog is cancelled).
     /// </summary>
     public class frmUserInfo : frmSelectBase
     {
-        public TWFUserInfo modUser = null;
+        public TWFUserInfo modUser = new TWFUserInfo();
         /// <summary>Set by the callers that open it as a picker (the only way it is opened).</summary>
         public bool isSelect = true;
         /// <summary>Role filter (TWFUserRole.fRoleID); empty = all users.</summary>
