@@ -440,8 +440,8 @@ namespace BaseInfo.Tests
             });
         }
             /// <summary>
-        /// Makes out an order through the order screen (frmGoodsDDInfo, as frmGoodsXD opens it): supplier _Supplier
-        /// picked with frmOfferList, 3 of material _Goods picked with frmSelectedGoods, receiver, date and phone; saved.
+        /// Makes out an order through the order screen, opened with 添加 in the order list (frmGoodsXD, menu 260207): supplier
+        /// _Supplier picked with frmOfferList, 3 of material _Goods picked with frmSelectedGoods, receiver, date and phone; saved.
         /// </summary>
         private static string MakeOrder(string _Type, string _Goods, string _Supplier)
         {
@@ -454,39 +454,42 @@ namespace BaseInfo.Tests
             supplier.fSyncRecordStatus = 1;
             Assert.True(tdb.bllOffer.Add(supplier));
 
-            string orderID = Guid.NewGuid().ToString();
-            frmGoodsDDInfo order = new frmGoodsDDInfo();
-            order.type = "add";
-            order.orderID = orderID;
-            order.Show();
-            Ui.Pump();
-            Ui.When<frmOfferList>(f =>
+            Form orders = OpenMenu("260207");
+            string orderID = null;
+            Ui.When<frmGoodsDDInfo>(order =>
             {
-                Ui.Get<TextBoxX>(f, "txtQuery").Text = _Supplier;
-                Ui.Click(f, "btnQuery");
-                Ui.Get<DataGridViewX>(f, "dgData").Rows[0].Selected = true;
-                Ui.Click(f, "btnOK");
+                orderID = order.orderID;
+                Ui.When<frmOfferList>(f =>
+                {
+                    Ui.Get<TextBoxX>(f, "txtQuery").Text = _Supplier;
+                    Ui.Click(f, "btnQuery");
+                    Ui.Get<DataGridViewX>(f, "dgData").Rows[0].Selected = true;
+                    Ui.Click(f, "btnOK");
+                });
+                Ui.PressCustom(order, "txtOfferName");
+                Ui.Pump();
+                Assert.Equal(_Supplier, Ui.Get<TextBoxX>(order, "txtOfferName").Text);
+                Ui.When<IXVANOR.Selected.frmSelectedGoods>(f =>
+                {
+                    Ui.Get<TextBoxX>(f, "txtQuery").Text = _Goods;
+                    Ui.Click(f, "btnQuery");
+                    Ui.Get<DataGridViewX>(f, "dgData").Rows[0].Selected = true;
+                    Ui.Click(f, "btnOK");
+                });
+                Ui.Toolbar(order, "tToolBar162", "btnAdd");
+                Ui.Pump();
+                DataGridView lines = Ui.Get<DataGridView>(order, "dgData");
+                Assert.Equal(1, lines.Rows.Count);
+                lines.Rows[0].Cells["fOrderNumber"].Value = 3;
+                Ui.Get<ComboBoxEx>(order, "cmbYHR").SelectedIndex = 0;
+                Ui.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(order, "dateSH").Value = DateTime.Today.AddDays(3);
+                Ui.Get<TextBoxX>(order, "txtDDLXDH").Text = "13800000000";
+                Ui.Toolbar(order, "tToolBar161", "btnSave");
+                Ui.Pump();
             });
-            Ui.PressCustom(order, "txtOfferName");
+            Ui.Toolbar(orders, "tToolBar161", "btnAdd");
             Ui.Pump();
-            Assert.Equal(_Supplier, Ui.Get<TextBoxX>(order, "txtOfferName").Text);
-            Ui.When<IXVANOR.Selected.frmSelectedGoods>(f =>
-            {
-                Ui.Get<TextBoxX>(f, "txtQuery").Text = _Goods;
-                Ui.Click(f, "btnQuery");
-                Ui.Get<DataGridViewX>(f, "dgData").Rows[0].Selected = true;
-                Ui.Click(f, "btnOK");
-            });
-            Ui.Toolbar(order, "tToolBar162", "btnAdd");
-            Ui.Pump();
-            DataGridView lines = Ui.Get<DataGridView>(order, "dgData");
-            Assert.Equal(1, lines.Rows.Count);
-            lines.Rows[0].Cells["fOrderNumber"].Value = 3;
-            Ui.Get<ComboBoxEx>(order, "cmbYHR").SelectedIndex = 0;
-            Ui.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(order, "dateSH").Value = DateTime.Today.AddDays(3);
-            Ui.Get<TextBoxX>(order, "txtDDLXDH").Text = "13800000000";
-            Ui.Toolbar(order, "tToolBar161", "btnSave");
-            Ui.Pump();
+            orders.Close();
             return orderID;
         }
 

@@ -246,7 +246,7 @@ namespace Project.Tests
                 Ui.Pump();
 
                 Assert.Equal("请选择领料人。", tip);
-                Assert.Equal(0, Query("select * from tblStorageOut").Rows.Count);
+                Assert.Equal(0, Query("select * from tblStorageOut where isnull(fPayeeUserName, '')=''").Rows.Count);
             });
         }
         [Fact]
@@ -680,6 +680,184 @@ namespace Project.Tests
                 Assert.True(items.Rows.Count == 1, Said());
                 Assert.Equal("水电", items.Rows[0]["fItemName"].ToString());
                 Assert.Equal(300m, Convert.ToDecimal(items.Rows[0]["fPerson"]));
+            });
+        }
+
+        /// <summary>Opens crew payments menu _MenuNb on 褚四's project and runs _act on its node window.</summary>
+        private static void OnCrewNodes(string _MenuNb, Action<IXVANOR.Project.frmNodePayInfo> _act)
+        {
+            Form list = OpenMenu(_MenuNb);
+            Pick(Ui.Get<ComboBox>(list, "cmbState"), "已生成付款节点");
+            Ui.Pump();
+            SelectRow(Ui.Get<DataGridViewX>(list, "dgData"), "客户名称", "褚四");
+            Ui.When<IXVANOR.Project.frmNodePayInfo>(f =>
+            {
+                _act(f);
+                CloseIfOpen(f);
+            });
+            ClickItem(list, "btnGridEdit");
+            Ui.Pump();
+            list.Close();
+        }
+
+        /// <summary>Ticks node _NodeID in node check menu _MenuNb with the columns _Yes set to 是 and presses _Button.</summary>
+        private static void CheckCrewNode(string _MenuNb, string _NodeID, string _Button, params string[] _Yes)
+        {
+            Form check = OpenMenu(_MenuNb);
+            DataGridViewX grid = Ui.Get<DataGridViewX>(check, "dgData");
+            SelectRow(grid, "fID", _NodeID);
+            foreach (string col in _Yes)
+            {
+                grid.CurrentRow.Cells[col].Value = "是";
+            }
+            grid.CurrentRow.Cells["fSelected"].Value = true;
+            Ui.Toolbar(check, "tToolBar161", _Button);
+            Ui.Pump();
+            check.Close();
+        }
+
+        [Fact]
+        public void A_crew_payment_node_goes_from_its_menus_to_paid()
+        {
+            Ui.Run(() =>
+            {
+                AddSignedProject("P13", "褚四");
+                Sql("update tblPrjInfo set fPrjMgrID='000', fItemMgrID='000' where fPrjID='P13'");
+                Sql("update tblPrjQuote set fStateTag='quote_qd', fQDMoney=1000, fSumPrice=1000, fSumPriceList=0, fFBPrice=800, fQDDate='2026-06-01' where fPrjID='P13'");
+                // the client's payment nodes of the project stay out of the crew screens
+                Assert.True(tdb.bllNodePayMgr.CreatedClientPay("P13", loginInfo.loginUserInfo));
+                Assert.True(tdb.bllNodePayMgr.CreatedNodeList("P13", loginInfo.loginUserInfo, " and flistid='SYS_PriceXS_01'"));
+                string node = Query("select fID from tblNodePay where fPrjID='P13' and fIsCheck='0' order by fSort").Rows[0][0].ToString();
+
+                int rows = 0;
+                bool canRequest = false;
+                OnCrewNodes("250601", f =>
+                {
+                    DataGridViewX grid = Ui.Get<DataGridViewX>(f, "dgData");
+                    rows = grid.Rows.Count;
+                    canRequest = Ui.Get<BELVATRA.Lib.tToolBox.tToolBar.tToolBar16>(f, "tToolBar161").btnEditEnabled;
+                    Ui.Toolbar(f, "tToolBar161", "btnSave");
+                    Ui.Pump();
+                    grid.CurrentCell = grid.Rows[0].Cells["fNodeName"];
+                    Ui.Toolbar(f, "tToolBar161", "btnEdit");
+                    Ui.Pump();
+                });
+                Assert.Equal(3, rows); // two crew nodes and their total
+                Assert.True(canRequest);
+                Assert.False(Ui.Messages.Exists(m => m.Contains("节点付款总额不等于发包价")), Said());
+                Assert.Equal("wf_pay_02", StepOf(node));
+
+                OnCrewNodes("250602", f =>
+                {
+                    DataGridViewX grid = Ui.Get<DataGridViewX>(f, "dgData");
+                    grid.CurrentCell = grid.Rows[0].Cells["fNodeName"];
+                    grid.Rows[0].Cells["fRealityPay"].Value = 400m;
+                    grid.Rows[0].Cells["fShouldPayTime"].Value = "2026-08-01";
+                    Ui.Toolbar(f, "tToolBar161", "btnPass");
+                    Ui.Pump();
+                });
+                Assert.True(Ui.Messages.Contains("提交审核成功。"), Said());
+                CheckCrewNode("250603", node, "btnCheck", "fIsSign", "fIsAgreePay");
+                CheckCrewNode("250604", node, "btnStorageOut", "fIsAgreeMgr");
+
+                Assert.True(Ui.Messages.Contains("确认成功。"), Said());
+                Assert.Equal("wf_pay_05", StepOf(node));
+                DataTable paid = Query("select fIsComplete, fRealityPay from tblNodePay where fID='" + node + "'");
+                Assert.Equal("4", paid.Rows[0]["fIsComplete"].ToString());
+                Assert.Equal(400m, Convert.ToDecimal(paid.Rows[0]["fRealityPay"]));
+            });
+        }
+
+        [Fact]
+        public void The_income_and_expense_window_shows_the_projects_figures()
+        {
+            Ui.Run(() =>
+            {
+                AddSignedProject("P14", "卫五");
+                Sql("update tblPrjQuote set fQDMoney=1000, fSumPrice=1000 where fPrjID='P14'");
+                Sql("insert into tblPrjOtherCharge (fID, fPrjID, fPrjName, fType, fCostTypeID, fCostType, fMoney, fSyncRecordStatus) values ('OC14', 'P14', N'卫五新居', '1', 'Charge_1', N'其他费用', 100, 1)");
+
+                Form list = OpenMenu("290503");
+                DevComponents.AdvTree.AdvTree tree = Ui.Get<DevComponents.AdvTree.AdvTree>(list, "TreePrj");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<DevComponents.AdvTree.Node>().First(n => n.Name == "P14");
+                string client = null;
+                string signed = null;
+                Ui.When<IXVANOR.Project.frmPrjIncomePay>(f =>
+                {
+                    client = Ui.Get<Control>(f, "lblPIPKHName").Text;
+                    signed = Ui.Get<Control>(f, "lblPIPQDMoney").Text;
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                ClickItem(list, "btnPrjSZInfo");
+                Ui.Pump();
+
+                Assert.True(client != null && client.Contains("卫五"), Said());
+                Assert.Contains("1000", signed);
+            });
+        }
+
+        [Fact]
+        public void The_first_issue_is_costed_at_the_stock_in_average_and_lowers_the_stock_money()
+        {
+            Ui.Run(() =>
+            {
+                AddGoods("G15", "石膏板");
+                Sql("insert into tblGoodsType (fGoodsTypeID, fGoodsTypeName, fSyncRecordStatus) values ('GT15', N'板材', 1)");
+                Sql("update tblGoodsInfo set fGoodsTypeID='GT15', fGTListID='GOODS_TYPE_01', fState='1', fIsCheck='2' where fGoodsID='G15'");
+                MakeStockInBill("260301", "石膏板");
+                ActOnBill("260302", "btnCheck", "btnPass");
+                ActOnBill("260303", "btnStorageIn", "btnStorageIn");
+                // TblSysConfig 12 (禁用出库审核): a submitted issue passes its check and goes out at once
+                Sql("update TblSysConfig set fValue='1' where fID='12'");
+                try
+                {
+                    Form list = OpenMenu("260401");
+                    Ui.When<IXVANOR.Material.frmStorageOut>(f =>
+                    {
+                        Ui.Get<TextBoxX>(f, "txtClientName").Text = "张三";
+                        Ui.Get<TextBoxX>(f, "txtPayeeUserName").Text = "系统管理员";
+                        Ui.Get<Control>(f, "txtName").Text = "石膏板";
+                        DataGridView goods = Ui.Get<BELVATRA.Lib.tToolBox.tDataGrid.tDataGridPage>(f, "TdgpKH").dgData;
+                        SelectRow(goods, "fGoodsName", "石膏板");
+                        typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(goods, new object[] {
+                            new DataGridViewCellMouseEventArgs(goods.CurrentCell.ColumnIndex, goods.CurrentCell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+                        DataGridView lines = Ui.Get<DataGridView>(f, "dgGrid");
+                        lines.CurrentCell = lines.Rows[0].Cells["fApplyNumber"];
+                        lines.Rows[0].Cells["fApplyNumber"].Value = 4m;
+                        Ui.Toolbar(f, "tToolBar162", "btnSave");
+                        CloseIfOpen(f);
+                    });
+                    Ui.Click(list, "btnAdd");
+                    Ui.Pump();
+                }
+                finally
+                {
+                    Sql("update TblSysConfig set fValue='0' where fID='12'");
+                }
+
+                DataTable issue = Query("select fOutAvg, fOutMoney from tblStorageInOut where fGoodsID='G15' and fInOutType=N'出库'");
+                Assert.True(issue.Rows.Count == 1, Said());
+                Assert.Equal(5m, Convert.ToDecimal(issue.Rows[0]["fOutAvg"]));
+                DataTable stock = Query("select fNumber, fMoney from tblGoodStorage where fGoodsID='G15'");
+                Assert.Equal(6m, Convert.ToDecimal(stock.Rows[0]["fNumber"]));
+                Assert.Equal(30m, Convert.ToDecimal(stock.Rows[0]["fMoney"]));
+            });
+        }
+
+        [Fact]
+        public void Cancelling_the_supervisor_picker_in_dispatch_assigns_nobody_and_reports_no_failure()
+        {
+            Ui.Run(() =>
+            {
+                AddSignedProject("P16", "沈七");
+                Form list = OpenMenu("250405");
+                SelectRow(Ui.Get<DataGridViewX>(list, "dgData"), "工程名称", "沈七新居");
+                Ui.When<IXVANOR.BaseInfo.frmPrjMgrSelect>(f => Ui.Click(f, "btnCancel"));
+                ClickItem(list, "btnAdd");
+                Ui.Pump();
+
+                Assert.DoesNotContain("指派工程监理失败。", Ui.Messages);
+                Assert.Equal("", Query("select isnull(fPrjMgrID, '') from tblPrjInfo where fPrjID='P16'").Rows[0][0].ToString());
             });
         }
     }
