@@ -223,7 +223,7 @@ namespace IXVANOR.Material
             IXVANOR.BaseInfo.frmUserInfo frm = new IXVANOR.BaseInfo.frmUserInfo();
             frm.Icon = this.Icon;
             frm.ShowDialog();
-            if (frm.modUser != null)
+            if (frm.modUser != null && !string.IsNullOrEmpty(frm.modUser.fUserID))
             {
                 txtStockUserID.Text = frm.modUser.fUserID;
                 txtStockUserName.Text = frm.modUser.fUserName;
