@@ -837,19 +837,38 @@ namespace Project.Tests
                 Form list = OpenMenu("290503");
                 DevComponents.AdvTree.AdvTree tree = Ui.Get<DevComponents.AdvTree.AdvTree>(list, "TreePrj");
                 tree.SelectedNode = tree.Nodes[0].Nodes.Cast<DevComponents.AdvTree.Node>().First(n => n.Name == "P14");
-                string client = null;
-                string signed = null;
                 Ui.When<IXVANOR.Project.frmPrjIncomePay>(f =>
                 {
-                    client = Ui.Get<Control>(f, "lblPIPKHName").Text;
-                    signed = Ui.Get<Control>(f, "lblPIPQDMoney").Text;
+                    Ui.Get<TextBoxX>(f, "txtPIPNb").Text = "SZ14";
+                    Ui.Get<DevComponents.Editors.DoubleInput>(f, "txtPIPfbMoney").Value = 800;
+                    Ui.Get<DevComponents.Editors.DoubleInput>(f, "txtPIPGZFDJ").Value = 50;
+                    Ui.Get<DevComponents.Editors.IntegerInput>(f, "txtPIPGZFSL").Value = 2;
+                    Ui.Get<DevComponents.Editors.IntegerInput>(f, "txtPIPWYTS").Value = 3;
+                    Ui.Get<DevComponents.Editors.DoubleInput>(f, "txtPIPFKMoney").Value = 20;
+                    Ui.Get<DevComponents.Editors.DoubleInput>(f, "txtPIPCKXE").Value = 30;
+                    Ui.Click(f, "btnSave");
+                    CloseIfOpen(f);
+                });
+                ClickItem(list, "btnPrjSZInfo");
+                Ui.Pump();
+                Assert.True(Ui.Messages.Contains("保存成功"), Said());
+
+                string[] shown = null;
+                Ui.When<IXVANOR.Project.frmPrjIncomePay>(f =>
+                {
+                    shown = new[] { "lblPIPKHName", "lblPIPQDMoney", "txtPIPNb", "txtPIPfbMoney", "txtPIPGZFZJ", "txtPIPWYZJ", "txtPIPFKMoney", "txtPIPCKXE", "lblPIPYSWSMoney", "lblPIPJSJEMoney" }
+                        .Select(c => Ui.Get<Control>(f, c).Text.Replace("<u>", "").Replace("</u>", "")).ToArray();
                     f.DialogResult = DialogResult.Cancel;
                 });
                 ClickItem(list, "btnPrjSZInfo");
                 Ui.Pump();
 
-                Assert.True(client != null && client.Contains("卫五"), Said());
-                Assert.Contains("1000", signed);
+                Assert.True(shown != null && shown[0] == "卫五", Said());
+                Assert.Equal("SZ14", shown[2]);
+                // signed 1000, 发包 800, 工作服 2 × 50, 违约 3 days × 1 (0.1% of the signed amount), 罚款 20, 出库限额 30%;
+                // 未收 = 1000 − the 100 received; 结算 = 800 − 100 − 16 (维修基金 2% of 800) − 3
+                Assert.Equal(new[] { 1000m, 800m, 100m, 3m, 20m, 30m, 900m, 681m }, shown.Where((t, i) => i != 0 && i != 2).Select(t => Convert.ToDecimal(t)).ToArray());
+                Assert.Equal("SZ14", Query("select fPIPNb from tblPrjIncomePay where fPrjID='P14'").Rows[0][0].ToString());
             });
         }
 
