@@ -641,3 +641,8 @@ GO
 INSERT INTO [dbo].[tblListType] ([fListTypeNb], [fListTypeName], [fIsAutoAdd], [fIsShow], [fIsEdit], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('SMSSend', N'短信通知', '0', '1', '1', 40, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[tblList] ([fListID], [fName], [fListTypeNb], [fTag], [fTag_1], [fIsShow], [fIsEdit], [fIsUpdate], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('SMSSend13', N'供货商付款通知', 'SMSSend', '', '1', '1', '1', '0', 13, '2026-01-01 00:00:00', 1);
 GO
+-- ==== inspection photos (008): photo categories ===============================================================
+-- frmPollingImg lists its photo categories (类别) from tblAttachType by fSort; the photo keeps the category picked.
+INSERT INTO [dbo].[tblAttachType] ([fATID], [fATName], [fPID], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('ATTACH_TYPE_01', N'现场照片', '0', 1, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[tblAttachType] ([fATID], [fATName], [fPID], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('ATTACH_TYPE_02', N'其他', '0', 2, '2026-01-01 00:00:00', 1);
+GO

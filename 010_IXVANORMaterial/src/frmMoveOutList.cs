@@ -82,7 +82,8 @@ namespace IXVANOR.Material
             {
                 return null;
             }
-            string sql = "select fID as ID, fNB as 调出单编号, fDate as 日期, fOutWareHouse as 调出仓库, fInWareHouse as 调入仓库,"
+            string sql = "select fID as ID, fNB as 调出单编号, fDate as 日期, (select fName from tblList where fListID=fOutWareHouse) as 调出仓库,"
+                + " (select fName from tblList where fListID=fInWareHouse) as 调入仓库,"
                 + " fMoney as 合计金额, fMoveName as 经手人, fTxt as 备注 from tblOutInMove"
                 + " where fSyncRecordStatus>=0 and fType=" + (IsIn ? "0" : "1") + " and fID in (" + strTask + ")";
             if (m_tqOut)

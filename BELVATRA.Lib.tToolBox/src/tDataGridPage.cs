@@ -21,6 +21,7 @@ namespace BELVATRA.Lib.tToolBox.tDataGrid
         public tDataGridPage()
         {
             dgData.Dock = DockStyle.Fill;
+            dgData.AllowUserToAddRows = false;
             pager.Dock = DockStyle.Bottom;
             pager.labMsgVisible = false;
             Controls.Add(dgData);

@@ -258,16 +258,17 @@ namespace Project.Tests
                 {
                     Ui.AnswerFileDialog(Ui.Get<OpenFileDialog>(f, "openFileDialog1"), photo);
                     Ui.Click(f, "btnFile");
-                    Ui.Get<ComboBoxEx>(f, "cmbType").Text = "现场照片";
                     Ui.Click(f, "btnOK");
+                    CloseIfOpen(f);
                 });
                 Ui.Toolbar(frm, "tToolBar161", "btnAdd");
                 Ui.Click(frm, "btnSave");
                 Ui.Pump();
 
-                DataTable attach = Query("select a.fAID, a.fIsUpdate, p.fID from tblAttach a join tblPolling p on a.fATID=p.fID where a.fType=2 and p.fPrjID='P9'");
+                DataTable attach = Query("select a.fAID, a.fIsUpdate, a.fListTypeName, p.fID from tblAttach a join tblPolling p on a.fATID=p.fID where a.fType=2 and p.fPrjID='P9'");
                 Assert.True(attach.Rows.Count == 1, Said());
                 Assert.Equal("png", attach.Rows[0]["fIsUpdate"].ToString());
+                Assert.Equal("现场照片", attach.Rows[0]["fListTypeName"].ToString());
                 // Viewed on a client without the cached copy, the photo comes from the server's store.
                 System.IO.Directory.Delete(cache, true);
                 IXVANOR.Project.frmPollingInfo view = new IXVANOR.Project.frmPollingInfo();
@@ -584,7 +585,7 @@ namespace Project.Tests
                 Ui.When<IXVANOR.Material.frmMoveOutList>(PickTransferOut);
                 return;
             }
-            SelectRow(Ui.Get<DataGridViewX>(_g, "dgData"), "调出仓库", "GOODS_WAREHOUSE_01");
+            SelectRow(Ui.Get<DataGridViewX>(_g, "dgData"), "调出仓库", "主仓库");
             Ui.Click(_g, "btnOK");
         }
 
@@ -859,8 +860,9 @@ namespace Project.Tests
             Ui.Run(() =>
             {
                 AddGoods("G15", "石膏板");
+                AddGoods("G15B", "石膏板条");
                 Sql("insert into tblGoodsType (fGoodsTypeID, fGoodsTypeName, fSyncRecordStatus) values ('GT15', N'板材', 1)");
-                Sql("update tblGoodsInfo set fGoodsTypeID='GT15', fGTListID='GOODS_TYPE_01', fState='1', fIsCheck='2' where fGoodsID='G15'");
+                Sql("update tblGoodsInfo set fGoodsTypeID='GT15', fGTListID='GOODS_TYPE_01', fState='1', fIsCheck='2' where fGoodsID in ('G15', 'G15B')");
                 MakeStockInBill("260301", "石膏板");
                 ActOnBill("260302", "btnCheck", "btnPass");
                 ActOnBill("260303", "btnStorageIn", "btnStorageIn");
@@ -875,10 +877,17 @@ namespace Project.Tests
                         Ui.Get<TextBoxX>(f, "txtPayeeUserName").Text = "系统管理员";
                         Ui.Get<Control>(f, "txtName").Text = "石膏板";
                         DataGridView goods = Ui.Get<BELVATRA.Lib.tToolBox.tDataGrid.tDataGridPage>(f, "TdgpKH").dgData;
-                        SelectRow(goods, "fGoodsName", "石膏板");
-                        typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(goods, new object[] {
-                            new DataGridViewCellMouseEventArgs(goods.CurrentCell.ColumnIndex, goods.CurrentCell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+                        foreach (string name in new[] { "石膏板", "石膏板条" })
+                        {
+                            SelectRow(goods, "fGoodsName", name);
+                            typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(goods, new object[] {
+                                new DataGridViewCellMouseEventArgs(goods.CurrentCell.ColumnIndex, goods.CurrentCell.RowIndex, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
+                        }
                         DataGridView lines = Ui.Get<DataGridView>(f, "dgGrid");
+                        // the second line is taken off the bill again
+                        lines.CurrentCell = lines.Rows[1].Cells["fApplyNumber"];
+                        Ui.Toolbar(f, "tToolBar161", "btnDel");
+                        Ui.Pump();
                         lines.CurrentCell = lines.Rows[0].Cells["fApplyNumber"];
                         lines.Rows[0].Cells["fApplyNumber"].Value = 4m;
                         Ui.Toolbar(f, "tToolBar162", "btnSave");
@@ -892,6 +901,7 @@ namespace Project.Tests
                     Sql("update TblSysConfig set fValue='0' where fID='12'");
                 }
 
+                Assert.False(Ui.Messages.Exists(m => m.StartsWith("删除失败")), Said());
                 DataTable issue = Query("select fOutAvg, fOutMoney from tblStorageInOut where fGoodsID='G15' and fInOutType=N'出库'");
                 Assert.True(issue.Rows.Count == 1, Said());
                 Assert.Equal(5m, Convert.ToDecimal(issue.Rows[0]["fOutAvg"]));
