@@ -653,3 +653,8 @@ INSERT INTO [dbo].[tblList] ([fListID], [fName], [fListTypeNb], [fTxt], [fTag], 
 INSERT INTO [dbo].[tblList] ([fListID], [fName], [fListTypeNb], [fTxt], [fTag], [fIsShow], [fIsEdit], [fIsUpdate], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('1010_08', N'拨款限额:工程收入实收', '1010', '[PIP_GCHJSSMoney]', N'拨款限额', '1', '1', '0', 8, '2026-01-01 00:00:00', 1);
 INSERT INTO [dbo].[tblList] ([fListID], [fName], [fListTypeNb], [fTxt], [fTag], [fIsShow], [fIsEdit], [fIsUpdate], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('1010_09', N'拨款限额警告:拨款限额的90%', '1010', '[PIP_BKXEMoney]*0.9', N'拨款限额警告', '1', '1', '0', 9, '2026-01-01 00:00:00', 1);
 GO
+-- ==== inspection photos (008): photo categories ===============================================================
+-- frmPollingImg lists its photo categories (类别) from tblAttachType by fSort; the photo keeps the category picked.
+INSERT INTO [dbo].[tblAttachType] ([fATID], [fATName], [fPID], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('ATTACH_TYPE_01', N'现场照片', '0', 1, '2026-01-01 00:00:00', 1);
+INSERT INTO [dbo].[tblAttachType] ([fATID], [fATName], [fPID], [fSort], [fSyncLastModifyDate], [fSyncRecordStatus]) VALUES ('ATTACH_TYPE_02', N'其他', '0', 2, '2026-01-01 00:00:00', 1);
+GO
