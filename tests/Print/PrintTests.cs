@@ -145,18 +145,24 @@ namespace Print.Tests
         public void A_stock_out_return_bill_prints_the_materials_of_its_rows_from_the_catalogue()
         {
             tdb.dbSQLRemote.ExecuteSql("insert into tblGoodsInfo (fGoodsID, fGoodsNb, fGoodsName, fSpec, fUnit, fSyncRecordStatus) values ('G1', 'M100', N'防水涂料', N'20kg', N'桶', 1)");
-            tdb.dbSQLRemote.ExecuteSql("insert into tblStorageOut (fStorageOutID, fNb, fDate, fSyncRecordStatus) values ('SO1', 'T20261215001', '2026-12-15', 1)");
-            // as the return screen stores its rows (010 frmStorageOutTui): the material by fGoodsID only
+            // as the return screen stores the bill (010 frmStorageOutTui): the person who returns the materials in fPayeeUserName
+            tdb.dbSQLRemote.ExecuteSql("insert into tblStorageOut (fStorageOutID, fNb, fDate, fPayeeUserID, fPayeeUserName, fIsTui, fSyncRecordStatus) values ('SO1', 'T20261215001', '2026-12-15', '000', N'王师傅', '1', 1)");
+            // and its rows: the material by fGoodsID only
             tdb.dbSQLRemote.ExecuteSql("insert into tblStorageOutList (fID, fStorageOutID, fGoodsID, fNumber, fAvgPrice, fSumPrice, fIsCK) values ('SO1a', 'SO1', 'G1', 2, 150, 300, '0')");
-            List<string[]> detail = null;
+            List<string[]> detail = null, footer = null;
             Ui.Run(() =>
             {
-                Ui.When<frmPrintPreviewDlg>(dlg => detail = RowsOf(dlg.ContextReport, Band.Detail));
+                Ui.When<frmPrintPreviewDlg>(dlg =>
+                {
+                    detail = RowsOf(dlg.ContextReport, Band.Detail);
+                    footer = RowsOf(dlg.ContextReport, Band.Footer);
+                });
                 new frmPrintView().LoadReportData("Storage_outtui", " and tblStorageOut.fStorageOutID='SO1'", false, true);
             });
 
             string[] row = detail.Single();
             Assert.Equal(new[] { "M100", "防水涂料", "20kg", "桶" }, row.Take(4).ToArray());
+            Assert.Equal(new[] { "退料人：", "王师傅" }, footer[0].Take(2).ToArray());
         }
 
         [Fact]
