@@ -613,6 +613,113 @@ namespace Quote.Tests
         }
 
         [Fact]
+        public void Budget_report_buttons_preview_their_own_reports_with_the_budgets_rows_and_totals()
+        {
+            Budget b = NewBudget("预算客户孙");
+            tblPrjHouse bedroom = new tblPrjHouse();
+            bedroom.fPrjHouseID = BELVATRA.Common.Utils.getGUID();
+            bedroom.fPrjID = b.Prj.fPrjID;
+            bedroom.fPrjQuoteID = b.Quote.fPrjQuoteID;
+            bedroom.fHouseName = "卧室";
+            bedroom.fSort = 2;
+            Assert.True(tdb.bllPrjHouse.Add(bedroom));
+            AddLine(b, bedroom, "I03", "吊顶", 50m, 4m, 35m);
+            tblPrjPriceList cost = new tblPrjPriceList();
+            cost.fPrjPriceListID = BELVATRA.Common.Utils.getGUID();
+            cost.fPrjID = b.Prj.fPrjID;
+            cost.fPrjQuoteID = b.Quote.fPrjQuoteID;
+            cost.fPriceTypeID = "PRICE_TYPE_01";
+            cost.fPriceName = "管理费";
+            cost.fDecimal = 100m;
+            Assert.True(tdb.bllPrjPriceList.Add(cost));
+            Dictionary<string, List<string>> previews = new Dictionary<string, List<string>>();
+            Ui.Run(() =>
+            {
+                Ui.Messages.Clear();
+                frmQuoteReport frm = new frmQuoteReport();
+                frm.ReportPID = "Quote";
+                frm.PrjQuoteID = b.Quote.fPrjQuoteID;
+                Ui.When<frmQuoteReport>(f =>
+                {
+                    // Presses a report button and returns the rows its preview shows, "band: cells" (a merged range once,
+                    // numbers without trailing zeros). frmQuotePrint previews at once when the button's report is its only
+                    // choice; when it lists more it waits with the button's own report selected first, and 打印 previews it.
+                    List<string> press(string button)
+                    {
+                        List<string> rows = new List<string>();
+                        Ui.When<IXVANOR.Print.rptDrarelin.frmPrintView>(v =>
+                        {
+                            Drarelin.Report report = Ui.Get<Drarelin.Report>(v, "ReportView");
+                            for (int i = 0; i < report.RowCount; i++)
+                            {
+                                List<string> cells = new List<string>();
+                                for (int j = 0; j < report.ColumnCount; j++)
+                                {
+                                    Drarelin.Cell cell = report.Rows[i].Cells[j];
+                                    if (!cell.IsMerge || cell.MergeStartColumnIndexDiffer == 0)
+                                    {
+                                        cells.Add(report.GetCell(i, j).FormatValue);
+                                    }
+                                }
+                                rows.Add(report.Rows[i].Band + ": " + System.Text.RegularExpressions.Regex.Replace(string.Join(" ", cells).Trim(), @"\.0+\b", ""));
+                            }
+                            v.Close();
+                        });
+                        Timer choose = new Timer();
+                        choose.Interval = 50;
+                        choose.Tick += (s, e) =>
+                        {
+                            foreach (Form open in Application.OpenForms)
+                            {
+                                if (open is frmQuotePrint && open.Visible && rows.Count == 0)
+                                {
+                                    choose.Stop();
+                                    open.BeginInvoke((MethodInvoker)delegate
+                                    {
+                                        Ui.Click(open, "btnPrint");
+                                        open.Close();
+                                    });
+                                    return;
+                                }
+                            }
+                        };
+                        choose.Start();
+                        Ui.Click(f, button);
+                        choose.Stop();
+                        return rows;
+                    }
+                    previews["预算封面"] = press("btnFM");
+                    previews["成本报表"] = press("btnQuoteItemCost");
+                    f.Close();
+                });
+                frm.ShowDialog();
+                Assert.Equal("", string.Join("|", Ui.Messages));
+            });
+            Assert.Equal(new List<string>
+            {
+                "Title: 装饰工程预算书",
+                "Title: 客户： 预算客户孙",
+                "Title: 工程： 预算客户孙新居",
+                "Title: 地址：",
+                "Title: 设计师：",
+                "Header: 预算 房间 金额",
+                "Detail: 基础装修 卧室 200",
+                "Detail: 基础装修 客厅 1450",
+                "Summary: 合计 大写：壹仟陆佰伍拾元整 1650",
+            }, previews["预算封面"]);
+            Assert.Equal(new List<string>
+            {
+                "Title: 装修预算成本",
+                "Title: 客户： 预算客户孙 工程： 预算客户孙新居",
+                "Header: 房间 项目名称 单位 数量 成本单价 成本金额",
+                "Detail: 卧室 吊顶 ㎡ 4 35 140",
+                "Detail: 客厅 墙面乳胶漆 ㎡ 40 20 800",
+                "Detail: 客厅 地面找平 ㎡ 10 15 150",
+                "Summary: 合计 大写：壹仟零玖拾元整 1090",
+            }, previews["成本报表"]);
+        }
+
+        [Fact]
         public void Worksheets_screen_stores_the_worksheet_location_of_its_menu()
         {
             Ui.Run(() =>
