@@ -632,6 +632,86 @@ namespace Quote.Tests
             cost.fPriceName = "管理费";
             cost.fDecimal = 100m;
             Assert.True(tdb.bllPrjPriceList.Add(cost));
+            // the project's main-material budget ("zc") with two lines, its water/electric budget ("item_sd") with a line in
+            // each of two rooms and an other cost, and a stock-out bill for the project, stored through the BLL as the screens do
+            Func<string, string, tblPrjQuote> quote = (_Type, _Name) =>
+            {
+                tblPrjQuote q = new tblPrjQuote();
+                q.fPrjQuoteID = BELVATRA.Common.Utils.getGUID();
+                q.fPrjID = b.Prj.fPrjID;
+                q.fQuoteTypeID = _Type;
+                q.fQuoteName = _Name;
+                q.fStateType = "1";
+                q.fQuoteDate = "2026-06-01";
+                q.fWriteUserID = loginInfo.loginUserInfo.fUserID;
+                Assert.True(tdb.bllPrjQuote.Add(q));
+                return q;
+            };
+            tblPrjQuote zc = quote("zc", "主材");
+            string[] goods = { "地砖800", "片", "40", "35", "25", "30", "乳胶漆", "桶", "5", "300", "200", "250" };
+            for (int i = 0; i < goods.Length; i += 6)
+            {
+                decimal num = decimal.Parse(goods[i + 2]), price = decimal.Parse(goods[i + 3]), costPrice = decimal.Parse(goods[i + 4]), mgr = decimal.Parse(goods[i + 5]);
+                tblPrjGoodsQuote line = new tblPrjGoodsQuote();
+                line.fID = BELVATRA.Common.Utils.getGUID();
+                line.fPrjID = b.Prj.fPrjID;
+                line.fPrjQuoteID = zc.fPrjQuoteID;
+                line.fGoodsName = goods[i];
+                line.fUnit = goods[i + 1];
+                line.fNumber = num;
+                line.fPriceAvg = price;
+                line.fPrice = price * num;
+                line.fCostPriceAvg = costPrice;
+                line.fCostPrice = costPrice * num;
+                line.fPriceMgrAvg = mgr;
+                line.fPriceMgr = mgr * num;
+                line.fSort = i;
+                Assert.True(tdb.bllPrjGoodsQuote.Add(line));
+            }
+            Budget sd = new Budget { Prj = b.Prj, Quote = quote("item_sd", "水电") };
+            foreach (string[] l in new[] { new[] { "厨房", "S01", "水管铺设", "45", "20", "30" }, new[] { "卫生间", "S02", "电线布线", "12", "50", "8" } })
+            {
+                tblPrjHouse house = new tblPrjHouse();
+                house.fPrjHouseID = BELVATRA.Common.Utils.getGUID();
+                house.fPrjID = b.Prj.fPrjID;
+                house.fPrjQuoteID = sd.Quote.fPrjQuoteID;
+                house.fHouseName = l[0];
+                Assert.True(tdb.bllPrjHouse.Add(house));
+                AddLine(sd, house, l[1], l[2], decimal.Parse(l[3]), decimal.Parse(l[4]), decimal.Parse(l[5]));
+            }
+            tblPrjPriceList fee = new tblPrjPriceList();
+            fee.fPrjPriceListID = BELVATRA.Common.Utils.getGUID();
+            fee.fPrjID = b.Prj.fPrjID;
+            fee.fPrjQuoteID = sd.Quote.fPrjQuoteID;
+            fee.fPriceTypeID = "PRICE_TYPE_10";
+            fee.fPriceName = "水电管理费";
+            fee.fDecimal = 50m;
+            Assert.True(tdb.bllPrjPriceList.Add(fee));
+            tblGoodsInfo tile = new tblGoodsInfo();
+            tile.fGoodsID = BELVATRA.Common.Utils.getGUID();
+            tile.fGoodsNb = "M800";
+            tile.fGoodsName = "地砖800";
+            tile.fUnit = "片";
+            Assert.True(tdb.bllGoodsInfo.Add(tile));
+            tblStorageOut bill = new tblStorageOut();
+            bill.fStorageOutID = BELVATRA.Common.Utils.getGUID();
+            bill.fNb = "C20260610001";
+            bill.fDate = "2026-06-10";
+            bill.fProjectID = b.Prj.fPrjID;
+            bill.fClientID = b.Prj.fClientID;
+            bill.fPayeeUserName = "王师傅";
+            bill.fIsTui = "0";
+            bill.fSumMoney = 350m;
+            Assert.True(tdb.bllStorageOut.Add(bill));
+            tblStorageOutList out1 = new tblStorageOutList();
+            out1.fID = BELVATRA.Common.Utils.getGUID();
+            out1.fStorageOutID = bill.fStorageOutID;
+            out1.fGoodsID = tile.fGoodsID;
+            out1.fNumber = 10m;
+            out1.fAvgPrice = 35m;
+            out1.fSumPrice = 350m;
+            Assert.True(tdb.bllStorageOutList.Add(out1));
+
             Dictionary<string, List<string>> previews = new Dictionary<string, List<string>>();
             Ui.Run(() =>
             {
@@ -690,6 +770,9 @@ namespace Quote.Tests
                     }
                     previews["预算封面"] = press("btnFM");
                     previews["成本报表"] = press("btnQuoteItemCost");
+                    previews["主材预算成本"] = press("btnQuoteZCCost");
+                    previews["水电预算明细"] = press("btnQuoteSDInfo");
+                    previews["出库材料"] = press("btnPrjOut");
                     f.Close();
                 });
                 frm.ShowDialog();
@@ -704,8 +787,10 @@ namespace Quote.Tests
                 "Title: 设计师：",
                 "Header: 预算 房间 金额",
                 "Detail: 基础装修 卧室 200",
+                "Detail: 水电 卫生间 600",
+                "Detail: 水电 厨房 900",
                 "Detail: 基础装修 客厅 1450",
-                "Summary: 合计 大写：壹仟陆佰伍拾元整 1650",
+                "Summary: 合计 大写：叁仟壹佰伍拾元整 3150",
             }, previews["预算封面"]);
             Assert.Equal(new List<string>
             {
@@ -717,6 +802,13 @@ namespace Quote.Tests
                 "Detail: 客厅 地面找平 ㎡ 10 15 150",
                 "Summary: 合计 大写：壹仟零玖拾元整 1090",
             }, previews["成本报表"]);
+            string client = "Title: 客户： 预算客户孙 工程： 预算客户孙新居";
+            Assert.Equal(new List<string> { "Title: 主材预算成本", client, "Header: 材料名称 单位 数量 成本单价 成本金额",
+                "Detail: 地砖800 片 40 25 1000", "Detail: 乳胶漆 桶 5 200 1000", "Summary: 合计 2000" }, previews["主材预算成本"]);
+            Assert.Equal(new List<string> { "Title: 水电预算明细", client, "Header: 房间 项目名称 单位 数量 单价 金额",
+                "Detail: 卫生间 电线布线 ㎡ 50 12 600", "Detail: 厨房 水管铺设 ㎡ 20 45 900", "Detail: 2.其它 水电管理费    50", "Summary: 合计 1550" }, previews["水电预算明细"]);
+            Assert.Equal(new List<string> { "Title: 出库材料", client, "Header: 出库单号 材料名称 单位 数量 单价 金额",
+                "Detail: C20260610001 地砖800 片 10 35 350", "Summary: 合计 350" }, previews["出库材料"]);
         }
 
         [Fact]
@@ -740,149 +832,6 @@ namespace Quote.Tests
             Assert.NotNull(row);
             Assert.Equal("/srv/worksheets", row.fName);
             Assert.Equal("1456", row.fListTypeNb);
-        }
-
-        [Fact]
-        public void Budget_goods_water_and_stock_out_buttons_preview_their_own_reports()
-        {
-            Budget b = NewBudget("预算客户孙");
-            // the project's main-material budget ("zc") with two lines, its water/electric budget ("item_sd") with a line in
-            // each of two rooms and an other cost, and a stock-out bill for the project, stored through the BLL as the screens do
-            Func<string, string, tblPrjQuote> quote = (_Type, _Name) =>
-            {
-                tblPrjQuote q = new tblPrjQuote();
-                q.fPrjQuoteID = BELVATRA.Common.Utils.getGUID();
-                q.fPrjID = b.Prj.fPrjID;
-                q.fQuoteTypeID = _Type;
-                q.fQuoteName = _Name;
-                q.fStateType = "1";
-                q.fQuoteDate = "2026-06-01";
-                q.fWriteUserID = loginInfo.loginUserInfo.fUserID;
-                Assert.True(tdb.bllPrjQuote.Add(q));
-                return q;
-            };
-            tblPrjQuote zc = quote("zc", "主材");
-            string[] goods = { "地砖800", "片", "40", "35", "25", "30", "乳胶漆", "桶", "5", "300", "200", "250" };
-            for (int i = 0; i < goods.Length; i += 6)
-            {
-                decimal num = decimal.Parse(goods[i + 2]), price = decimal.Parse(goods[i + 3]), cost = decimal.Parse(goods[i + 4]), mgr = decimal.Parse(goods[i + 5]);
-                tblPrjGoodsQuote line = new tblPrjGoodsQuote();
-                line.fID = BELVATRA.Common.Utils.getGUID();
-                line.fPrjID = b.Prj.fPrjID;
-                line.fPrjQuoteID = zc.fPrjQuoteID;
-                line.fGoodsName = goods[i];
-                line.fUnit = goods[i + 1];
-                line.fNumber = num;
-                line.fPriceAvg = price;
-                line.fPrice = price * num;
-                line.fCostPriceAvg = cost;
-                line.fCostPrice = cost * num;
-                line.fPriceMgrAvg = mgr;
-                line.fPriceMgr = mgr * num;
-                line.fSort = i;
-                Assert.True(tdb.bllPrjGoodsQuote.Add(line));
-            }
-            Budget sd = new Budget { Prj = b.Prj, Quote = quote("item_sd", "水电") };
-            foreach (string[] l in new[] { new[] { "厨房", "S01", "水管铺设", "45", "20", "30" }, new[] { "卫生间", "S02", "电线布线", "12", "50", "8" } })
-            {
-                tblPrjHouse house = new tblPrjHouse();
-                house.fPrjHouseID = BELVATRA.Common.Utils.getGUID();
-                house.fPrjID = b.Prj.fPrjID;
-                house.fPrjQuoteID = sd.Quote.fPrjQuoteID;
-                house.fHouseName = l[0];
-                Assert.True(tdb.bllPrjHouse.Add(house));
-                AddLine(sd, house, l[1], l[2], decimal.Parse(l[3]), decimal.Parse(l[4]), decimal.Parse(l[5]));
-            }
-            tblPrjPriceList fee = new tblPrjPriceList();
-            fee.fPrjPriceListID = BELVATRA.Common.Utils.getGUID();
-            fee.fPrjID = b.Prj.fPrjID;
-            fee.fPrjQuoteID = sd.Quote.fPrjQuoteID;
-            fee.fPriceTypeID = "PRICE_TYPE_10";
-            fee.fPriceName = "水电管理费";
-            fee.fDecimal = 50m;
-            Assert.True(tdb.bllPrjPriceList.Add(fee));
-            tblGoodsInfo tile = new tblGoodsInfo();
-            tile.fGoodsID = BELVATRA.Common.Utils.getGUID();
-            tile.fGoodsNb = "M800";
-            tile.fGoodsName = "地砖800";
-            tile.fUnit = "片";
-            Assert.True(tdb.bllGoodsInfo.Add(tile));
-            tblStorageOut bill = new tblStorageOut();
-            bill.fStorageOutID = BELVATRA.Common.Utils.getGUID();
-            bill.fNb = "C20260610001";
-            bill.fDate = "2026-06-10";
-            bill.fProjectID = b.Prj.fPrjID;
-            bill.fClientID = b.Prj.fClientID;
-            bill.fPayeeUserName = "王师傅";
-            bill.fIsTui = "0";
-            bill.fSumMoney = 350m;
-            Assert.True(tdb.bllStorageOut.Add(bill));
-            tblStorageOutList out1 = new tblStorageOutList();
-            out1.fID = BELVATRA.Common.Utils.getGUID();
-            out1.fStorageOutID = bill.fStorageOutID;
-            out1.fGoodsID = tile.fGoodsID;
-            out1.fNumber = 10m;
-            out1.fAvgPrice = 35m;
-            out1.fSumPrice = 350m;
-            Assert.True(tdb.bllStorageOutList.Add(out1));
-
-            // each press: the report the print window selects, then the previewed title, lines and total (the non-empty texts of
-            // each row, a merged cell's text once, whole amounts without their zero decimals)
-            List<List<string>> previews = new List<List<string>>();
-            Action<Form, string> press = (_Report, _Button) =>
-            {
-                List<string> seen = new List<string>();
-                previews.Add(seen);
-                Ui.When<IXVANOR.Print.rptDrarelin.frmPrintView>(v =>
-                {
-                    Drarelin.Report report = Ui.Get<Drarelin.Report>(v, "ReportView");
-                    for (int i = 0; i < report.RowCount; i++)
-                    {
-                        Drarelin.Library.Band band = report.Rows[i].Band;
-                        List<string> cells = new List<string>();
-                        for (int j = 0; j < report.ColumnCount; j++)
-                        {
-                            string text = System.Text.RegularExpressions.Regex.Replace(report.GetCell(i, j).FormatValue ?? "", @"\.0+\b", "");
-                            if (text.Length > 0 && (cells.Count == 0 || cells[cells.Count - 1] != text)) cells.Add(text);
-                        }
-                        if (band == Drarelin.Library.Band.Title || band == Drarelin.Library.Band.Detail || band == Drarelin.Library.Band.Summary)
-                        {
-                            seen.Add(band + ": " + string.Join(" ", cells));
-                        }
-                    }
-                    v.Close();
-                });
-                Ui.When<frmQuotePrint>(f =>
-                {
-                    seen.Add(((DevComponents.DotNetBar.ComboBoxItem)Ui.Get<ComboBoxEx>(f, "cmbPrintReport").SelectedItem).Name);
-                    Ui.Click(f, "btnPrint");
-                    f.Close();
-                });
-                Ui.Click(_Report, _Button);
-            };
-            Ui.Run(() =>
-            {
-                Ui.Messages.Clear();
-                frmQuoteReport frm = new frmQuoteReport();
-                frm.ReportPID = "Quote";
-                frm.PrjQuoteID = b.Quote.fPrjQuoteID;
-                Ui.When<frmQuoteReport>(f =>
-                {
-                    press(f, "btnQuoteZCCost");
-                    press(f, "btnQuoteSDInfo");
-                    press(f, "btnPrjOut");
-                    f.Close();
-                });
-                frm.ShowDialog();
-                Assert.Equal("", string.Join("|", Ui.Messages));
-            });
-            string client = "Title: 客户： 预算客户孙 工程： 预算客户孙新居";
-            Assert.Equal(new List<string> { "Quote_PrjGoods_CostA4_H_1", "Title: 主材预算成本", client,
-                "Detail: 地砖800 片 40 25 1000", "Detail: 乳胶漆 桶 5 200 1000", "Summary: 合计 2000" }, previews[0]);
-            Assert.Equal(new List<string> { "Water_PrjGoodsA4_H_1", "Title: 水电预算明细", client,
-                "Detail: 卫生间 电线布线 ㎡ 50 12 600", "Detail: 厨房 水管铺设 ㎡ 20 45 900", "Detail: 2.其它 水电管理费 50", "Summary: 合计 1550" }, previews[1]);
-            Assert.Equal(new List<string> { "PrjOut_List", "Title: 出库材料", client,
-                "Detail: C20260610001 地砖800 片 10 35 350", "Summary: 合计 350" }, previews[2]);
         }
     }
 }
