@@ -51,19 +51,39 @@ namespace Quote.Tests
             b.Quote.fQuoteDate = "2026-06-01";
             b.Quote.fWriteUserID = loginInfo.loginUserInfo.fUserID;
             Assert.True(tdb.bllPrjQuote.Add(b.Quote));
-            tblPrjHouse house = new tblPrjHouse();
-            house.fPrjHouseID = BELVATRA.Common.Utils.getGUID();
-            house.fPrjID = b.Prj.fPrjID;
-            house.fPrjQuoteID = b.Quote.fPrjQuoteID;
-            house.fHouseName = "客厅";
-            house.fSort = 1;
-            Assert.True(tdb.bllPrjHouse.Add(house));
+            tblPrjHouse house = AddHouse(b, "客厅", 1);
             if (_Lines)
             {
                 AddLine(b, house, "I01", "墙面乳胶漆", 30m, 40m, 20m);
                 AddLine(b, house, "I02", "地面找平", 25m, 10m, 15m);
             }
             return b;
+        }
+
+        /// <summary>A room of the budget _b.</summary>
+        private static tblPrjHouse AddHouse(Budget _b, string _Name, int _Sort)
+        {
+            tblPrjHouse house = new tblPrjHouse();
+            house.fPrjHouseID = BELVATRA.Common.Utils.getGUID();
+            house.fPrjID = _b.Prj.fPrjID;
+            house.fPrjQuoteID = _b.Quote.fPrjQuoteID;
+            house.fHouseName = _Name;
+            house.fSort = _Sort;
+            Assert.True(tdb.bllPrjHouse.Add(house));
+            return house;
+        }
+
+        /// <summary>An other cost (其它费用) of the budget _b.</summary>
+        private static void AddCost(Budget _b, string _PriceTypeID, string _Name, decimal _Money)
+        {
+            tblPrjPriceList cost = new tblPrjPriceList();
+            cost.fPrjPriceListID = BELVATRA.Common.Utils.getGUID();
+            cost.fPrjID = _b.Prj.fPrjID;
+            cost.fPrjQuoteID = _b.Quote.fPrjQuoteID;
+            cost.fPriceTypeID = _PriceTypeID;
+            cost.fPriceName = _Name;
+            cost.fDecimal = _Money;
+            Assert.True(tdb.bllPrjPriceList.Add(cost));
         }
 
         /// <summary>A line of catalogue item _ItemID (tblItem, made on first use) in _house.</summary>
@@ -563,14 +583,7 @@ namespace Quote.Tests
         public void Budget_reports_print_the_budget_details_with_the_client_its_lines_and_other_costs()
         {
             Budget b = NewBudget("预算客户钱");
-            tblPrjPriceList cost = new tblPrjPriceList();
-            cost.fPrjPriceListID = BELVATRA.Common.Utils.getGUID();
-            cost.fPrjID = b.Prj.fPrjID;
-            cost.fPrjQuoteID = b.Quote.fPrjQuoteID;
-            cost.fPriceTypeID = "PRICE_TYPE_01";
-            cost.fPriceName = "管理费";
-            cost.fDecimal = 100m;
-            Assert.True(tdb.bllPrjPriceList.Add(cost));
+            AddCost(b, "PRICE_TYPE_01", "管理费", 100m);
             List<string> reports = null, lines = new List<string>(), title = new List<string>();
             Ui.Run(() =>
             {
@@ -616,22 +629,8 @@ namespace Quote.Tests
         public void Budget_report_buttons_preview_their_own_reports_with_the_budgets_rows_and_totals()
         {
             Budget b = NewBudget("预算客户孙");
-            tblPrjHouse bedroom = new tblPrjHouse();
-            bedroom.fPrjHouseID = BELVATRA.Common.Utils.getGUID();
-            bedroom.fPrjID = b.Prj.fPrjID;
-            bedroom.fPrjQuoteID = b.Quote.fPrjQuoteID;
-            bedroom.fHouseName = "卧室";
-            bedroom.fSort = 2;
-            Assert.True(tdb.bllPrjHouse.Add(bedroom));
-            AddLine(b, bedroom, "I03", "吊顶", 50m, 4m, 35m);
-            tblPrjPriceList cost = new tblPrjPriceList();
-            cost.fPrjPriceListID = BELVATRA.Common.Utils.getGUID();
-            cost.fPrjID = b.Prj.fPrjID;
-            cost.fPrjQuoteID = b.Quote.fPrjQuoteID;
-            cost.fPriceTypeID = "PRICE_TYPE_01";
-            cost.fPriceName = "管理费";
-            cost.fDecimal = 100m;
-            Assert.True(tdb.bllPrjPriceList.Add(cost));
+            AddLine(b, AddHouse(b, "卧室", 2), "I03", "吊顶", 50m, 4m, 35m);
+            AddCost(b, "PRICE_TYPE_01", "管理费", 100m);
             // the project's main-material budget ("zc") with two lines, its water/electric budget ("item_sd") with a line in
             // each of two rooms and an other cost, and a stock-out bill for the project, stored through the BLL as the screens do
             Func<string, string, tblPrjQuote> quote = (_Type, _Name) =>
@@ -671,22 +670,9 @@ namespace Quote.Tests
             Budget sd = new Budget { Prj = b.Prj, Quote = quote("item_sd", "水电") };
             foreach (string[] l in new[] { new[] { "厨房", "S01", "水管铺设", "45", "20", "30" }, new[] { "卫生间", "S02", "电线布线", "12", "50", "8" } })
             {
-                tblPrjHouse house = new tblPrjHouse();
-                house.fPrjHouseID = BELVATRA.Common.Utils.getGUID();
-                house.fPrjID = b.Prj.fPrjID;
-                house.fPrjQuoteID = sd.Quote.fPrjQuoteID;
-                house.fHouseName = l[0];
-                Assert.True(tdb.bllPrjHouse.Add(house));
-                AddLine(sd, house, l[1], l[2], decimal.Parse(l[3]), decimal.Parse(l[4]), decimal.Parse(l[5]));
+                AddLine(sd, AddHouse(sd, l[0], 0), l[1], l[2], decimal.Parse(l[3]), decimal.Parse(l[4]), decimal.Parse(l[5]));
             }
-            tblPrjPriceList fee = new tblPrjPriceList();
-            fee.fPrjPriceListID = BELVATRA.Common.Utils.getGUID();
-            fee.fPrjID = b.Prj.fPrjID;
-            fee.fPrjQuoteID = sd.Quote.fPrjQuoteID;
-            fee.fPriceTypeID = "PRICE_TYPE_10";
-            fee.fPriceName = "水电管理费";
-            fee.fDecimal = 50m;
-            Assert.True(tdb.bllPrjPriceList.Add(fee));
+            AddCost(sd, "PRICE_TYPE_10", "水电管理费", 50m);
             tblGoodsInfo tile = new tblGoodsInfo();
             tile.fGoodsID = BELVATRA.Common.Utils.getGUID();
             tile.fGoodsNb = "M800";
