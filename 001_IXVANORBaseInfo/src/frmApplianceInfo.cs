@@ -199,11 +199,22 @@ namespace IXVANOR.BaseInfo
             try
             {
                 modInfo.fGoodsTypeID = cmbClasses.SelectedValue.ToString();
+                modInfo.fGoodsNb = txtGoodsNb.Text;
                 modInfo.fGoodsName = txtMaterial.Text;
                 modInfo.fGoodsJM = txtBriefCode.Text;
                 modInfo.fPinPaiListID = cmbBrand.SelectedValue.ToString();
                 modInfo.fPinPaiListName = cmbBrand.Text;
-                modInfo.fPrice =Convert.ToDecimal(txtMaterialPrice.Text);
+                if (txtMaterialPrice.Text != "" && txtMaterialPrice.Text != null)
+                {
+                    decimal price;
+                    if (!decimal.TryParse(txtMaterialPrice.Text, out price))
+                    {
+                        tMessage.ShowMsg_Exclamation("金额输入错误！");
+                        return;
+                    }
+                    modInfo.fPrice = price;
+                }
+                modInfo.fState = chkState.Checked ? "1" : "0";
                 modInfo.fTxt = txtMero.Text;
                 modInfo.fSpec = txtModel.Text;
                 // Users in part "000" edit without taking over the recorded writer. Everyone else
@@ -435,11 +446,10 @@ namespace IXVANOR.BaseInfo
         /// <returns></returns>
         public string GoodsTypeName(string fGoodsTypeID)
         {
-            // At least one row must exist for the id. An empty type name yields null, which leaves
-            // the category text unset.
+            // A missing type or an empty type name yields null, which leaves the category text unset.
             string sql = @"select top 1 fGoodsTypeName from tblgoodstype where fGoodsTypeID ='" + SqlText(fGoodsTypeID) + "'";
             DataTable dt = IXVANOR.BLL.tdb.dbSQLRemote.Query_dt(sql);
-            string goodsTypeName = dt.Rows[0]["fGoodsTypeName"].ToString();
+            string goodsTypeName = dt.Rows.Count > 0 ? dt.Rows[0]["fGoodsTypeName"].ToString() : null;
             if (goodsTypeName != null && goodsTypeName != "")
             {
                 return goodsTypeName;
