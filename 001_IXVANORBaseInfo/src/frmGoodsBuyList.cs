@@ -436,6 +436,7 @@ namespace IXVANOR.BaseInfo
                 // A double-click with no current row does nothing.
                 if (tdgData.dgData.CurrentRow == null) { return; }
                 string strSQL = "";
+                sqlList.Clear();
                 // Shipped and received orders are stopped here, before the dialog opens, so their
                 // state is not changed one by one.
                 if (tdgData.dgData.CurrentRow.Cells["fOrderState"].Value.Equals("已发货"))
@@ -501,6 +502,11 @@ namespace IXVANOR.BaseInfo
                             // The step code is rebuilt as "goods_order_0" plus the number, so it
                             // only matches single-digit steps.
                             tdb.bllWF.TaskPass("goods_order", BELVATRA.Common.Utils.ObjToStr(tdgData.dgData.CurrentRow.Cells["fID"].Value, ""), "goods_order_0" + BELVATRA.Common.Utils.ObjToStr(i, ""), frm.newStateName, loginInfo.loginUserInfo, sqlList, ref strErr);
+                            if (!string.IsNullOrEmpty(strErr))
+                            {
+                                tMessage.ShowMsg_Exclamation("状态更改失败。");
+                                return;
+                            }
                         }
                         tMessage.ShowMsg("状态更改成功。");
                         LoadGrid();
