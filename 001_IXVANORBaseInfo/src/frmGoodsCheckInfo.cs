@@ -366,13 +366,13 @@ namespace IXVANOR.BaseInfo
                 this.cmbGoodsSX1.Enabled = false;
                 this.cmbEStand1.Enabled = false;
                 // This runs after LoadInit, so the category choice on the right is always open and
-                // the cost box is always enabled, whatever the permission.
+                // the cost box follows the price permission.
                 this.cmbGoodsType1.Enabled = true;
                 this.cmbLevel1.Enabled = false;
                 this.cmbPinPai1.Enabled = false;
                 this.cmbProductArea1.Enabled = false;
                 this.cmbUnit1.Enabled = false;
-                this.numPriceCost1.Enabled = true;
+                this.numPriceCost1.Enabled = IsEditPrice == true;
                 this.txtPersonID.Visible = false;
                 this.txtPersonName.ReadOnly = true;
                 // The reviewer is always the logged-in user; txtPersonID is hidden and only holds
@@ -562,12 +562,17 @@ namespace IXVANOR.BaseInfo
                 }
 
                 DevComponents.DotNetBar.ComboBoxItem item;
-                // The category ID written to the master record comes from the selected text. If no
-                // item matches, GoodsTypeID keeps its previous value.
+                // The category ID written to the master record comes from the selected text, or from
+                // the company category of the same name when the selection is not a company one. If
+                // no item matches, GoodsTypeID keeps its previous value.
                 item = IXVANOR.BLL.tDotNetBar.CmbSelect(this.cmbGoodsType1, "", this.cmbGoodsType1.Text);
                 if (item != null)
                 {
                     GoodsTypeID = item.Name;
+                    if (!mList.Exists(m => m.fGoodsTypeID == item.Name))
+                    {
+                        GoodsTypeID = mList[0].fGoodsTypeID;
+                    }
                 }
                 //单价 项目经理价格  报价的修改
                 if (modInfoTemp != null)
@@ -590,6 +595,7 @@ namespace IXVANOR.BaseInfo
                    modInfoTemp.fPriXS = decimal.Parse(dobPriceXS1.Value.ToString());
                    // Prices are taken as they stand in the boxes, already derived from cost and
                    // factors by the key handlers below.
+                   modInfoTemp.fPriceCost = decimal.Parse(this.numPriceCost1.Value.ToString());
                    modInfoTemp.fPrice = decimal.Parse(this.numPrice1.Value.ToString());
                    modInfoTemp.fPricePrj = decimal.Parse(this.numPricePrj1.Value.ToString());
 
