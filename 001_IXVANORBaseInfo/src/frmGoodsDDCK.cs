@@ -94,7 +94,7 @@ namespace IXVANOR.BaseInfo
 
                 strSql = "select TblOrder.FGuid AS fID,TblOrder.FOrderNb AS 订单号,TblOrder.FPrjName AS 工程名称,TblOrder.fbudgetBillName AS 预算类型,TblOrder.FSupplierID AS 供应商ID,TblOrder.FSupplierName AS 供应商,TblOrder.FOrderRmb AS 金额," +
                                 "\r\n\r\nTblOrder.fXSRmb AS 售价金额,TblOrder.fSHRmb AS 进价金额,\r\n(TblOrder.fXSRmb - TblOrder.fSHRmb)AS 差额利润,\r\nCONVERT(decimal (9,2),(case when TblOrder.fXSRmb = 0 then 0 else " +
-                                "\r\n((TblOrder.fXSRmb - TblOrder.fSHRmb)/TblOrder.fXSRmb) end)) AS '利润率(%)',\r\n\r\nTblOrder.FOrderRmbAffirm as 供应商确认金额,TblOrder.FCreateMan AS 制单人,(case when isnull(TblOrder.fTOWhereType,'')='' then '货到仓库' else TblOrder.fTOWhereType end) AS 收货方式," +
+                                "\r\n((TblOrder.fXSRmb - TblOrder.fSHRmb)*100/TblOrder.fXSRmb) end)) AS '利润率(%)',\r\n\r\nTblOrder.FOrderRmbAffirm as 供应商确认金额,TblOrder.FCreateMan AS 制单人,(case when isnull(TblOrder.fTOWhereType,'')='' then '货到仓库' else TblOrder.fTOWhereType end) AS 收货方式," +
                                 "TblOrder.FCreateDate AS 制单日期,TWFBasicStep.fstepname as 订单状态,TblOrder.FMemo AS 备注 from TblOrder inner join twftask on TblOrder.FGuid=twftask.ftasknb  inner join TWFBasicStep on twftask.fstepnb=TWFBasicStep.fstepnb " +
                                 " where TblOrder.fSyncRecordStatus>=0 ";
                 if (txtDDH.Text != "")
