@@ -1546,7 +1546,7 @@ namespace IXVANOR.BaseInfo
                                 {
                                     this.dgData.Rows[rownum].Cells["QuoteGoodsID"].Value = data.Rows[i]["QuoteGoodsID"].ToString();
                                     this.dgData.Rows[rownum].Cells["fNumber"].Value = Utils.ObjToDouble(data.Rows[i]["数量"].ToString(), 0.0) + Utils.ObjToDouble(this.dgData.Rows[rownum].Cells["fNumber"].Value, 0.0);
-                                    this.dgData.Rows[rownum].Cells["fOrderNumber"].Value = Utils.ObjToDouble(this.dgData.Rows[rownum].Cells["fNumber"].Value, 0.0) + Utils.ObjToDouble(this.dgData.Rows[rownum].Cells["fYOrderNumber"].Value, 0.0);
+                                    this.dgData.Rows[rownum].Cells["fOrderNumber"].Value = Utils.ObjToDouble(this.dgData.Rows[rownum].Cells["fNumber"].Value, 0.0) - Utils.ObjToDouble(this.dgData.Rows[rownum].Cells["fYOrderNumber"].Value, 0.0);
                                     this.dgData.Rows[rownum].Cells["fOrderMoney"].Value = Utils.ObjToDouble(this.dgData.Rows[rownum].Cells["fOrderNumber"].Value.ToString(), 0.0) * Utils.ObjToDouble(this.dgData.Rows[rownum].Cells["fCostPriceAvg"].Value.ToString(), 0.0);
                                 }
                             }
@@ -1798,7 +1798,7 @@ namespace IXVANOR.BaseInfo
                                 fguid = table.Rows[i]["fguid"].ToString();
                                 sql = "update tblprjgoodsquote set fYOrderNum=isnull(fYOrderNum,0)+" + fNumber + " where  fid in (select fplanid from tblorderDetail where fSyncRecordStatus>=0 and fguid='" + fguid + "')";
                                 list2.Add(sql);
-                                sql = "update tblPrjItemGoods set fOrderNum=isnull(fOrderNum,0)+" + fNumber + ",fSyncLastModifyDate='" + Utils.GetDateTimeF() + "'where  fid in (select fplanid from tblorderDetail where fSyncRecordStatus>=0 and fguid='" + fguid + "')";
+                                sql = "update tblPrjItemGoods set fOrderNum=isnull(fOrderNum,0)+" + fNumber + ",fSyncLastModifyDate='" + Utils.GetDateTimeF() + "'where  fprjitemgoodsid in (select fplanid from tblorderDetail where fSyncRecordStatus>=0 and fguid='" + fguid + "')";
                                 list2.Add(sql);
                             }
                         }
@@ -1848,7 +1848,7 @@ namespace IXVANOR.BaseInfo
                                 fguid = table.Rows[i]["fguid"].ToString();
                                 sql = "update tblprjgoodsquote set fYOrderNum=isnull(fYOrderNum,0)-" + fNumber + " where  fid in (select fplanid from tblorderDetail where fSyncRecordStatus>=0 and fguid='" + fguid + "')";
                                 list2.Add(sql);
-                                sql = "update tblPrjItemGoods set fOrderNum=isnull(fOrderNum,0)-" + fNumber + ",fSyncLastModifyDate='" + Utils.GetDateTimeF() + "'where  fid in (select fplanid from tblorderDetail where fSyncRecordStatus>=0 and fguid='" + fguid + "')";
+                                sql = "update tblPrjItemGoods set fOrderNum=isnull(fOrderNum,0)-" + fNumber + ",fSyncLastModifyDate='" + Utils.GetDateTimeF() + "'where  fprjitemgoodsid in (select fplanid from tblorderDetail where fSyncRecordStatus>=0 and fguid='" + fguid + "')";
                                 list2.Add(sql);
                             }
                         }
@@ -2034,6 +2034,7 @@ namespace IXVANOR.BaseInfo
             }
             catch
             {
+                tMessage.ShowMsg_Exclamation("保存失败。");
             }
         }
 
@@ -2252,6 +2253,7 @@ namespace IXVANOR.BaseInfo
             }
             catch
             {
+                tMessage.ShowMsg_Exclamation("收货失败。");
             }
         }
 
