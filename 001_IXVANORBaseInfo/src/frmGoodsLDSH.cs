@@ -235,7 +235,7 @@ namespace IXVANOR.BaseInfo
                                 sqls.Add(strSql);
                                 //已下采购数量。
                                 strSql = "update tblPrjItemGoods set fOrderNum=isnull(fOrderNum,0)-" + decNumber
-                                         + ",fSyncLastModifyDate='" + BELVATRA.Common.Utils.GetDateTimeF() + "'where  fid in (select fplanid from tblorderDetail where fSyncRecordStatus>=0 and fguid='" + strPlanId + "')";
+                                         + ",fSyncLastModifyDate='" + BELVATRA.Common.Utils.GetDateTimeF() + "'where  fprjitemgoodsid in (select fplanid from tblorderDetail where fSyncRecordStatus>=0 and fguid='" + strPlanId + "')";
                                 sqls.Add(strSql);
                             }
                         }
