@@ -224,37 +224,36 @@ namespace IXVANOR.BaseInfo
             try
             {
                 string strType = tDotNetBar.getAdvTreeSelectedName(treeType);
-                // Writing a trimmed value back raises TextChanged, which re-enters this method.
-                // The inner call sees the already-trimmed text.
-                cmbPinPai.Text = cmbPinPai.Text.Trim();
-                txtName.Text = txtName.Text.Trim();
-                txtSpec.Text = txtSpec.Text.Trim();
+                // The trimmed values are kept in locals, so the boxes keep the text as typed.
+                string strPinPai = cmbPinPai.Text.Trim();
+                string strName = txtName.Text.Trim();
+                string strSpec = txtSpec.Text.Trim();
 
 
                 string strWhere = "";
-                if (cmbPinPai.Text.Length > 0)
+                if (strPinPai.Length > 0)
                 {
                     // Quotes are doubled, but % and _ are not escaped, so they still act as LIKE
                     // wildcards.
-                    strWhere += " and fPinPaiListName like '%" + cmbPinPai.Text.Replace("'", "''") + "%' ";
+                    strWhere += " and fPinPaiListName like '%" + strPinPai.Replace("'", "''") + "%' ";
                 }
                 if (cmbOfferName.Text != null && cmbOfferName.Text.Trim().Length > 0)
                 {
                     strWhere += " and fOfferName like '%" + cmbOfferName.Text.Trim().Replace("'", "''") + "%'";
                 }
 
-                if (txtName.Text.Length > 0)
+                if (strName.Length > 0)
                 {
                     // Either the full name or the short code may match.
-                    strWhere += " and (fGoodsName like '%"+txtName.Text.Replace("'", "''") +"%' or fGoodsJM like '%" + txtName.Text.Replace("'", "''") + "%') ";
+                    strWhere += " and (fGoodsName like '%"+strName.Replace("'", "''") +"%' or fGoodsJM like '%" + strName.Replace("'", "''") + "%') ";
                 }
                 if (txtNb.Text.Length > 0)
                 {
                     strWhere += " and fGoodsNb like '%" + txtNb.Text.Replace("'", "''") + "%' ";
                 }
-                if (txtSpec.Text.Length > 0)
+                if (strSpec.Length > 0)
                 {
-                    strWhere += " and fSpec like '%" + txtSpec.Text.Replace("'", "''") + "%' ";
+                    strWhere += " and fSpec like '%" + strSpec.Replace("'", "''") + "%' ";
                 }
                 // The same writer restriction as the category tree, qualified with tblGoodsInfo
                 // because the query joins tblGoodsType.
@@ -285,7 +284,7 @@ namespace IXVANOR.BaseInfo
                     tGrid.GridColumnWidth_Load(ref dgData.dgData, gridID, loginInfo.loginUserInfo.fUserID);
                     // Menus whose second parameter is "SEE" hide the cost and manager price
                     // columns.
-                    if (modMenu.fParam2.Equals("SEE"))
+                    if (modMenu != null && "SEE".Equals(modMenu.fParam2))
                     {
                         dgData.Columns["材料成本"].Visible = false;
                         dgData.Columns["项目经理价格"].Visible = false;
