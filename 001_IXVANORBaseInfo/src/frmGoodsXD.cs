@@ -135,6 +135,13 @@ inner join TWFBasicStep on twftask.fstepnb=TWFBasicStep.fstepnb  where 1=1 and T
                 }
                 dt = tdb.dbSQLRemote.Query_dt(strCmd);
                 dgData.DataSource = dt;
+                if (m_lx.Equals("caiwu"))
+                {
+                    m_ccddguid = "";
+                    m_je = 0;
+                    ItemNum = 0;
+                    labXMSL.Text = "已选择：" + Utils.ObjToStr(ItemNum, "0") + "个订单";
+                }
 
                 // The column is only hidden, not removed, because the double-click handler still
                 // reads its value.
