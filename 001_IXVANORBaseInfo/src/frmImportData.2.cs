@@ -191,8 +191,8 @@ namespace IXVANOR.BaseInfo
         /// <summary>
         /// Runs the same row filter as the load check, and skipped rows give no message. A row
         /// whose code already exists is always skipped; the duplicates checkbox only bypasses the
-        /// brand, name, level, spec and unit match. Returns true only when both insert batches
-        /// report rows affected.
+        /// brand, name, level, spec and unit match. Returns true only when the combined insert
+        /// batch reports rows affected.
         /// </summary>
         private bool ImportGoodsInfo(DevComponents.DotNetBar.Controls.DataGridViewX _dg, ref string _msg)
         {
@@ -207,6 +207,7 @@ namespace IXVANOR.BaseInfo
                 else
                 {
                     List<string> slslg = new List<string>();
+                    HashSet<string> addedNbs = new HashSet<string>();
                     List<string> slal = new List<string>();
                     string strSql = "";
                     string strSql_al = "";
@@ -251,7 +252,7 @@ namespace IXVANOR.BaseInfo
                                 && dgDataGoods.Rows[i].Cells["等级"].Value.ToString().Trim().Length > 0)
                                 {
                                     List<BELVATRA.Model.tblGoodsInfo> gList = tdb.bllGoodsInfo.GetModelList(" fGoodsNb='" + SqlText(dgDataGoods.Rows[i].Cells["材料编码"].Value.ToString().Trim()) + "' ");
-                                    if (gList != null && gList.Count > 0)
+                                    if ((gList != null && gList.Count > 0) || addedNbs.Contains(dgDataGoods.Rows[i].Cells["材料编码"].Value.ToString().Trim()))
                                     {
                                     }
                                     else
@@ -468,6 +469,7 @@ namespace IXVANOR.BaseInfo
                                             // written to tblGoodsInfo until the loop ends.
                                             slslg.Add(strSql);
                                             slal.Add(strSql_al);
+                                            addedNbs.Add(_dg.Rows[i].Cells["材料编码"].Value.ToString().Trim());
                                         }
 
                                     }
@@ -478,18 +480,11 @@ namespace IXVANOR.BaseInfo
                     if (slslg.Count > 0)
                     {
                         labMsgGoods.Text = "正在更新数据...";
-                        // The main table batch runs first. The temp table batch runs only if it
-                        // reports rows affected, and success needs both.
-                        if (tdb.dbSQLRemote.ExecuteSqlTran(slslg) > 0)
+                        // The main table and temp table inserts run in one transaction, and
+                        // success needs it to report rows affected.
+                        if (tdb.dbSQLRemote.ExecuteSqlTran(slslg.Concat(slal).ToList()) > 0)
                         {
-                            if (tdb.dbSQLRemote.ExecuteSqlTran(slal) > 0)
-                            {
-                                isSuccess = true;
-                            }
-                            else
-                            {
-                                _msg = "更新数据库失败。";
-                            }
+                            isSuccess = true;
                         }
                         else
                         {
