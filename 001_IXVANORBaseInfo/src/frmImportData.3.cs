@@ -60,15 +60,15 @@ namespace IXVANOR.BaseInfo
                                         {
                                             dgDataItem.Rows[i].DefaultCellStyle.BackColor = Color.GreenYellow;
                                             string ID = "";
-                                            // Every other accepted attribute maps to ITEM_TYPE_02,
-                                            // so 水电项目 and 自定义项目 share it.
+                                            // 水电项目 maps to ITEM_TYPE_02 and 自定义项目 to
+                                            // ITEM_TYPE_03, as frmItemInfo keeps them.
                                             if ("基础项目".Equals(dgDataItem.Rows[i].Cells["项目属性"].Value))
                                             {
                                                 ID = "ITEM_TYPE_01";
                                             }
                                             else
                                             {
-                                                ID = "ITEM_TYPE_02";
+                                                ID = "自定义项目".Equals(dgDataItem.Rows[i].Cells["项目属性"].Value) ? "ITEM_TYPE_03" : "ITEM_TYPE_02";
                                             }
                                             string strWherePTWriteUserID = "";
                                             // When the part type ID equals this literal no writer
@@ -221,9 +221,9 @@ namespace IXVANOR.BaseInfo
                         //项目属性
                         if (dgDataItem.Rows[i].Cells["项目属性"].Value != null && dgDataItem.Rows[i].Cells["项目属性"].Value.ToString().Trim().Length > 0)
                         {
-                            // Only these two attributes lead to a statement; a row marked 自定义项目
-                            // passes the preview check but is skipped here.
-                            if ("基础项目".Equals(dgDataItem.Rows[i].Cells["项目属性"].Value) || "水电项目".Equals(dgDataItem.Rows[i].Cells["项目属性"].Value))
+                            // The same three attributes accepted by the preview check lead to a
+                            // statement here.
+                            if ("基础项目".Equals(dgDataItem.Rows[i].Cells["项目属性"].Value) || "水电项目".Equals(dgDataItem.Rows[i].Cells["项目属性"].Value) || "自定义项目".Equals(dgDataItem.Rows[i].Cells["项目属性"].Value))
                             {
                                 if (dgDataItem.Rows[i].Cells["项目分类"].Value != null && dgDataItem.Rows[i].Cells["项目分类"].Value.ToString().Trim().Length > 0 && dgDataItem.Rows[i].Cells["项目名称"].Value != null && dgDataItem.Rows[i].Cells["项目名称"].Value.ToString().Trim().Length > 0 && dgDataItem.Rows[i].Cells["工艺标准"].Value != null && dgDataItem.Rows[i].Cells["工艺标准"].Value.ToString().Trim().Length > 0)
                                 {
@@ -234,7 +234,7 @@ namespace IXVANOR.BaseInfo
                                     }
                                     else
                                     {
-                                        ID = "ITEM_TYPE_02";
+                                        ID = "自定义项目".Equals(dgDataItem.Rows[i].Cells["项目属性"].Value) ? "ITEM_TYPE_03" : "ITEM_TYPE_02";
                                     }
                                     // With the duplicate box ticked every valid row starts as an
                                     // insert and no lookup by name is made; the ID column check
