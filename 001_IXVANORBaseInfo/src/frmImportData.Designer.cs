@@ -108,7 +108,8 @@ namespace IXVANOR.BaseInfo
                                     && this.dgData.Rows[rr].Cells["联系电话"].Value != null && this.dgData.Rows[rr].Cells["联系电话"].Value.ToString().Trim().Length > 0
                                     && this.dgData.Rows[rr].Cells["日期"].Value != null && this.dgData.Rows[rr].Cells["日期"].Value.ToString().Trim().Length > 0
                                     && this.dgData.Rows[rr].Cells["客户类别"].Value != null && this.dgData.Rows[rr].Cells["客户类别"].Value.ToString().Trim().Length > 0
-                                    && this.dgData.Rows[rr].Cells["客户来源"].Value != null && this.dgData.Rows[rr].Cells["客户来源"].Value.ToString().Trim().Length > 0)
+                                    && this.dgData.Rows[rr].Cells["客户来源"].Value != null && this.dgData.Rows[rr].Cells["客户来源"].Value.ToString().Trim().Length > 0
+                                    && this.dgData.Rows[rr].Cells["客户状态"].Value != null && this.dgData.Rows[rr].Cells["客户状态"].Value.ToString().Trim().Length > 0)
                                 {
                                     if (this.dgData.Rows[rr].Cells["工程名称"].Value != null && this.dgData.Rows[rr].Cells["工程名称"].Value.ToString().Trim().Length > 0
                                         && this.dgData.Rows[rr].Cells["工艺标准"].Value != null && this.dgData.Rows[rr].Cells["工艺标准"].Value.ToString().Trim().Length > 0
