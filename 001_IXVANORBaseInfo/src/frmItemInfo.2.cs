@@ -327,8 +327,12 @@ namespace IXVANOR.BaseInfo
                     modInfo.fITListID = ITEM_TYPE;
                  
                     tdb.bllItem.Add(modInfo);
-                    Save_Work();
+                    bool workSaved = Save_Work();
                     Save_Goods();
+                    if (!workSaved)
+                    {
+                        throw new Exception("工作步骤保存失败。");
+                    }
                     tMessage.ShowMsg("添加成功。");
                     // Log line format is name(number) + action + description, e.g. a user "Li"
                     // numbered "007" adding a custom item "Tiles" gives "Li(007)添加自定义项目：Tiles".
@@ -346,8 +350,12 @@ namespace IXVANOR.BaseInfo
                     }
                     modInfo.fWriteTime = Utils.GetDateTime();
                     tdb.bllItem.Update(modInfo);
-                    Save_Work();
+                    bool workSaved = Save_Work();
                     Save_Goods();
+                    if (!workSaved)
+                    {
+                        throw new Exception("工作步骤保存失败。");
+                    }
                     tMessage.ShowMsg("修改成功。");
                     string content = loginInfo.loginUserInfo.fUserName + "(" + loginInfo.loginUserInfo.fUserNb + ")" + "修改" + rizhi;
                     tdb.bllclsFile.WriteTxt(content);
@@ -373,7 +381,7 @@ namespace IXVANOR.BaseInfo
         /// </summary>
         private bool Save_Work()
         {
-            bool blnSave = false;
+            bool blnSave = true;
             string Ids = "";
             try
             {
@@ -460,10 +468,9 @@ namespace IXVANOR.BaseInfo
                                 }
                                 if (dgDataWork.Rows[rowIndex].Cells["fRGCost"].Value != null)
                                 {
-                                    // A null cell counts as 0. Text that decimal.Parse cannot read
-                                    // throws, and the row is skipped. The "136" list entry may
-                                    // already have been added by then.
-                                    tblInfo.fRGCost = decimal.Parse(dgDataWork.Rows[rowIndex].Cells["fRGCost"].Value.ToString());
+                                    // A null cell, or text that is not a number, counts as 0, as
+                                    // in the grid's own totals.
+                                    tblInfo.fRGCost = Utils.ObjToDecimal(dgDataWork.Rows[rowIndex].Cells["fRGCost"].Value, 0);
                                 }
                                 else
                                 {
@@ -471,7 +478,7 @@ namespace IXVANOR.BaseInfo
                                 }
                                 if (dgDataWork.Rows[rowIndex].Cells["fRG"].Value != null)
                                 {
-                                    tblInfo.fRG = decimal.Parse(dgDataWork.Rows[rowIndex].Cells["fRG"].Value.ToString());
+                                    tblInfo.fRG = Utils.ObjToDecimal(dgDataWork.Rows[rowIndex].Cells["fRG"].Value, 0);
                                 }
                                 else
                                 {
@@ -479,7 +486,7 @@ namespace IXVANOR.BaseInfo
                                 }
                                 if (dgDataWork.Rows[rowIndex].Cells["fFCCost"].Value != null)
                                 {
-                                    tblInfo.fFCCost = decimal.Parse(dgDataWork.Rows[rowIndex].Cells["fFCCost"].Value.ToString());
+                                    tblInfo.fFCCost = Utils.ObjToDecimal(dgDataWork.Rows[rowIndex].Cells["fFCCost"].Value, 0);
                                 }
                                 else
                                 {
@@ -487,7 +494,7 @@ namespace IXVANOR.BaseInfo
                                 }
                                 if (dgDataWork.Rows[rowIndex].Cells["fFC"].Value != null)
                                 {
-                                    tblInfo.fFC = decimal.Parse(dgDataWork.Rows[rowIndex].Cells["fFC"].Value.ToString());
+                                    tblInfo.fFC = Utils.ObjToDecimal(dgDataWork.Rows[rowIndex].Cells["fFC"].Value, 0);
                                 }
                                 else
                                 {
@@ -495,7 +502,7 @@ namespace IXVANOR.BaseInfo
                                 }
                                 if (dgDataWork.Rows[rowIndex].Cells["fJXCost"].Value != null)
                                 {
-                                    tblInfo.fJXCost = decimal.Parse(dgDataWork.Rows[rowIndex].Cells["fJXCost"].Value.ToString());
+                                    tblInfo.fJXCost = Utils.ObjToDecimal(dgDataWork.Rows[rowIndex].Cells["fJXCost"].Value, 0);
                                 }
                                 else
                                 {
@@ -503,7 +510,7 @@ namespace IXVANOR.BaseInfo
                                 }
                                 if (dgDataWork.Rows[rowIndex].Cells["fJX"].Value != null)
                                 {
-                                    tblInfo.fJX = decimal.Parse(dgDataWork.Rows[rowIndex].Cells["fJX"].Value.ToString());
+                                    tblInfo.fJX = Utils.ObjToDecimal(dgDataWork.Rows[rowIndex].Cells["fJX"].Value, 0);
                                 }
                                 else
                                 {
@@ -512,7 +519,7 @@ namespace IXVANOR.BaseInfo
 
                                 if (dgDataWork.Rows[rowIndex].Cells["fSHCost"].Value != null)
                                 {
-                                    tblInfo.fSHCost = decimal.Parse(dgDataWork.Rows[rowIndex].Cells["fSHCost"].Value.ToString());
+                                    tblInfo.fSHCost = Utils.ObjToDecimal(dgDataWork.Rows[rowIndex].Cells["fSHCost"].Value, 0);
                                 }
                                 else
                                 {
@@ -520,7 +527,7 @@ namespace IXVANOR.BaseInfo
                                 }
                                 if (dgDataWork.Rows[rowIndex].Cells["fSH"].Value != null)
                                 {
-                                    tblInfo.fSH = decimal.Parse(dgDataWork.Rows[rowIndex].Cells["fSH"].Value.ToString());
+                                    tblInfo.fSH = Utils.ObjToDecimal(dgDataWork.Rows[rowIndex].Cells["fSH"].Value, 0);
                                 }
                                 else
                                 {
@@ -528,7 +535,7 @@ namespace IXVANOR.BaseInfo
                                 }
                                 if (dgDataWork.Rows[rowIndex].Cells["fPriceCost"].Value != null)
                                 {
-                                    tblInfo.fPriceCost = decimal.Parse(dgDataWork.Rows[rowIndex].Cells["fPriceCost"].Value.ToString());
+                                    tblInfo.fPriceCost = Utils.ObjToDecimal(dgDataWork.Rows[rowIndex].Cells["fPriceCost"].Value, 0);
                                 }
                                 else
                                 {
@@ -536,7 +543,7 @@ namespace IXVANOR.BaseInfo
                                 }
                                 if (dgDataWork.Rows[rowIndex].Cells["fPrice"].Value != null)
                                 {
-                                    tblInfo.fPrice = decimal.Parse(dgDataWork.Rows[rowIndex].Cells["fPrice"].Value.ToString());
+                                    tblInfo.fPrice = Utils.ObjToDecimal(dgDataWork.Rows[rowIndex].Cells["fPrice"].Value, 0);
                                 }
                                 else
                                 {
@@ -554,6 +561,7 @@ namespace IXVANOR.BaseInfo
                         }
                         catch
                         {
+                            blnSave = false;
                         }
                     }
                     // Deletions run only after all adds and updates. Nothing is deleted when no
@@ -566,6 +574,7 @@ namespace IXVANOR.BaseInfo
             }
             catch
             {
+                blnSave = false;
             }
             return blnSave;
         }
