@@ -44,7 +44,7 @@ namespace IXVANOR.BaseInfo
                         {
                             List<string> comm = new List<string>();
                             string strSql_Work = "";
-                            if (dgDataGoods.Rows[r].Cells["fLX"].Value == "1")
+                            if (Convert.ToString(dgDataGoods.Rows[r].Cells["fLX"].Value) == "1")
                             {
                                 tblList modList, modPinPai, modCaiZhi;
                                 // These lookups may return null when no list entry matches. An
@@ -274,12 +274,11 @@ namespace IXVANOR.BaseInfo
                                 catch
                                 {
                                 }
-                                // Price cells are parsed without their own catch. An unparsable
-                                // price therefore throws to the row's catch, and that row is not
-                                // added or updated.
+                                // A price cell that is not a number counts as 0, as in the
+                                // grid's own totals.
                                 if (dgDataGoods.Rows[r].Cells["fCostPriceAvg"].Value != null)
                                 {
-                                    modItemGoods.fCostPriceAvg = decimal.Parse(dgDataGoods.Rows[r].Cells["fCostPriceAvg"].Value.ToString());
+                                    modItemGoods.fCostPriceAvg = BELVATRA.Common.Utils.ObjToDecimal(dgDataGoods.Rows[r].Cells["fCostPriceAvg"].Value, 0);
                                 }
                                 else
                                 {
@@ -287,7 +286,7 @@ namespace IXVANOR.BaseInfo
                                 }
                                 if (dgDataGoods.Rows[r].Cells["fCostPrice"].Value != null)
                                 {
-                                    modItemGoods.fCostPrice = decimal.Parse(dgDataGoods.Rows[r].Cells["fCostPrice"].Value.ToString());
+                                    modItemGoods.fCostPrice = BELVATRA.Common.Utils.ObjToDecimal(dgDataGoods.Rows[r].Cells["fCostPrice"].Value, 0);
                                 }
                                 else
                                 {
@@ -296,7 +295,7 @@ namespace IXVANOR.BaseInfo
 
                                 if (dgDataGoods.Rows[r].Cells["fPriceMgrAvg"].Value != null)
                                 {
-                                    modItemGoods.fPriceMgrAvg = decimal.Parse(dgDataGoods.Rows[r].Cells["fPriceMgrAvg"].Value.ToString());
+                                    modItemGoods.fPriceMgrAvg = BELVATRA.Common.Utils.ObjToDecimal(dgDataGoods.Rows[r].Cells["fPriceMgrAvg"].Value, 0);
                                 }
                                 else
                                 {
@@ -304,7 +303,7 @@ namespace IXVANOR.BaseInfo
                                 }
                                 if (dgDataGoods.Rows[r].Cells["fPriceMgr"].Value != null)
                                 {
-                                    modItemGoods.fPriceMgr = decimal.Parse(dgDataGoods.Rows[r].Cells["fPriceMgr"].Value.ToString());
+                                    modItemGoods.fPriceMgr = BELVATRA.Common.Utils.ObjToDecimal(dgDataGoods.Rows[r].Cells["fPriceMgr"].Value, 0);
                                 }
                                 else
                                 {
@@ -313,7 +312,7 @@ namespace IXVANOR.BaseInfo
 
                                 if (dgDataGoods.Rows[r].Cells["fPriceAvg"].Value != null)
                                 {
-                                    modItemGoods.fPriceAvg = decimal.Parse(dgDataGoods.Rows[r].Cells["fPriceAvg"].Value.ToString());
+                                    modItemGoods.fPriceAvg = BELVATRA.Common.Utils.ObjToDecimal(dgDataGoods.Rows[r].Cells["fPriceAvg"].Value, 0);
                                 }
                                 else
                                 {
@@ -321,7 +320,7 @@ namespace IXVANOR.BaseInfo
                                 }
                                 if (dgDataGoods.Rows[r].Cells["fPrice"].Value != null)
                                 {
-                                    modItemGoods.fPrice = decimal.Parse(dgDataGoods.Rows[r].Cells["fPrice"].Value.ToString());
+                                    modItemGoods.fPrice = BELVATRA.Common.Utils.ObjToDecimal(dgDataGoods.Rows[r].Cells["fPrice"].Value, 0);
                                 }
                                 else
                                 {
@@ -467,6 +466,7 @@ namespace IXVANOR.BaseInfo
 
                     if (dgDataWork.CurrentCell == null)
                     {
+                        blnGridAutoChanged = false;
                         return;
                     }
 
