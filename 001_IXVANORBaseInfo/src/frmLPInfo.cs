@@ -231,10 +231,9 @@ namespace IXVANOR.BaseInfo
                     }
                     modLP.fWriteTime = tdb.dbSQLRemote.getDBDateTime();
 
-                    // A new record is rejected when any existing name contains the entered text as
-                    // a substring, not only on an exact match, so a short name can be blocked by a
-                    // longer one that includes it.
-                    List<tblLP> listmod = tdb.bllLP.GetModelList("fLPName like '%" + SqlStr(modLP.fLPName) + "%'");
+                    // A new record is rejected when an existing name matches the entered text
+                    // exactly.
+                    List<tblLP> listmod = tdb.bllLP.GetModelList("fLPName ='" + SqlStr(modLP.fLPName) + "'");
                     if (listmod != null && listmod.Count > 0)
                     {
                         txtLPName.Focus();
