@@ -300,7 +300,9 @@ namespace IXVANOR.BaseInfo
                 txtZip.Text = txtZip.Text.Trim();
                 if (mType == "add" || modInfo == null)
                 {
+                    var photo = modInfo != null ? modInfo.fPhoto : null;
                     modInfo = new BELVATRA.Model.tblOffer();
+                    modInfo.fPhoto = photo;
                 }
                 if (txtNb.Text == null || txtNb.Text.Trim().Length < 1)
                 {
@@ -495,6 +497,7 @@ namespace IXVANOR.BaseInfo
                     else
                     {
                         tMessage.ShowMsg_Exclamation("添加失败。");
+                        return;
                     }
                 }
                 else
@@ -524,6 +527,7 @@ namespace IXVANOR.BaseInfo
                     else
                     {
                         tMessage.ShowMsg_Exclamation("修改失败。");
+                        return;
                     }
                 }
                 this.DialogResult = DialogResult.OK;
