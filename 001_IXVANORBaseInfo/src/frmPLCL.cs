@@ -111,15 +111,16 @@ namespace IXVANOR.BaseInfo
                     tMessage.ShowMsg("删除成功，提交审核。");
                     this.Close();
                 }
-                else if (m_type.Equals("xgsh"))
+                else if (m_type.Equals("xgsh") || m_type.Equals("scsh"))
                 {
                     UpdateGoodsInfo();
                     tMessage.ShowMsg("审核成功。");
                     this.Close();
                 }
             }
-            catch
-            { 
+            catch (Exception ex)
+            {
+                tMessage.ShowMsg_Exclamation("操作失败：" + ex.Message);
             }
         }
 
@@ -266,7 +267,8 @@ namespace IXVANOR.BaseInfo
                 }
             }
             catch
-            { 
+            {
+                throw;
             }
         }
 
@@ -324,7 +326,7 @@ namespace IXVANOR.BaseInfo
                         string del_bZhu = "", xg_bZhu = "";
                         for (int j = 0; j < dt.Rows.Count; j++)
                         {
-                            str = "update tblSHGoodsInfo set fCLSHUserID = '" + QuoteText(loginInfo.loginUserInfo.fUserID) + "',fCLSHUserName = '" + QuoteText(loginInfo.loginUserInfo.fUserName) + "',fCLSHTime = '" + QuoteText(tdb.dbSQLRemote.getDBDateTime().ToString()) + "',fBYOne = '" + QuoteText(txtSHMero.Text.Trim()) + "',fCLSHState = '0' where fGoodsID='" + QuoteText(dt.Rows[j]["fGoodsID"].ToString()) + "'";
+                            str = "update tblSHGoodsInfo set fCLSHUserID = '" + QuoteText(loginInfo.loginUserInfo.fUserID) + "',fCLSHUserName = '" + QuoteText(loginInfo.loginUserInfo.fUserName) + "',fCLSHTime = '" + QuoteText(tdb.dbSQLRemote.getDBDateTime().ToString()) + "',fBYOne = '" + QuoteText(txtSHMero.Text.Trim()) + "',fCLSHState = '0' where fGoodsID='" + QuoteText(dt.Rows[j]["fGoodsID"].ToString()) + "' and fCLSHState = 1 and fSyncRecordStatus >= 0";
                             list_str.Add(str);
                         }
                         for (int s = 0; s < dt_user.Rows.Count; s++)
