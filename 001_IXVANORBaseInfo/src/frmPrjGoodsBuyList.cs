@@ -311,6 +311,11 @@ namespace IXVANOR.BaseInfo
                             for (int i = frmchange.index; i < index; i++)
                             {
                                 bllWF.TaskPass("goods_order", Utils.ObjToStr(this.tdgData.dgData.CurrentRow.Cells["ID"].Value, ""), "goods_order_0" + Utils.ObjToStr(i, ""), frmchange.newStateName, loginInfo.loginUserInfo, sqlList, ref error);
+                                if (!string.IsNullOrEmpty(error))
+                                {
+                                    tMessage.ShowMsg_Exclamation("状态更改失败。");
+                                    return;
+                                }
 
                             }
 
@@ -392,7 +397,13 @@ namespace IXVANOR.BaseInfo
                                         {
                                             bllWF.TaskPass("goods_order", id, "goods_order_0" + Utils.ObjToStr(i, ""), frmchange.newStateName, loginInfo.loginUserInfo, sqlList, ref error);
                                         }
-                                        catch { }
+                                        catch (Exception ex) { error = ex.Message; }
+                                        if (!string.IsNullOrEmpty(error))
+                                        {
+                                            tMessage.ShowMsg_Exclamation("状态更改失败。");
+                                            LoadGrid();
+                                            return;
+                                        }
                                     }
                                 }
                                 tMessage.ShowMsg("状态更改成功。"); LoadGrid();
