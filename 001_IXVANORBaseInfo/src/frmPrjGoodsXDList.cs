@@ -348,7 +348,7 @@ namespace IXVANOR.BaseInfo
                 datStart.Enabled = false;
                 datEnd.Enabled = false;
             }
-            else if (cmbItem.Name == "2")//审核中
+            else if (cmbItem != null && cmbItem.Name == "2")//审核中
             {
                 tToolBar161.btnAddEnabled = false;
                 tToolBar161.btnDelEnabled = false;
@@ -514,6 +514,7 @@ namespace IXVANOR.BaseInfo
                                     // straight away; with approval it starts at "2" and only
                                     // reaches goods_order_01 through TaskPass.
                                     string fOrderState = "goods_order_01";
+                                    fOrderPrice = "";
                                   
                                     //判断下单给的供货商是否为已经停用的
                                     string strWhere = " fOfferID='" + SqlText(dgData.Rows[i].Cells["fOfferID"].Value) + "'";
@@ -524,8 +525,7 @@ namespace IXVANOR.BaseInfo
                                         // is treated as active and keeps goods_order_01; any other
                                         // value marks the line goods_order_04 and flags it for the
                                         // automatic shipped step below. If no supplier row is
-                                        // found, fOrderPrice keeps its value from the previous
-                                        // selected row, or stays "" for the first row.
+                                        // found, fOrderPrice stays "" for that row.
                                         if (dtOffer.Rows[0]["fState"] == null || dtOffer.Rows[0]["fState"].ToString().Equals("") || dtOffer.Rows[0]["fState"].ToString().Equals("1"))
                                         {
                                             fOrderPrice = "1";
