@@ -238,9 +238,10 @@ namespace IXVANOR.BaseInfo
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                tMessage.ShowMsg_Exclamation("用品修改失败：" + ex.Message);
+                this.Close();
             }
         }
         #endregion
