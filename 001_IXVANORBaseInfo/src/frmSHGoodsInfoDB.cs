@@ -214,7 +214,7 @@ namespace IXVANOR.BaseInfo
             // Rows with a negative fSyncRecordStatus are excluded.
             string sql = "select top 1 fGoodsTypeName from tblgoodstype where fGoodsTypeID ='" + SqlValue(fGoodsTypeID) + "' and fSyncRecordStatus >= 0";
             DataTable dt = tdb.dbSQLRemote.Query_dt(sql);
-            string fGoodsTypeName = dt.Rows[0]["fGoodsTypeName"].ToString();
+            string fGoodsTypeName = dt.Rows.Count > 0 ? dt.Rows[0]["fGoodsTypeName"].ToString() : null;
             // An empty name is reported as null.
             if (fGoodsTypeName != null && !fGoodsTypeName.Equals(""))
             {
