@@ -85,7 +85,7 @@ namespace IXVANOR.BaseInfo
                         {
                             strSql = "update tblPrjItemGoods set fGoodsID='" + fGoodsID + "',fGoodsName='" + fGoodsName + "',fPinPai='" + fPinPai + "'" +
                                         ",fUnit='" + fUnit + "',fSpec='" + fSpec + "',fNumber=" + fNumber + ",fCostPriceAvg=" + fCostPriceAvg + ",fCostPrice=" + fCostPrice +
-                                        ",fPrice=" + fPrice + ",fTxt='" + fTxt + "',fSyncLastModifyDate='" + Utils.GetDateTimeF() + "'  where fItemGoodsID='" + fItemGoodsID + "'";
+                                        ",fPriceAvg=" + fPriceAvg + ",fPrice=" + fPrice + ",fTxt='" + fTxt + "',fSyncLastModifyDate='" + Utils.GetDateTimeF() + "'  where fPrjItemGoodsID='" + fItemGoodsID + "'";
                         }
                         else if (fYSSJ.Equals("2"))
                         {
@@ -95,7 +95,7 @@ namespace IXVANOR.BaseInfo
                         {
                             // Removed goods stay in the table with fSyncRecordStatus -1, and the
                             // modify date is refreshed along with the status.
-                            strSql = "update tblPrjItemGoods set fSyncLastModifyDate='" + Utils.GetDateTimeF() + "',fSyncRecordStatus=-1 where fItemGoodsID='" + fItemGoodsID + "'";
+                            strSql = "update tblPrjItemGoods set fSyncLastModifyDate='" + Utils.GetDateTimeF() + "',fSyncRecordStatus=-1 where fPrjItemGoodsID='" + fItemGoodsID + "'";
                         }
                         if (!strSql.Equals(""))
                         {
@@ -230,12 +230,11 @@ namespace IXVANOR.BaseInfo
                             modPrjItemWork.fHouseName = strDefaultHouseName;
                         }
 
-                        // decimal.Parse is used on any non-null value, so text that is not a
-                        // number, such as an empty string, throws and stops the save for this row
-                        // and every row after it.
+                        // Each non-null value is read with Utils.ObjToDecimal, so text that is not
+                        // a number, such as an empty string, is saved as 0.
                         if (dgDataWork.Rows[i].Cells["fRGCost"].Value != null)
                         {
-                            modPrjItemWork.fRGCost = decimal.Parse(dgDataWork.Rows[i].Cells["fRGCost"].Value.ToString());
+                            modPrjItemWork.fRGCost = Utils.ObjToDecimal(dgDataWork.Rows[i].Cells["fRGCost"].Value, 0);
                         }
                         else
                         {
@@ -244,7 +243,7 @@ namespace IXVANOR.BaseInfo
 
                         if (dgDataWork.Rows[i].Cells["fRG"].Value != null)
                         {
-                            modPrjItemWork.fRG = decimal.Parse(dgDataWork.Rows[i].Cells["fRG"].Value.ToString());
+                            modPrjItemWork.fRG = Utils.ObjToDecimal(dgDataWork.Rows[i].Cells["fRG"].Value, 0);
                         }
                         else
                         {
@@ -253,7 +252,7 @@ namespace IXVANOR.BaseInfo
 
                         if (dgDataWork.Rows[i].Cells["fFCCost"].Value != null)
                         {
-                            modPrjItemWork.fFCCost = decimal.Parse(dgDataWork.Rows[i].Cells["fFCCost"].Value.ToString());
+                            modPrjItemWork.fFCCost = Utils.ObjToDecimal(dgDataWork.Rows[i].Cells["fFCCost"].Value, 0);
                         }
                         else
                         {
@@ -262,7 +261,7 @@ namespace IXVANOR.BaseInfo
 
                         if (dgDataWork.Rows[i].Cells["fFC"].Value != null)
                         {
-                            modPrjItemWork.fFC = decimal.Parse(dgDataWork.Rows[i].Cells["fFC"].Value.ToString());
+                            modPrjItemWork.fFC = Utils.ObjToDecimal(dgDataWork.Rows[i].Cells["fFC"].Value, 0);
                         }
                         else
                         {
@@ -271,7 +270,7 @@ namespace IXVANOR.BaseInfo
 
                         if (dgDataWork.Rows[i].Cells["fJXCost"].Value != null)
                         {
-                            modPrjItemWork.fJXCost = decimal.Parse(dgDataWork.Rows[i].Cells["fJXCost"].Value.ToString());
+                            modPrjItemWork.fJXCost = Utils.ObjToDecimal(dgDataWork.Rows[i].Cells["fJXCost"].Value, 0);
                         }
                         else
                         {
@@ -280,7 +279,7 @@ namespace IXVANOR.BaseInfo
 
                         if (dgDataWork.Rows[i].Cells["fJX"].Value != null)
                         {
-                            modPrjItemWork.fJX = decimal.Parse(dgDataWork.Rows[i].Cells["fJX"].Value.ToString());
+                            modPrjItemWork.fJX = Utils.ObjToDecimal(dgDataWork.Rows[i].Cells["fJX"].Value, 0);
                         }
                         else
                         {
@@ -289,7 +288,7 @@ namespace IXVANOR.BaseInfo
 
                         if (dgDataWork.Rows[i].Cells["fSHCost"].Value != null)
                         {
-                            modPrjItemWork.fSHCost = decimal.Parse(dgDataWork.Rows[i].Cells["fSHCost"].Value.ToString());
+                            modPrjItemWork.fSHCost = Utils.ObjToDecimal(dgDataWork.Rows[i].Cells["fSHCost"].Value, 0);
                         }
                         else
                         {
@@ -298,7 +297,7 @@ namespace IXVANOR.BaseInfo
 
                         if (dgDataWork.Rows[i].Cells["fSH"].Value != null)
                         {
-                            modPrjItemWork.fSH = decimal.Parse(dgDataWork.Rows[i].Cells["fSH"].Value.ToString());
+                            modPrjItemWork.fSH = Utils.ObjToDecimal(dgDataWork.Rows[i].Cells["fSH"].Value, 0);
                         }
                         else
                         {
@@ -307,7 +306,7 @@ namespace IXVANOR.BaseInfo
 
                         if (dgDataWork.Rows[i].Cells["fPriceCost"].Value != null)
                         {
-                            modPrjItemWork.fPriceCost = decimal.Parse(dgDataWork.Rows[i].Cells["fPriceCost"].Value.ToString());
+                            modPrjItemWork.fPriceCost = Utils.ObjToDecimal(dgDataWork.Rows[i].Cells["fPriceCost"].Value, 0);
                         }
                         else
                         {
@@ -316,7 +315,7 @@ namespace IXVANOR.BaseInfo
 
                         if (dgDataWork.Rows[i].Cells["fPrice"].Value != null)
                         {
-                            modPrjItemWork.fPrice = decimal.Parse(dgDataWork.Rows[i].Cells["fPrice"].Value.ToString());
+                            modPrjItemWork.fPrice = Utils.ObjToDecimal(dgDataWork.Rows[i].Cells["fPrice"].Value, 0);
                         }
                         else
                         {
@@ -340,6 +339,7 @@ namespace IXVANOR.BaseInfo
             }
             catch
             {
+                tMessage.MsgTip(this.dgDataWork, "工艺保存失败。");
             }
         }
 
@@ -546,11 +546,11 @@ namespace IXVANOR.BaseInfo
             {
                 if (this.m_lbjs)
                 {
-                    m_lbjs = false;
                     if (this.dgDataWork.CurrentCell == null)
                     {
                         return;
                     }
+                    m_lbjs = false;
                     string colName = this.dgDataWork.Columns[this.dgDataWork.CurrentCell.ColumnIndex].Name;
                     int rowIndex = this.dgDataWork.CurrentCell.RowIndex;
                     if (colName != null)
