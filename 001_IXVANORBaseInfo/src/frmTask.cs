@@ -482,7 +482,7 @@ where tblAskForInstructions.fasksize<>'1' and  twftask.fWorkFlowNb='" + (twfStep
                     strcText = cmbNextStep.Text;
                     cmbNextStep.Items.Clear();
                     //遍历启用的步骤
-                    DataRow[] drOne = ds.Tables[0].Select(" SetpTag='" + cmbTaskType.Text + "'" + " and fid<>'" + twfStep.fID + "'", "fsort");
+                    DataRow[] drOne = ds.Tables[0].Select(" SetpTag='" + cmbTaskType.Text + "'" + " and fid<>'" + (twfStep != null ? twfStep.fID : "") + "'", "fsort");
                     DevComponents.DotNetBar.ComboBoxItem item1 = new DevComponents.DotNetBar.ComboBoxItem();
                     item1.Name = "";
                     item1.Text = "";
