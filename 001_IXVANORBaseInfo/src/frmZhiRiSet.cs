@@ -345,11 +345,11 @@ namespace IXVANOR.BaseInfo
                     return;
                 }
 
+                SQLList.Clear();
                 for (int i = 0; i < dgGrid.Rows.Count; i++)
                 {
-                    // strSQL is reset per row. SQLList is a field and is never cleared here, so
-                    // statements from an earlier save attempt in the same form instance would be
-                    // sent again.
+                    // strSQL is reset per row. SQLList is a field and is cleared before this loop,
+                    // so only statements from the current save attempt are sent.
                     strSQL = "";
 
                     // Only the person name is checked. The first row without a person stops the
