@@ -40,7 +40,7 @@ fGoodsNb as 材料编号, fGoodsName as 材料名称, fPinPaiListName as 品牌,
 FROM         dbo.tblGoodsInfo_Temp tbl  INNER JOIN  tblGoodsType ON tbl.fGoodsTypeID = tblGoodsType.fGoodsTypeID
 WHERE     {sql_where}
 and fGoodsID not in (
-SELECT     fGoodsID FROM dbo.tblGoodsInfo WHERE   {sql_where}
+SELECT     tbl.fGoodsID FROM dbo.tblGoodsInfo tbl INNER JOIN  tblGoodsType ON tbl.fGoodsTypeID = tblGoodsType.fGoodsTypeID WHERE   {sql_where}
 ) ";
 
                 sql = " tbl.fSyncRecordStatus>=0 and tblGoodsType.fSyncRecordStatus>=0 ";
