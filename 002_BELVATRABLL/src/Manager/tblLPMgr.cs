@@ -77,7 +77,7 @@ namespace BELVATRA.BLL.Manager
                 sql = " SELECT fLPID as '楼盘ID',fLPName as '楼盘',   \r\n(select count(fprjid) from tblPrjInfo where  fLPID=tblLP.fLPID and  fSyncRecordStatus>=0) AS '客户数量',                     \r\n                        fKFSListName as '开发商',\r\n                        fJiaoFangDate as '交房时间',\r\n                       fMgrUserName as '楼盘管理人' ,  \r\n                       fadd as '地址',                    \r\n                       tblLP.fTxt as 备注,fSyncRecordStatus \r\n                         FROM  tblLP \r\n                          WHERE fSyncRecordStatus>=0 ";
                 if (_TypeID != null && _TypeID.Trim().Length > 0)
                 {
-                    sql += _TypeID;
+                    sql += " and fLPID='" + SqlSafe(_TypeID) + "' ";
                 }
                 if (_SqlWhere != null && _SqlWhere.Trim().Length > 0)
                 {
