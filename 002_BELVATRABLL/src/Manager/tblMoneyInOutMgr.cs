@@ -164,7 +164,12 @@ namespace BELVATRA.BLL.Manager
                         if (bllInfo.Update(_modMoneyInOut))
                         {
                             //更新相关信息
-                            result = UpdatePact(modMoneyInOut.fBillID, ref _msg);
+                            string pactMsg = "";
+                            bool pactOk = string.IsNullOrEmpty(modMoneyInOut.fBillID) || UpdatePact(modMoneyInOut.fBillID, ref pactMsg);
+                            if (!string.IsNullOrEmpty(_modMoneyInOut.fBillID) && _modMoneyInOut.fBillID != modMoneyInOut.fBillID)
+                            {
+                                pactOk = UpdatePact(_modMoneyInOut.fBillID, ref pactMsg) && pactOk;
+                            }
                             //判断原账户是否有变化
                             if (modMoneyInOut.fAccountID.Equals(_modMoneyInOut.fAccountID))
                             {
@@ -173,6 +178,11 @@ namespace BELVATRA.BLL.Manager
                             else
                             {
                                 result = MoneyInOutAccountSum("", ref _msg);
+                            }
+                            if (!pactOk)
+                            {
+                                result = false;
+                                _msg = pactMsg;
                             }
 
                         }
@@ -231,7 +241,7 @@ namespace BELVATRA.BLL.Manager
                             DataSet ds1 = DbHelperSQL.Query(strSql);
                             dtD = ds1.Tables[0];
                             //余额
-                            decimal SinceMoney = 0;
+                            decimal SinceMoney = Utils.ObjToStr(dt.Rows[i]["fAccountNb"], "").Length < 8 ? Utils.ObjToDecimal(dt.Rows[i]["fAccountNb"], 0) : 0;
                             //用做计算
                             decimal B = 0;
                             if (dtD != null && dtD.Rows.Count > 0)
