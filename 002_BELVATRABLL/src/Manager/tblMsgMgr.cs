@@ -37,7 +37,7 @@ namespace BELVATRA.BLL.Manager
                 if (_UserID != null && _UserID.Trim().Length > 0)
                 {
                     strWhere = " fBoxListID='801_01' ";
-                    strWhere = strWhere + " and fUserID like '%" + SafeSql(_UserID.Trim()) + "%' ";
+                    strWhere = strWhere + " and CHARINDEX('," + SafeSql(_UserID.Trim()) + ",', ','+fUserID+',')>0 ";
                     //检查是否有阅读时间
                     strWhere = strWhere + " and (fReadTime is null or fReadTime='') ";
                     //判断消息提示次数
@@ -356,7 +356,7 @@ namespace BELVATRA.BLL.Manager
                         modo.fSubject = _Subject;
                         mod.fBody = _msg;
                         modo.fBody = _msg;
-                        for (int i = 0; i < toNumbers.Length - 1; i++)
+                        for (int i = 0; i < toNumbers.Length; i++)
                         {
                             if (!toNumbers[i].Equals(""))//号码不为空
                             {
