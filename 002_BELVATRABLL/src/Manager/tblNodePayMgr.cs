@@ -1012,6 +1012,8 @@ namespace BELVATRA.BLL.Manager
                                     msg = "第一个付款节点应付金额计算失败。";
                                     return msg;
                                 }
+                                ListStr.Clear();
+                                list_item.Clear();
                             }
                         }
                         else if (i > 0 && i < listnode.Count && modnodepay.fIsShow != null && modnodepay.fIsShow.Equals("1") && listnode[i - 1] != null && listnode[i - 1].fIsShow.Equals("0"))
@@ -1052,6 +1054,8 @@ namespace BELVATRA.BLL.Manager
                                 msg = "付款节点应付金额计算失败。";
                                 return msg;
                             }
+                            ListStr.Clear();
+                            list_item.Clear();
                         }
                     }
                     msg = "success";
