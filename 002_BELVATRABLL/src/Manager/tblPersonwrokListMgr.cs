@@ -55,6 +55,7 @@ namespace BELVATRA.BLL.Manager
       FROM [tblPersonwrokList] inner join TWFUserInfo on tblPersonwrokList.fUserID=TWFUserInfo.fUserID
       where tblPersonwrokList.fSyncRecordStatus>=0 and TWFUserInfo.fSyncRecordStatus>=0";
 
+                IDlist = "";
                 if (!strTypeID.Equals(""))
                 {
                     //技能部ID转换为fUserID 传过来的是TypeID
@@ -64,8 +65,9 @@ namespace BELVATRA.BLL.Manager
                
                 if (_SqlWhere != null && _SqlWhere.Trim().Length > 0)
                 {
-                    strSQL = strSQL + _SqlWhere + IDlist;
+                    strSQL = strSQL + _SqlWhere;
                 }
+                strSQL = strSQL + IDlist;
                
                 strSQL = strSQL + " ORDER BY 员工编号,工作日期 ";
                 DataSet ds = BELVATRA.DBUtility.DbHelperSQL.Query(strSQL);
@@ -87,6 +89,7 @@ namespace BELVATRA.BLL.Manager
             DataTable _DataTable = null;
             try
             {
+                sqllist = "";
                 string strUserIDList = "";
                 TWFPart p = new TWFPart();
                 List<BELVATRA.Model.TWFPart> listpart = p.GetModelList("  fPartID='" + SqlEscape(_SqlWhere) + "'");
