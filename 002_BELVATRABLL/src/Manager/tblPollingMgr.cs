@@ -238,9 +238,9 @@ tblPrjInfo.fPrjMgrName as 工程监理,fUserName as 巡检人姓名,fContent as 
                 strSql = @"SELECT  distinct tblPrjInfo.fPrjID AS ID, tblPrjInfo.fStateTag AS tag, tblPrjInfo.fPrjName AS 工程名称
                       from tblPrjInfo 
                       inner join tblPrjQuote on tblPrjInfo.fPrjID=tblPrjQuote.fPrjID 
-                      left join tblPolling on tblPolling.fPrjID=tblPrjInfo.fPrjID
+                      left join tblPolling on tblPolling.fPrjID=tblPrjInfo.fPrjID and tblPolling.fSyncRecordStatus>=0
                       WHERE tblPrjInfo.fSyncRecordStatus>=0 and
-                      tblPrjQuote.fSyncRecordStatus>=0 and tblPolling.fSyncRecordStatus>=0 and (tblPrjQuote.fStateTag='quote_qd'  or tblPrjQuote.fStateTag='quote_gb' or tblPrjQuote.fStateTag='quote_sg' or tblPrjQuote.fStateTag='quote_ok') and tblPrjQuote.fQuoteTypeID='item' 
+                      tblPrjQuote.fSyncRecordStatus>=0 and (tblPrjQuote.fStateTag='quote_qd'  or tblPrjQuote.fStateTag='quote_gb' or tblPrjQuote.fStateTag='quote_sg' or tblPrjQuote.fStateTag='quote_ok') and tblPrjQuote.fQuoteTypeID='item' 
                       and tblPrjInfo.fPrjID IN (SELECT DISTINCT fPrjID FROM  tblPrjDoing where tblPrjDoing.fSyncRecordStatus>=0)";
                 if (!IsAll)
                 {
