@@ -88,8 +88,11 @@ namespace BELVATRA.BLL.Manager
                             _sqlWhere += " and fPriceListID <> '" + (_modList.fPriceListID == null ? null : _modList.fPriceListID.Replace("'", "''")) +
                                 "' and fName like '%" + (_modList.fName == null ? null : _modList.fName.Replace("'", "''")) + "%' ";
                         }
-                        bllList.GetModelList(_sqlWhere);
-                        if (_AddOrEdit.Equals("add"))
+                        if (bllList.GetModelList(_sqlWhere).Exists(m => m.fName == _modList.fName))
+                        {
+                            _msg = "费用名称已存在。";
+                        }
+                        else if (_AddOrEdit.Equals("add"))
                         {
                             bllList.Add(_modList);
                             _msg = "";
