@@ -346,8 +346,8 @@ WHERE     (dbo.tblPrjInfo.fSyncRecordStatus >= 0) AND (dbo.tblClientInfo.fSyncRe
                 if(_ID!=null && _ID.Trim().Length>0) {
                     BELVATRA.Model.tblPrjInfo mInfo=bllInfo.GetModel(_ID);
                     if(mInfo!=null) {
-                        List<BELVATRA.Model.tblPrjQuote> listPQ=bllPrjQuote.GetModelList(" fQDDate is not  null  and fQDDate<>'' and fQDMoney is not  null and fQDMoney>0 ");
-                        if(listPQ!=null) {
+                        List<BELVATRA.Model.tblPrjQuote> listPQ=bllPrjQuote.GetModelList(" fPrjID='"+_ID+"' and fQDDate is not  null  and fQDDate<>'' and fQDMoney is not  null and fQDMoney>0 ");
+                        if(listPQ==null || listPQ.Count<1) {
                             List<string> myList=new List<string>();
                             int result;
                             sql="update tblPrjItemWork set fSyncLastModifyDate='"+Common.Utils.GetDateTimeF()+"',fSyncRecordStatus=-1 where fPrjID='"+_ID+"' ";
@@ -883,7 +883,7 @@ WHERE     (dbo.tblPrjInfo.fSyncRecordStatus >= 0) AND (dbo.tblClientInfo.fSyncRe
                             List<BELVATRA.Model.tblPrjPriceList> listPriceList;
                             sql=" fPrjID='"+oldPrjID+"' and fPrjQuoteID='"+_PrjQuoteID+"' and fPriceTypeID='PRICE_TYPE_01' ";
                             listPriceList=bllPrjPriceList.GetModelList(sql);
-                            if(listPriceList!=null && listPriceList.Count>0) {
+                            if(oldPrjID.Length>0 && listPriceList!=null && listPriceList.Count>0) {
                                 foreach(BELVATRA.Model.tblPrjPriceList m in listPriceList) {
                                     m.fPrjPriceListID=Common.Utils.getGUID();
                                     m.fPrjID=fromMod.fPrjID;
@@ -895,7 +895,7 @@ WHERE     (dbo.tblPrjInfo.fSyncRecordStatus >= 0) AND (dbo.tblClientInfo.fSyncRe
                             List<BELVATRA.Model.tblPrjHouse> listPrjHouse;
                             sql=" fPrjID='"+oldPrjID+'\''+" ";
                             listPrjHouse=bllPrjHouse.GetModelList(sql);
-                            if(listPrjHouse!=null && listPrjHouse.Count>0) {
+                            if(oldPrjID.Length>0 && listPrjHouse!=null && listPrjHouse.Count>0) {
                                 foreach(BELVATRA.Model.tblPrjHouse mHouse in listPrjHouse) {
                                     string fOldPrjHouseID=mHouse.fPrjHouseID;    //旧的户型ID
                                     mHouse.fPrjHouseID=Common.Utils.getGUID();
@@ -1028,7 +1028,7 @@ WHERE     (dbo.tblPrjInfo.fSyncRecordStatus >= 0) AND (dbo.tblClientInfo.fSyncRe
                                 List<string> listSql=new List<string>();
                                 sql="update tblPrjPriceList set fSyncLastModifyDate='"+Common.Utils.GetDateTimeF()+"',fSyncRecordStatus=-1 where  fPrjID='"+_ToMod.fPrjID+"' and fPrjQuoteID='"+_ToMod.fPrjQuoteID+@"' and fPriceTypeID='PRICE_TYPE_01' ";
                                 listSql.Add(sql);
-                                sql="update tblPrjHouse set fSyncLastModifyDate='"+Common.Utils.GetDateTimeF()+"',fSyncRecordStatus=-1 where  fPrjID='"+_ToMod.fPrjID+"' ";
+                                sql="update tblPrjHouse set fSyncLastModifyDate='"+Common.Utils.GetDateTimeF()+"',fSyncRecordStatus=-1 where  fPrjID='"+_ToMod.fPrjID+"' and fPrjQuoteID='"+_ToMod.fPrjQuoteID+"' ";
                                 listSql.Add(sql);
                                 sql="update tblPrjItem set fSyncLastModifyDate='"+Common.Utils.GetDateTimeF()+@"',fSyncRecordStatus=-1 where  fPrjID='"+_ToMod.fPrjID+"' and fPrjQuoteID='"+_ToMod.fPrjQuoteID+@"'  ";
                                 listSql.Add(sql);
@@ -1173,7 +1173,7 @@ WHERE     (dbo.tblPrjInfo.fSyncRecordStatus >= 0) AND (dbo.tblClientInfo.fSyncRe
                             List<string> listSql=new List<string>();
                             sql="update tblPrjPriceList set fSyncLastModifyDate='"+Common.Utils.GetDateTimeF()+"',fSyncRecordStatus=-1 where  fPrjID='"+_ToMod.fPrjID+"' and fPrjQuoteID='"+_ToMod.fPrjQuoteID+@"' and fPriceTypeID='PRICE_TYPE_01' ";
                             listSql.Add(sql);
-                            sql="update tblPrjHouse set fSyncLastModifyDate='"+Common.Utils.GetDateTimeF()+"',fSyncRecordStatus=-1 where  fPrjID='"+_ToMod.fPrjID+"' ";
+                            sql="update tblPrjHouse set fSyncLastModifyDate='"+Common.Utils.GetDateTimeF()+"',fSyncRecordStatus=-1 where  fPrjID='"+_ToMod.fPrjID+"' and fPrjQuoteID='"+_ToMod.fPrjQuoteID+"' ";
                             listSql.Add(sql);
                             sql="update tblPrjItem set fSyncLastModifyDate='"+Common.Utils.GetDateTimeF()+@"',fSyncRecordStatus=-1 where  fPrjID='"+_ToMod.fPrjID+"' and fPrjQuoteID='"+_ToMod.fPrjQuoteID+@"'  ";
                             listSql.Add(sql);
@@ -1857,7 +1857,8 @@ WHERE     (dbo.tblPrjInfo.fSyncRecordStatus >= 0) AND (dbo.tblClientInfo.fSyncRe
                                 foreach(BELVATRA.Model.tblPrjHouse mHouse in listPrjHouse) {
                                     string fOldPrjHouseID=mHouse.fPrjHouseID;    //旧的户型ID
                                     mHouse.fPrjHouseID=Common.Utils.getGUID();
-                                    mHouse.fPrjID=_ToMod.fPrjQuoteID;
+                                    mHouse.fPrjID=_ToMod.fPrjID;
+                                    mHouse.fPrjQuoteID=_ToMod.fPrjQuoteID;
                                     bllPrjHouse.Add(mHouse);
 
                                     //工程项目
@@ -1985,7 +1986,7 @@ WHERE     (dbo.tblPrjInfo.fSyncRecordStatus >= 0) AND (dbo.tblClientInfo.fSyncRe
                             List<string> listSql=new List<string>();
                             sql="update tblPrjPriceList set fSyncLastModifyDate='"+Common.Utils.GetDateTimeF()+"',fSyncRecordStatus=-1 where  fPrjID='"+_ToMod.fPrjID+"' and fPrjQuoteID='"+_ToMod.fPrjQuoteID+@"' and fPriceTypeID='PRICELIST_TYPE_01' ";
                             listSql.Add(sql);
-                            sql="update tblPrjHouse set fSyncLastModifyDate='"+Common.Utils.GetDateTimeF()+"',fSyncRecordStatus=-1 where  fPrjID='"+_ToMod.fPrjID+"' ";
+                            sql="update tblPrjHouse set fSyncLastModifyDate='"+Common.Utils.GetDateTimeF()+"',fSyncRecordStatus=-1 where  fPrjID='"+_ToMod.fPrjID+"' and fPrjQuoteID='"+_ToMod.fPrjQuoteID+"' ";
                             listSql.Add(sql);
                             sql="update tblPrjItem set fSyncLastModifyDate='"+Common.Utils.GetDateTimeF()+@"',fSyncRecordStatus=-1 where  fPrjID='"+_ToMod.fPrjID+"' and fPrjQuoteID='"+_ToMod.fPrjQuoteID+@"'  ";
                             listSql.Add(sql);
