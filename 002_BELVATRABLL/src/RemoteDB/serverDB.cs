@@ -294,6 +294,7 @@ namespace BELVATRA.BLL.RemoteDB
             }
             catch (Exception)
             {
+                throw;
             }
 
             
