@@ -95,7 +95,7 @@ namespace BELVATRA.BLL.Sys
             {
                 if (_type.Equals(""))
                 {
-                    _Nb = getNB(NB_Ask, NB_StorageIn, "yyyy", "mm", "", 5);
+                    _Nb = getNB(NB_Ask, NB_Ask, "yyyy", "mm", "", 5);
                 }
                 else
                 {
@@ -265,8 +265,11 @@ namespace BELVATRA.BLL.Sys
                         else
                         {
                             fBillNb = int.Parse(dtnb.Rows[0]["fBillNb"].ToString());
-                            Strsql = "update TblBillNb set fBillNb=" + (fBillNb + 1) + " where fBillType='" + SafeSql(nbtype) + "'";
-                            DbHelperSQL.ExecuteSql(Strsql);
+                            Strsql = "update TblBillNb set fBillNb=" + (fBillNb + 1) + " where fBillType='" + SafeSql(nbtype) + "' and fBillNb=" + fBillNb;
+                            if (DbHelperSQL.ExecuteSql(Strsql) < 1)
+                            {
+                                return getNB(nbtype, strTitle, year, month, day, count);
+                            }
                         }
                      
                     }
