@@ -56,6 +56,30 @@ namespace BELVATRA.BLL.Sys
         }
 
         /// <summary>
+        /// 确认服务器路径位于服务器图片或附件存放目录之内
+        /// </summary>
+        private bool InServerFolder(string serverPath)
+        {
+            string dir = Path.GetDirectoryName(Path.GetFullPath(serverPath + "x"));
+            if (dir == null)
+            {
+                return false;
+            }
+            if (!dir.EndsWith(Path.DirectorySeparatorChar.ToString()))
+            {
+                dir += Path.DirectorySeparatorChar;
+            }
+            foreach (string root in new string[] { GetServerImgLocation(), GetServerAttachLocation() })
+            {
+                if (root.Length > 0 && dir.StartsWith(Path.GetFullPath(root), StringComparison.OrdinalIgnoreCase))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
         /// 上传文件到服务器
         /// </summary>
         /// <param name="serverPath">服务器上文件的路径</param>
@@ -203,6 +227,10 @@ namespace BELVATRA.BLL.Sys
 
                 if (fileName != null && !fileName.Equals(""))
                 {
+                    if (!InServerFolder(serverPath))
+                    {
+                        return null;
+                    }
                     fFile = CombineInFolder(serverPath, fileName);
                 }
                 else
@@ -241,6 +269,10 @@ namespace BELVATRA.BLL.Sys
 
                 if (fileName != null && !fileName.Equals(""))
                 {
+                    if (!InServerFolder(serverPath))
+                    {
+                        return false;
+                    }
                     fFile = CombineInFolder(serverPath, fileName);
                 }
                 else
