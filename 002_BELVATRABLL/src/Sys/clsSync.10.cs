@@ -89,11 +89,10 @@ namespace BELVATRA.BLL.Sys
                             }
                         }
                     }
-                    // This runs after the comparison and regardless of which side won. A _db1 row
-                    // whose fSyncDate is empty is written back to _db1 from the values read at the
-                    // start of this iteration. If the branch above has just copied _db2's newer
-                    // values into _db1, this write follows them.
-                    if (model.fSyncDate == "")
+                    // This runs after the comparison, unless _db2's newer values have just been
+                    // copied into _db1. A _db1 row whose fSyncDate is empty is written back to _db1
+                    // from the values read at the start of this iteration.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllMenuUpdate.Update(model, true);
                     }
@@ -139,9 +138,9 @@ namespace BELVATRA.BLL.Sys
                             }
                         }
                     }
-                    // This write goes to _db2, the side this row was read from, and it comes after
-                    // any cross-copy above.
-                    if (model.fSyncDate == "")
+                    // This write goes to _db2, the side this row was read from, and it is skipped
+                    // when _db1's newer values have just been copied to _db2.
+                    if (model.fSyncDate == "" && (model1 == null || String.Compare(model1.fSyncLastModifyDate, model.fSyncLastModifyDate) <= 0))
                     {
                         _db2.bllMenuUpdate.Update(model, true);
                     }
@@ -220,9 +219,9 @@ namespace BELVATRA.BLL.Sys
                             }
                         }
                     }
-                    // Rows never synced are written back to _db1 after the comparison, whoever
-                    // won.
-                    if (model.fSyncDate == "")
+                    // Rows never synced are written back to _db1 after the comparison, unless
+                    // _db2 won.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPart.Update(model, true);
                     }
@@ -263,7 +262,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // This writes the _db2 row back to _db2 when its fSyncDate is empty.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model1 == null || String.Compare(model.fSyncLastModifyDate, model1.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllPart.Update(model, true);
                     }
@@ -341,8 +340,8 @@ namespace BELVATRA.BLL.Sys
                             }
                         }
                     }
-                    // This write-back to _db1 runs after any copy made above.
-                    if (model.fSyncDate == "")
+                    // This write-back to _db1 runs unless _db2 won above.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPartType.Update(model, true);
                     }
@@ -383,7 +382,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // This writes the _db2 row back to _db2 when it has never been synced.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model1 == null || String.Compare(model.fSyncLastModifyDate, model1.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllPartType.Update(model, true);
                     }
@@ -462,7 +461,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Rows never synced on _db1 are written back to _db1 after the merge step.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllRole.Update(model, true);
                     }
@@ -503,7 +502,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // This is the write-back to _db2 for rows never synced there.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model1 == null || String.Compare(model.fSyncLastModifyDate, model1.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllRole.Update(model, true);
                     }
@@ -579,8 +578,8 @@ namespace BELVATRA.BLL.Sys
                             }
                         }
                     }
-                    // This write-back to _db1 happens after any copy, regardless of the winner.
-                    if (model.fSyncDate == "")
+                    // This write-back to _db1 happens unless _db2 won.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllRoleType.Update(model, true);
                     }
@@ -621,7 +620,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // This writes the _db2 row back when its fSyncDate is empty.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model1 == null || String.Compare(model.fSyncLastModifyDate, model1.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllRoleType.Update(model, true);
                     }
@@ -696,7 +695,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Rows never synced are written back to _db1 after the comparison.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllTask.Update(model, true);
                     }
@@ -737,7 +736,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // This is the write-back to _db2 for rows never synced there.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model1 == null || String.Compare(model.fSyncLastModifyDate, model1.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllTask.Update(model, true);
                     }
@@ -811,8 +810,8 @@ namespace BELVATRA.BLL.Sys
                             }
                         }
                     }
-                    // This write-back to _db1 runs whichever side won.
-                    if (model.fSyncDate == "")
+                    // This write-back to _db1 runs unless _db2 won.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllTaskList.Update(model, true);
                     }
@@ -853,7 +852,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // This writes the _db2 row back when its fSyncDate is empty.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model1 == null || String.Compare(model.fSyncLastModifyDate, model1.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllTaskList.Update(model, true);
                     }
@@ -929,7 +928,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Rows never synced are written back to _db1 after the merge step.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllUserInfo.Update(model, true);
                     }
@@ -970,7 +969,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // This is the write-back to _db2 for rows never synced there.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model1 == null || String.Compare(model.fSyncLastModifyDate, model1.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllUserInfo.Update(model, true);
                     }
@@ -1045,8 +1044,8 @@ namespace BELVATRA.BLL.Sys
                             }
                         }
                     }
-                    // This write-back to _db1 runs after any copy above.
-                    if (model.fSyncDate == "")
+                    // This write-back to _db1 runs unless _db2 won above.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllUserRole.Update(model, true);
                     }
@@ -1087,7 +1086,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // This writes the _db2 row back when it has never been synced.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model1 == null || String.Compare(model.fSyncLastModifyDate, model1.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllUserRole.Update(model, true);
                     }
@@ -1162,7 +1161,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Rows never synced are written back to _db1 after the comparison.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllimgText.Update(model, true);
                     }
@@ -1203,7 +1202,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // This is the write-back to _db2 for rows never synced there.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model1 == null || String.Compare(model.fSyncLastModifyDate, model1.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllimgText.Update(model, true);
                     }
@@ -1280,8 +1279,8 @@ namespace BELVATRA.BLL.Sys
                             }
                         }
                     }
-                    // This write-back to _db1 happens regardless of which side won.
-                    if (model.fSyncDate == "")
+                    // This write-back to _db1 happens unless _db2 won.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPayOfferList.Update(model, true);
                     }
@@ -1322,7 +1321,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // This writes the _db2 row back when its fSyncDate is empty.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model1 == null || String.Compare(model.fSyncLastModifyDate, model1.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllPayOfferList.Update(model, true);
                     }
