@@ -68,9 +68,9 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllPayOfferListGL.Update(m_tblPayOfferListGL, true);
                     }
-                    // This runs whatever the branches above did. A row that was never synced is
-                    // saved again on its own side, even if it was just copied across.
-                    if (m.fSyncDate == "")
+                    // A row that was never synced is saved again on its own side, unless the newer
+                    // remote copy was just copied over it.
+                    if (m.fSyncDate == "" && (m_tblPayOfferListGL == null || String.Compare(m.fSyncLastModifyDate, m_tblPayOfferListGL.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPayOfferListGL.Update(m, true);
                     }                    
@@ -107,7 +107,7 @@ namespace BELVATRA.BLL.Sys
                         }
                         // This mirrors the local pass: a remote row with no sync date is saved
                         // again on the remote side.
-                        if (m.fSyncDate == "")
+                        if (m.fSyncDate == "" && (m_tblPayOfferListGL == null || String.Compare(m.fSyncLastModifyDate, m_tblPayOfferListGL.fSyncLastModifyDate) >= 0))
                         {
                             _db2.bllPayOfferListGL.Update(m, true);
                         }
@@ -173,7 +173,7 @@ namespace BELVATRA.BLL.Sys
                         _db1.bllPrjFilenInfo.Update(m_tblPrjFileInfo, true);
                     }
                     // A never-synced local row is saved again locally after the comparison.
-                    if (m.fSyncDate == "")
+                    if (m.fSyncDate == "" && (m_tblPrjFileInfo == null || String.Compare(m.fSyncLastModifyDate, m_tblPrjFileInfo.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPrjFilenInfo.Update(m, true);
                     }                    
@@ -207,7 +207,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllPrjFilenInfo.Update(m, true);
                         }
                         // A never-synced remote row is saved again on the remote side.
-                        if (m.fSyncDate == "")
+                        if (m.fSyncDate == "" && (m_tblPrjFileInfo == null || String.Compare(m.fSyncLastModifyDate, m_tblPrjFileInfo.fSyncLastModifyDate) >= 0))
                         {
                             _db2.bllPrjFilenInfo.Update(m, true);
                         }
@@ -268,8 +268,8 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllPrjInOut.Update(m_tblPrjInOut, true);
                     }
-                    // A never-synced row is saved again on its own side, whatever happened above.
-                    if (m.fSyncDate == "")
+                    // A never-synced row is saved again on its own side, unless the newer remote copy was just copied over it.
+                    if (m.fSyncDate == "" && (m_tblPrjInOut == null || String.Compare(m.fSyncLastModifyDate, m_tblPrjInOut.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPrjInOut.Update(m, true);
                     }
@@ -302,7 +302,7 @@ namespace BELVATRA.BLL.Sys
                         {
                             _db1.bllPrjInOut.Update(m, true);
                         }
-                        if (m.fSyncDate == "")
+                        if (m.fSyncDate == "" && (m_tblPrjInOut == null || String.Compare(m.fSyncLastModifyDate, m_tblPrjInOut.fSyncLastModifyDate) >= 0))
                         {
                             _db2.bllPrjInOut.Update(m, true);
                         }
@@ -364,7 +364,7 @@ namespace BELVATRA.BLL.Sys
                         _db1.bllSystemLog.Update(m_tblSystemLog, true);
                     }
                     // A never-synced row is saved again on its own side.
-                    if (m.fSyncDate == "")
+                    if (m.fSyncDate == "" && (m_tblSystemLog == null || String.Compare(m.fSyncLastModifyDate, m_tblSystemLog.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllSystemLog.Update(m, true);
                     }                    
@@ -396,7 +396,7 @@ namespace BELVATRA.BLL.Sys
                         {
                             _db1.bllSystemLog.Update(m, true);
                         }
-                        if (m.fSyncDate == "")
+                        if (m.fSyncDate == "" && (m_tblSystemLog == null || String.Compare(m.fSyncLastModifyDate, m_tblSystemLog.fSyncLastModifyDate) >= 0))
                         {
                             _db2.bllSystemLog.Update(m, true);
                         }
@@ -459,7 +459,7 @@ namespace BELVATRA.BLL.Sys
                         _db1.bllZCOrderList.Update(m_tblZCOrderList, true);
                     }
                     // A never-synced row is saved again on its own side.
-                    if (m.fSyncDate == "")
+                    if (m.fSyncDate == "" && (m_tblZCOrderList == null || String.Compare(m.fSyncLastModifyDate, m_tblZCOrderList.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllZCOrderList.Update(m, true);
                     }                    
@@ -491,7 +491,7 @@ namespace BELVATRA.BLL.Sys
                         {
                             _db1.bllZCOrderList.Update(m, true);
                         }
-                        if (m.fSyncDate == "")
+                        if (m.fSyncDate == "" && (m_tblZCOrderList == null || String.Compare(m.fSyncLastModifyDate, m_tblZCOrderList.fSyncLastModifyDate) >= 0))
                         {
                             _db2.bllZCOrderList.Update(m, true);
                         }
@@ -553,7 +553,7 @@ namespace BELVATRA.BLL.Sys
                         _db1.bllZCReplaceList.Update(m_tblZCReplaceList, true);
                     }
                     // A never-synced row is saved again on its own side.
-                    if (m.fSyncDate == "")
+                    if (m.fSyncDate == "" && (m_tblZCReplaceList == null || String.Compare(m.fSyncLastModifyDate, m_tblZCReplaceList.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllZCReplaceList.Update(m, true);
                     }                    
@@ -585,7 +585,7 @@ namespace BELVATRA.BLL.Sys
                         {
                             _db1.bllZCReplaceList.Update(m, true);
                         }
-                        if (m.fSyncDate == "")
+                        if (m.fSyncDate == "" && (m_tblZCReplaceList == null || String.Compare(m.fSyncLastModifyDate, m_tblZCReplaceList.fSyncLastModifyDate) >= 0))
                         {
                             _db2.bllZCReplaceList.Update(m, true);
                         }
@@ -647,7 +647,7 @@ namespace BELVATRA.BLL.Sys
                         _db1.bllOATask.Update(m_OATask, true);
                     }
                     // A never-synced row is saved again on its own side.
-                    if (m.fSyncDate == "")
+                    if (m.fSyncDate == "" && (m_OATask == null || String.Compare(m.fSyncLastModifyDate, m_OATask.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllOATask.Update(m, true);
                     }                    
@@ -679,7 +679,7 @@ namespace BELVATRA.BLL.Sys
                         {
                             _db1.bllOATask.Update(m, true);
                         }
-                        if (m.fSyncDate == "")
+                        if (m.fSyncDate == "" && (m_OATask == null || String.Compare(m.fSyncLastModifyDate, m_OATask.fSyncLastModifyDate) >= 0))
                         {
                             _db2.bllOATask.Update(m, true);
                         }
@@ -740,7 +740,7 @@ namespace BELVATRA.BLL.Sys
                         _db1.bllsystemlog.Update(m_systemlog, true);
                     }
                     // A never-synced row is saved again on its own side.
-                    if (m.fSyncDate == "")
+                    if (m.fSyncDate == "" && (m_systemlog == null || String.Compare(m.fSyncLastModifyDate, m_systemlog.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllsystemlog.Update(m, true);
                     }                    
@@ -772,7 +772,7 @@ namespace BELVATRA.BLL.Sys
                         {
                             _db1.bllsystemlog.Update(m, true);
                         }
-                        if (m.fSyncDate == "")
+                        if (m.fSyncDate == "" && (m_systemlog == null || String.Compare(m.fSyncLastModifyDate, m_systemlog.fSyncLastModifyDate) >= 0))
                         {
                             _db2.bllsystemlog.Update(m, true);
                         }
@@ -833,7 +833,7 @@ namespace BELVATRA.BLL.Sys
                         _db1.bllAnswer.Update(m_tblAnswer, true);
                     }
                     // A never-synced row is saved again on its own side.
-                    if (m.fSyncDate == "")
+                    if (m.fSyncDate == "" && (m_tblAnswer == null || String.Compare(m.fSyncLastModifyDate, m_tblAnswer.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllAnswer.Update(m, true);
                     }                    
@@ -865,7 +865,7 @@ namespace BELVATRA.BLL.Sys
                         {
                             _db1.bllAnswer.Update(m, true);
                         }
-                        if (m.fSyncDate == "")
+                        if (m.fSyncDate == "" && (m_tblAnswer == null || String.Compare(m.fSyncLastModifyDate, m_tblAnswer.fSyncLastModifyDate) >= 0))
                         {
                             _db2.bllAnswer.Update(m, true);
                         }
@@ -927,7 +927,7 @@ namespace BELVATRA.BLL.Sys
                         _db1.bllBillNb.Update(m_tblBillNb, true);
                     }
                     // A never-synced row is saved again on its own side.
-                    if (m.fSyncDate == "")
+                    if (m.fSyncDate == "" && (m_tblBillNb == null || String.Compare(m.fSyncLastModifyDate, m_tblBillNb.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllBillNb.Update(m, true);
                     }                    
@@ -960,7 +960,7 @@ namespace BELVATRA.BLL.Sys
                         {
                             _db1.bllBillNb.Update(m, true);
                         }
-                        if (m.fSyncDate == "")
+                        if (m.fSyncDate == "" && (m_tblBillNb == null || String.Compare(m.fSyncLastModifyDate, m_tblBillNb.fSyncLastModifyDate) >= 0))
                         {
                             _db2.bllBillNb.Update(m, true);
                         }
@@ -1021,7 +1021,7 @@ namespace BELVATRA.BLL.Sys
                         _db1.bllBillNbList.Update(m_tblBillNbList, true);
                     }
                     // A never-synced row is saved again on its own side.
-                    if (m.fSyncDate == "")
+                    if (m.fSyncDate == "" && (m_tblBillNbList == null || String.Compare(m.fSyncLastModifyDate, m_tblBillNbList.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllBillNbList.Update(m, true);
                     }                    
@@ -1054,7 +1054,7 @@ namespace BELVATRA.BLL.Sys
                         {
                             _db1.bllBillNbList.Update(m, true);
                         }
-                        if (m.fSyncDate == "")
+                        if (m.fSyncDate == "" && (m_tblBillNbList == null || String.Compare(m.fSyncLastModifyDate, m_tblBillNbList.fSyncLastModifyDate) >= 0))
                         {
                             _db2.bllBillNbList.Update(m, true);
                         }
