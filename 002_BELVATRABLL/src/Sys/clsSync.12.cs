@@ -73,9 +73,9 @@ namespace BELVATRA.BLL.Sys
                     }
                     // This test is on the row as it was read at the start of this pass, not on any
                     // copy written above. A row that has never been synced is written back to its
-                    // own store here. Per the class summary, this is the step that stamps records
-                    // never synchronised before.
-                    if (modA.fSyncDate == "")
+                    // own store here, unless _db2 won above. Per the class summary, this is the
+                    // step that stamps records never synchronised before.
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllClientAnswer.Update(modA,true);
                     }
@@ -117,7 +117,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // A _db2 row that has never been synced is written back to _db2 only.
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllClientAnswer.Update(modA, true);
                     }
@@ -176,7 +176,7 @@ namespace BELVATRA.BLL.Sys
                     }
                     // This test uses the row as originally read from _db1 before any writes in
                     // this pass.
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllOrder.Update(modA,true);
                     }
@@ -211,7 +211,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllOrder.Update(modA,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllOrder.Update(modA, true);
                     }
@@ -265,7 +265,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // A line never synced in _db1 is written back to _db1 here.
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllOrderDetail.Update(modA,true);
                     }
@@ -299,7 +299,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllOrderDetail.Update(modA,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllOrderDetail.Update(modA, true);
                     }
@@ -354,7 +354,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.blloutpepole.Update(modB,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db1.blloutpepole.Update(modA,true);
                     }
@@ -388,7 +388,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.blloutpepole.Update(modA,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db2.blloutpepole.Update(modA, true);
                     }
@@ -440,7 +440,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllPrjQuestion.Update(modB,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPrjQuestion.Update(modA,true);
                     }
@@ -474,7 +474,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllPrjQuestion.Update(modA,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllPrjQuestion.Update(modA, true);
                     }
@@ -526,7 +526,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllQuestion.Update(modB,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllQuestion.Update(modA,true);
                     }
@@ -560,7 +560,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllQuestion.Update(modA,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllQuestion.Update(modA, true);
                     }
@@ -614,7 +614,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllSysConfig.Update(modB,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllSysConfig.Update(modA,true);
                     }
@@ -648,7 +648,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllSysConfig.Update(modA,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllSysConfig.Update(modA, true);
                     }
@@ -700,7 +700,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllmenu_out.Update(modB,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllmenu_out.Update(modA,true);
                     }
@@ -734,7 +734,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllmenu_out.Update(modA,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllmenu_out.Update(modA, true);
                     }
@@ -786,7 +786,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllAskForInstructions.Update(modB,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllAskForInstructions.Update(modA,true);
                     }
@@ -820,7 +820,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllAskForInstructions.Update(modA,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllAskForInstructions.Update(modA, true);
                     }
@@ -872,7 +872,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllAppliance.Update(modB,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllAppliance.Update(modA,true);
                     }
@@ -906,7 +906,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllAppliance.Update(modA,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllAppliance.Update(modA, true);
                     }
@@ -958,7 +958,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllSHGoodsInfo.Update(modB,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllSHGoodsInfo.Update(modA,true);
                     }
@@ -992,7 +992,7 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllSHGoodsInfo.Update(modA,true);
                         }
                     }
-                    if (modA.fSyncDate == "")
+                    if (modA.fSyncDate == "" && (modB == null || String.Compare(modA.fSyncLastModifyDate, modB.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllSHGoodsInfo.Update(modA, true);
                     }
