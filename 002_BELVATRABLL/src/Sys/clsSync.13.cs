@@ -50,7 +50,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
 
-                    if (tmpMod.fSyncDate == "")
+                    if (tmpMod.fSyncDate == "" && (tmpModdb == null || string.Compare(tmpMod.fSyncLastModifyDate, tmpModdb.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllBasicList.Update(tmpMod, true);
                     }
@@ -82,15 +82,15 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllBasicList.Update(tmpMod, true);
                         }
                     }
-                    if (tmpMod.fSyncDate == "")
+                    if (tmpMod.fSyncDate == "" && (tmpModdb == null || string.Compare(tmpMod.fSyncLastModifyDate, tmpModdb.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllBasicList.Update(tmpMod, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                
+                _msg = ex.Message;
             }
             return _msg;
         }
