@@ -16,8 +16,8 @@ namespace BELVATRA.BLL.Sys
     /// </summary>
     public string AwardOrPunish_SyncData(serverDB _db1, serverDB _db2)
     {
-      // This is the only value ever returned. Callers get an empty string even when the catch
-      // below has swallowed an exception.
+      // This is the only value ever returned. It stays empty unless the catch below records the
+      // message of an exception.
       string msgErr = "";
       // Any exception ends the whole table at the row where it happened. Adds and Updates already
       // made on either side stay in place, and the next run picks up from the filters again.
@@ -59,7 +59,7 @@ namespace BELVATRA.BLL.Sys
           // decision, through the same Update call. This keeps an unsynced row from being picked
           // up again on the next run. The check is on fSyncDate as read at the start, so it still
           // runs when the row was just added to _db2.
-          if (temp_Main.fSyncDate == "")
+          if (temp_Main.fSyncDate == "" && (temp_Sub == null || string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) >= 0))
             _db1.bllAwardOrPunish.Update(temp_Main, true);
         }
         // This second pass covers rows that exist only in _db2, and changes made on _db2 that pass
@@ -85,12 +85,15 @@ namespace BELVATRA.BLL.Sys
             _db1.bllAwardOrPunish.Update(temp_Sub, true);
 
           // This is the same marking as in pass one, applied on the _db2 side to the scanned row.
-          if (temp_Sub.fSyncDate == "")
+          if (temp_Sub.fSyncDate == "" && (temp_Main == null || string.Compare(temp_Sub.fSyncLastModifyDate, temp_Main.fSyncLastModifyDate) >= 0))
             _db2.bllAwardOrPunish.Update(temp_Sub, true);
         }
       }
-      catch { }
-      // Always the empty string set above.
+      catch (Exception ex)
+      {
+        msgErr = ex.Message;
+      }
+      // Empty unless the catch has recorded an error.
       return msgErr;
     }
     /// <summary>
@@ -124,7 +127,7 @@ namespace BELVATRA.BLL.Sys
             _db1.bllBankAccount.Update(temp_Sub, true);
 
           // Marks an account that was never synced on _db1, after the copy step.
-          if (temp_Main.fSyncDate == "")
+          if (temp_Main.fSyncDate == "" && (temp_Sub == null || string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) >= 0))
             _db1.bllBankAccount.Update(temp_Main, true);
         }
         // Rows with fSyncDate later than the value read above are included even when they are not
@@ -145,12 +148,15 @@ namespace BELVATRA.BLL.Sys
             _db1.bllBankAccount.Update(temp_Sub, true);
 
           // Marks a row that was never synced on _db2.
-          if (temp_Sub.fSyncDate == "")
+          if (temp_Sub.fSyncDate == "" && (temp_Main == null || string.Compare(temp_Sub.fSyncLastModifyDate, temp_Main.fSyncLastModifyDate) >= 0))
             _db2.bllBankAccount.Update(temp_Sub, true);
         }
       }
-      catch { }
-      // Always the empty string. Failures inside the try are not reported.
+      catch (Exception ex)
+      {
+        msgErr = ex.Message;
+      }
+      // Empty unless a failure inside the try was recorded.
       return msgErr;
     }
     /// <summary>
@@ -183,7 +189,7 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllBaseType.Update(temp_Sub, true);
 
-          if (temp_Main.fSyncDate == "")
+          if (temp_Main.fSyncDate == "" && (temp_Sub == null || string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) >= 0))
             _db1.bllBaseType.Update(temp_Main, true);
         }
         // Pass two starts only after every _db1 row has been handled, so its lookups see the rows
@@ -203,11 +209,14 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllBaseType.Update(temp_Sub, true);
 
-          if (temp_Sub.fSyncDate == "")
+          if (temp_Sub.fSyncDate == "" && (temp_Main == null || string.Compare(temp_Sub.fSyncLastModifyDate, temp_Main.fSyncLastModifyDate) >= 0))
             _db2.bllBaseType.Update(temp_Sub, true);
         }
       }
-      catch { }
+      catch (Exception ex)
+      {
+        msgErr = ex.Message;
+      }
       return msgErr;
     }
     /// <summary>
@@ -239,7 +248,7 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllClientBillList.Update(temp_Sub, true);
 
-          if (temp_Main.fSyncDate == "")
+          if (temp_Main.fSyncDate == "" && (temp_Sub == null || string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) >= 0))
             _db1.bllClientBillList.Update(temp_Main, true);
         }
         // The second pass also takes _db2 rows with fSyncDate later than the value read above.
@@ -258,11 +267,14 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllClientBillList.Update(temp_Sub, true);
 
-          if (temp_Sub.fSyncDate == "")
+          if (temp_Sub.fSyncDate == "" && (temp_Main == null || string.Compare(temp_Sub.fSyncLastModifyDate, temp_Main.fSyncLastModifyDate) >= 0))
             _db2.bllClientBillList.Update(temp_Sub, true);
         }
       }
-      catch { }
+      catch (Exception ex)
+      {
+        msgErr = ex.Message;
+      }
       return msgErr;
     }
     /// <summary>
@@ -293,7 +305,7 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllClientBillListTxt.Update(temp_Sub, true);
 
-          if (temp_Main.fSyncDate == "")
+          if (temp_Main.fSyncDate == "" && (temp_Sub == null || string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) >= 0))
             _db1.bllClientBillListTxt.Update(temp_Main, true);
         }
         // Rows that pass one has just copied to _db2 can appear here again. With equal stamps they
@@ -313,11 +325,14 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllClientBillListTxt.Update(temp_Sub, true);
 
-          if (temp_Sub.fSyncDate == "")
+          if (temp_Sub.fSyncDate == "" && (temp_Main == null || string.Compare(temp_Sub.fSyncLastModifyDate, temp_Main.fSyncLastModifyDate) >= 0))
             _db2.bllClientBillListTxt.Update(temp_Sub, true);
         }
       }
-      catch { }
+      catch (Exception ex)
+      {
+        msgErr = ex.Message;
+      }
       return msgErr;
     }
     /// <summary>
@@ -348,7 +363,7 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllClientBillListType.Update(temp_Sub, true);
 
-          if (temp_Main.fSyncDate == "")
+          if (temp_Main.fSyncDate == "" && (temp_Sub == null || string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) >= 0))
             _db1.bllClientBillListType.Update(temp_Main, true);
         }
         // The extra fSyncDate condition is applied only on the _db2 side.
@@ -367,11 +382,14 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllClientBillListType.Update(temp_Sub, true);
 
-          if (temp_Sub.fSyncDate == "")
+          if (temp_Sub.fSyncDate == "" && (temp_Main == null || string.Compare(temp_Sub.fSyncLastModifyDate, temp_Main.fSyncLastModifyDate) >= 0))
             _db2.bllClientBillListType.Update(temp_Sub, true);
         }
       }
-      catch { }
+      catch (Exception ex)
+      {
+        msgErr = ex.Message;
+      }
       return msgErr;
     }
     /// <summary>
@@ -403,7 +421,7 @@ namespace BELVATRA.BLL.Sys
             _db1.bllClientInfo.Update(temp_Sub, true);
 
           // Marks a client row on _db1 whose fSyncDate is empty.
-          if (temp_Main.fSyncDate == "")
+          if (temp_Main.fSyncDate == "" && (temp_Sub == null || string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) >= 0))
             _db1.bllClientInfo.Update(temp_Main, true);
         }
         // This pass also picks up rows that exist only in _db2 and adds them to _db1.
@@ -422,11 +440,14 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllClientInfo.Update(temp_Sub, true);
 
-          if (temp_Sub.fSyncDate == "")
+          if (temp_Sub.fSyncDate == "" && (temp_Main == null || string.Compare(temp_Sub.fSyncLastModifyDate, temp_Main.fSyncLastModifyDate) >= 0))
             _db2.bllClientInfo.Update(temp_Sub, true);
         }
       }
-      catch { }
+      catch (Exception ex)
+      {
+        msgErr = ex.Message;
+      }
       return msgErr;
     }
     /// <summary>
@@ -457,7 +478,7 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllClientSuggest.Update(temp_Sub, true);
 
-          if (temp_Main.fSyncDate == "")
+          if (temp_Main.fSyncDate == "" && (temp_Sub == null || string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) >= 0))
             _db1.bllClientSuggest.Update(temp_Main, true);
         }
         // Rows with fSyncDate later than the value read above are included on _db2.
@@ -476,11 +497,14 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllClientSuggest.Update(temp_Sub, true);
 
-          if (temp_Sub.fSyncDate == "")
+          if (temp_Sub.fSyncDate == "" && (temp_Main == null || string.Compare(temp_Sub.fSyncLastModifyDate, temp_Main.fSyncLastModifyDate) >= 0))
             _db2.bllClientSuggest.Update(temp_Sub, true);
         }
       }
-      catch { }
+      catch (Exception ex)
+      {
+        msgErr = ex.Message;
+      }
       return msgErr;
     }
     /// <summary>
@@ -511,7 +535,7 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllClientType.Update(temp_Sub, true);
 
-          if (temp_Main.fSyncDate == "")
+          if (temp_Main.fSyncDate == "" && (temp_Sub == null || string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) >= 0))
             _db1.bllClientType.Update(temp_Main, true);
         }
         // The roles are reversed; the winner rules match pass one.
@@ -530,11 +554,14 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllClientType.Update(temp_Sub, true);
 
-          if (temp_Sub.fSyncDate == "")
+          if (temp_Sub.fSyncDate == "" && (temp_Main == null || string.Compare(temp_Sub.fSyncLastModifyDate, temp_Main.fSyncLastModifyDate) >= 0))
             _db2.bllClientType.Update(temp_Sub, true);
         }
       }
-      catch { }
+      catch (Exception ex)
+      {
+        msgErr = ex.Message;
+      }
       return msgErr;
     }
     /// <summary>
@@ -565,7 +592,7 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllClientYYList.Update(temp_Sub, true);
 
-          if (temp_Main.fSyncDate == "")
+          if (temp_Main.fSyncDate == "" && (temp_Sub == null || string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) >= 0))
             _db1.bllClientYYList.Update(temp_Main, true);
         }
         // The second pass also takes _db2 rows with fSyncDate later than the value read above.
@@ -584,11 +611,14 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllClientYYList.Update(temp_Sub, true);
 
-          if (temp_Sub.fSyncDate == "")
+          if (temp_Sub.fSyncDate == "" && (temp_Main == null || string.Compare(temp_Sub.fSyncLastModifyDate, temp_Main.fSyncLastModifyDate) >= 0))
             _db2.bllClientYYList.Update(temp_Sub, true);
         }
       }
-      catch { }
+      catch (Exception ex)
+      {
+        msgErr = ex.Message;
+      }
       return msgErr;
     }
     /// <summary>
@@ -621,7 +651,7 @@ namespace BELVATRA.BLL.Sys
             _db1.bllConfig.Update(temp_Sub, true);
 
           // Marks a setting on _db1 whose fSyncDate is empty.
-          if (temp_Main.fSyncDate == "")
+          if (temp_Main.fSyncDate == "" && (temp_Sub == null || string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) >= 0))
             _db1.bllConfig.Update(temp_Main, true);
         }
         // This pass also picks up settings that exist only in _db2.
@@ -640,12 +670,15 @@ namespace BELVATRA.BLL.Sys
           else if (string.Compare(temp_Main.fSyncLastModifyDate, temp_Sub.fSyncLastModifyDate) < 0)
             _db1.bllConfig.Update(temp_Sub, true);
 
-          if (temp_Sub.fSyncDate == "")
+          if (temp_Sub.fSyncDate == "" && (temp_Main == null || string.Compare(temp_Sub.fSyncLastModifyDate, temp_Main.fSyncLastModifyDate) >= 0))
             _db2.bllConfig.Update(temp_Sub, true);
         }
       }
-      catch { }
-      // Always the empty string.
+      catch (Exception ex)
+      {
+        msgErr = ex.Message;
+      }
+      // Empty unless the catch has recorded an error.
       return msgErr;
     }
   }
