@@ -60,9 +60,9 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllDealComplaint.Update(complaint, true);
                     }
-                    // This runs after the comparison, whichever branch fired. It writes the row
-                    // read from _db1 back to _db1 when that row has no sync date.
-                    if (complaint2.fSyncDate == "")
+                    // This runs after the comparison, unless _db2 won. It writes the row read from
+                    // _db1 back to _db1 when that row has no sync date.
+                    if (complaint2.fSyncDate == "" && (complaint == null || string.Compare(complaint2.fSyncLastModifyDate, complaint.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllDealComplaint.Update(complaint2, true);
                     }
@@ -97,16 +97,17 @@ namespace BELVATRA.BLL.Sys
                         _db1.bllDealComplaint.Update(complaint3, true);
                     }
                     // A _db2 row without a sync date is written back to _db2 itself.
-                    if (complaint3.fSyncDate == "")
+                    if (complaint3.fSyncDate == "" && (complaint == null || string.Compare(complaint3.fSyncLastModifyDate, complaint.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllDealComplaint.Update(complaint3, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                str = ex.Message;
             }
-            // The result comes only from str as set at the top of this method.
+            // The result is empty on success, or the error message when a call failed.
             return str;
         }
 
@@ -152,8 +153,8 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllFileInfo.Update(info, true);
                     }
-                    // This runs after the comparison, whichever branch was taken.
-                    if (info2.fSyncDate == "")
+                    // This runs after the comparison, unless _db2 won.
+                    if (info2.fSyncDate == "" && (info == null || string.Compare(info2.fSyncLastModifyDate, info.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllFileInfo.Update(info2, true);
                     }
@@ -184,14 +185,15 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllFileInfo.Update(info3, true);
                     }
-                    if (info3.fSyncDate == "")
+                    if (info3.fSyncDate == "" && (info == null || string.Compare(info3.fSyncLastModifyDate, info.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllFileInfo.Update(info3, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                str = ex.Message;
             }
             return str;
         }
@@ -236,8 +238,8 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllFolderInfo.Update(info, true);
                     }
-                    // Applies after any branch when the _db1 row has no sync date.
-                    if (info2.fSyncDate == "")
+                    // Applies when the _db1 row has no sync date, unless _db2 won.
+                    if (info2.fSyncDate == "" && (info == null || string.Compare(info2.fSyncLastModifyDate, info.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllFolderInfo.Update(info2, true);
                     }
@@ -268,14 +270,15 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllFolderInfo.Update(info3, true);
                     }
-                    if (info3.fSyncDate == "")
+                    if (info3.fSyncDate == "" && (info == null || string.Compare(info3.fSyncLastModifyDate, info.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllFolderInfo.Update(info3, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                str = ex.Message;
             }
             return str;
         }
@@ -320,7 +323,7 @@ namespace BELVATRA.BLL.Sys
                         _db1.bllFPTime.Update(time, true);
                     }
                     // This runs after the comparison for the _db1 row lacking a sync date.
-                    if (time4.fSyncDate == "")
+                    if (time4.fSyncDate == "" && (time == null || string.Compare(time4.fSyncLastModifyDate, time.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllFPTime.Update(time4, true);
                     }
@@ -350,14 +353,15 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllFPTime.Update(time5, true);
                     }
-                    if (time5.fSyncDate == "")
+                    if (time5.fSyncDate == "" && (time == null || string.Compare(time5.fSyncLastModifyDate, time.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllFPTime.Update(time5, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                str = ex.Message;
             }
             return str;
         }
@@ -402,7 +406,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllFPWork.Update(work, true);
                     }
-                    if (work2.fSyncDate == "")
+                    if (work2.fSyncDate == "" && (work == null || string.Compare(work2.fSyncLastModifyDate, work.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllFPWork.Update(work2, true);
                     }
@@ -432,14 +436,15 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllFPWork.Update(work3, true);
                     }
-                    if (work3.fSyncDate == "")
+                    if (work3.fSyncDate == "" && (work == null || string.Compare(work3.fSyncLastModifyDate, work.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllFPWork.Update(work3, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                str = ex.Message;
             }
             return str;
         }
@@ -483,7 +488,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllGoodsInfo.Update(info, true);
                     }
-                    if (info2.fSyncDate == "")
+                    if (info2.fSyncDate == "" && (info == null || string.Compare(info2.fSyncLastModifyDate, info.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllGoodsInfo.Update(info2, true);
                     }
@@ -513,14 +518,15 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllGoodsInfo.Update(info3, true);
                     }
-                    if (info3.fSyncDate == "")
+                    if (info3.fSyncDate == "" && (info == null || string.Compare(info3.fSyncLastModifyDate, info.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllGoodsInfo.Update(info3, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                str = ex.Message;
             }
             return str;
         }
@@ -565,7 +571,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllGoodsInfo_Temp.Update(temp, true);
                     }
-                    if (temp2.fSyncDate == "")
+                    if (temp2.fSyncDate == "" && (temp == null || string.Compare(temp2.fSyncLastModifyDate, temp.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllGoodsInfo_Temp.Update(temp2, true);
                     }
@@ -595,14 +601,15 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllGoodsInfo_Temp.Update(temp3, true);
                     }
-                    if (temp3.fSyncDate == "")
+                    if (temp3.fSyncDate == "" && (temp == null || string.Compare(temp3.fSyncLastModifyDate, temp.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllGoodsInfo_Temp.Update(temp3, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                str = ex.Message;
             }
             return str;
         }
@@ -646,7 +653,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllGoodStorage.Update(storage, true);
                     }
-                    if (storage2.fSyncDate == "")
+                    if (storage2.fSyncDate == "" && (storage == null || string.Compare(storage2.fSyncLastModifyDate, storage.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllGoodStorage.Update(storage2, true);
                     }
@@ -676,14 +683,15 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllGoodStorage.Update(storage3, true);
                     }
-                    if (storage3.fSyncDate == "")
+                    if (storage3.fSyncDate == "" && (storage == null || string.Compare(storage3.fSyncLastModifyDate, storage.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllGoodStorage.Update(storage3, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                str = ex.Message;
             }
             return str;
         }
@@ -727,7 +735,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllGoodsType.Update(type, true);
                     }
-                    if (type2.fSyncDate == "")
+                    if (type2.fSyncDate == "" && (type == null || string.Compare(type2.fSyncLastModifyDate, type.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllGoodsType.Update(type2, true);
                     }
@@ -757,14 +765,15 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllGoodsType.Update(type3, true);
                     }
-                    if (type3.fSyncDate == "")
+                    if (type3.fSyncDate == "" && (type == null || string.Compare(type3.fSyncLastModifyDate, type.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllGoodsType.Update(type3, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                str = ex.Message;
             }
             return str;
         }
@@ -811,7 +820,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllGridParam.Update(param, true);
                     }
-                    if (param2.fSyncDate == "")
+                    if (param2.fSyncDate == "" && (param == null || string.Compare(param2.fSyncLastModifyDate, param.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllGridParam.Update(param2, true);
                     }
@@ -841,14 +850,15 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllGridParam.Update(param3, true);
                     }
-                    if (param3.fSyncDate == "")
+                    if (param3.fSyncDate == "" && (param == null || string.Compare(param3.fSyncLastModifyDate, param.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllGridParam.Update(param3, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                str = ex.Message;
             }
             return str;
         }
@@ -892,7 +902,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllHX.Update(thx, true);
                     }
-                    if (thx2.fSyncDate == "")
+                    if (thx2.fSyncDate == "" && (thx == null || string.Compare(thx2.fSyncLastModifyDate, thx.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllHX.Update(thx2, true);
                     }
@@ -922,14 +932,15 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllHX.Update(thx3, true);
                     }
-                    if (thx3.fSyncDate == "")
+                    if (thx3.fSyncDate == "" && (thx == null || string.Compare(thx3.fSyncLastModifyDate, thx.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllHX.Update(thx3, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                str = ex.Message;
             }
             return str;
         }
