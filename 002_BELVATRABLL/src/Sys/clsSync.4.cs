@@ -65,9 +65,9 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // This looks at the sync stamp of the row read from this side before any write
-                    // above. It writes that same row back to its own database, not the winning
-                    // copy.
-                    if (_item.fSyncDate == "")
+                    // above. It writes that same row back to its own database, unless the other
+                    // copy won and was written there above.
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db1.bllItem.Update(_item, true); }
                 }
                 // Pass 2 runs from the second database to the first. Its filter adds the first
@@ -111,7 +111,7 @@ namespace BELVATRA.BLL.Sys
                     }
                     // This mirrors pass 1. An unstamped row read from the second database is
                     // written back to the second database.
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db2.bllItem.Update(_item, true); }
                 }
             }
@@ -166,7 +166,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // The row is written back to the first database when it has no sync stamp yet.
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db1.bllItemGoods.Update(_item, true); }
                 }
                 // The second database is read with the first database's mark appended.
@@ -198,7 +198,7 @@ namespace BELVATRA.BLL.Sys
                     }
                     // The row is written back to the second database when it has no sync stamp
                     // yet.
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db2.bllItemGoods.Update(_item, true); }
                 }
             }
@@ -249,7 +249,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllItemType.Update(_item2, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db1.bllItemType.Update(_item, true); }
                 }
                 // Pass 2 runs from the second database to the first.
@@ -279,7 +279,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllItemType.Update(_item, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db2.bllItemType.Update(_item, true); }
                 }
             }
@@ -328,7 +328,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllItemWork.Update(_item2, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db1.bllItemWork.Update(_item, true); }
                 }
                 // Pass 2 runs from the second database to the first.
@@ -358,7 +358,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllItemWork.Update(_item, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db2.bllItemWork.Update(_item, true); }
                 }
             }
@@ -409,7 +409,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllList.Update(_item2, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db1.bllList.Update(_item, true); }
                 }
                 // Pass 2 runs from the second database to the first.
@@ -439,7 +439,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllList.Update(_item, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db2.bllList.Update(_item, true); }
                 }
             }
@@ -488,7 +488,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllListType.Update(_item2, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db1.bllListType.Update(_item, true); }
                 }
                 // Pass 2 runs from the second database to the first.
@@ -518,7 +518,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllListType.Update(_item, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db2.bllListType.Update(_item, true); }
                 }
             }
@@ -567,7 +567,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllLP.Update(_item2, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db1.bllLP.Update(_item, true); }
                 }
                 // Pass 2 runs from the second database to the first.
@@ -597,7 +597,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllLP.Update(_item, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db2.bllLP.Update(_item, true); }
                 }
             }
@@ -645,7 +645,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllMeet.Update(_item2, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db1.bllMeet.Update(_item, true); }
                 }
                 // Pass 2 runs from the second database to the first.
@@ -675,7 +675,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllMeet.Update(_item, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db2.bllMeet.Update(_item, true); }
                 }
             }
@@ -728,7 +728,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllMoneyInOut.Update(_item2, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db1.bllMoneyInOut.Update(_item, true); }
                 }
                 // Pass 2 runs from the second database to the first.
@@ -758,7 +758,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllMoneyInOut.Update(_item, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db2.bllMoneyInOut.Update(_item, true); }
                 }
             }
@@ -808,7 +808,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllMoneyOutInfo.Update(_item2, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db1.bllMoneyOutInfo.Update(_item, true); }
                 }
                 // Pass 2 runs from the second database to the first.
@@ -838,7 +838,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllMoneyOutInfo.Update(_item, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db2.bllMoneyOutInfo.Update(_item, true); }
                 }
             }
@@ -886,7 +886,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllMoneyOutList.Update(_item2, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db1.bllMoneyOutList.Update(_item, true); }
                 }
                 // Pass 2 runs from the second database to the first.
@@ -916,7 +916,7 @@ namespace BELVATRA.BLL.Sys
                             { _db1.bllMoneyOutList.Update(_item, true); }
                         }
                     }
-                    if (_item.fSyncDate == "")
+                    if (_item.fSyncDate == "" && (_item2 == null || String.Compare(_item.fSyncLastModifyDate, _item2.fSyncLastModifyDate) >= 0))
                     { _db2.bllMoneyOutList.Update(_item, true); }
                 }
             }
