@@ -51,7 +51,7 @@ namespace BELVATRA.BLL.Sys {
                     }
                     // A source record with an empty fSyncDate is saved again into its own database
                     // after the merge step.
-                    if (FromMsg.fSyncDate == "") {
+                    if (FromMsg.fSyncDate == "" && (ToMsg == null || string.Compare(FromMsg.fSyncLastModifyDate, ToMsg.fSyncLastModifyDate) >= 0)) {
                         _db1.bllMsg.Update(FromMsg, true);
                     }
                 }
@@ -82,7 +82,7 @@ namespace BELVATRA.BLL.Sys {
                     }
                     // A db2 record with an empty fSyncDate is saved again into db2 after its merge
                     // step.
-                    if (ToMsg.fSyncDate == "") {
+                    if (ToMsg.fSyncDate == "" && (FromMsg == null || string.Compare(ToMsg.fSyncLastModifyDate, FromMsg.fSyncLastModifyDate) >= 0)) {
                         _db2.bllMsg.Update(ToMsg, true);
                     }
                 }
@@ -124,7 +124,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db1 record with an empty fSyncDate is saved again into db1.
-                    if (FromMsg.fSyncDate == "") {
+                    if (FromMsg.fSyncDate == "" && (ToMsg == null || string.Compare(FromMsg.fSyncLastModifyDate, ToMsg.fSyncLastModifyDate) >= 0)) {
                         _db1.bllNodePay.Update(FromMsg, true);
                     }
                 }
@@ -147,7 +147,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db2 record with an empty fSyncDate is saved again into db2.
-                    if (ToMsg.fSyncDate == "") {
+                    if (ToMsg.fSyncDate == "" && (FromMsg == null || string.Compare(ToMsg.fSyncLastModifyDate, FromMsg.fSyncLastModifyDate) >= 0)) {
                         _db2.bllNodePay.Update(ToMsg, true);
                     }
                 }
@@ -189,7 +189,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db1 offer with an empty fSyncDate is saved again into db1.
-                    if (FromMsg.fSyncDate == "") {
+                    if (FromMsg.fSyncDate == "" && (ToMsg == null || string.Compare(FromMsg.fSyncLastModifyDate, ToMsg.fSyncLastModifyDate) >= 0)) {
                         _db1.bllOffer.Update(FromMsg, true);
                     }
                 }
@@ -212,7 +212,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db2 offer with an empty fSyncDate is saved again into db2.
-                    if (ToMsg.fSyncDate == "") {
+                    if (ToMsg.fSyncDate == "" && (FromMsg == null || string.Compare(ToMsg.fSyncLastModifyDate, FromMsg.fSyncLastModifyDate) >= 0)) {
                         _db2.bllOffer.Update(ToMsg, true);
                     }
                 }
@@ -253,7 +253,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db1 contract with an empty fSyncDate is saved again into db1.
-                    if (FromMsg.fSyncDate == "") {
+                    if (FromMsg.fSyncDate == "" && (ToMsg == null || string.Compare(FromMsg.fSyncLastModifyDate, ToMsg.fSyncLastModifyDate) >= 0)) {
                         _db1.bllPact.Update(FromMsg, true);
                     }
                 }
@@ -276,7 +276,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db2 contract with an empty fSyncDate is saved again into db2.
-                    if (ToMsg.fSyncDate == "") {
+                    if (ToMsg.fSyncDate == "" && (FromMsg == null || string.Compare(ToMsg.fSyncLastModifyDate, FromMsg.fSyncLastModifyDate) >= 0)) {
                         _db2.bllPact.Update(ToMsg, true);
                     }
                 }
@@ -317,7 +317,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db1 contract type with an empty fSyncDate is saved again into db1.
-                    if (FromMsg.fSyncDate == "") {
+                    if (FromMsg.fSyncDate == "" && (ToMsg == null || string.Compare(FromMsg.fSyncLastModifyDate, ToMsg.fSyncLastModifyDate) >= 0)) {
                         _db1.bllPactType.Update(FromMsg, true);
                     }
                 }
@@ -341,7 +341,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db2 contract type with an empty fSyncDate is saved again into db2.
-                    if (ToMsg.fSyncDate == "") {
+                    if (ToMsg.fSyncDate == "" && (FromMsg == null || string.Compare(ToMsg.fSyncLastModifyDate, FromMsg.fSyncLastModifyDate) >= 0)) {
                         _db2.bllPactType.Update(ToMsg, true);
                     }
                 }
@@ -383,7 +383,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db1 payment detail with an empty fSyncDate is saved again into db1.
-                    if (FromMsg.fSyncDate == "") {
+                    if (FromMsg.fSyncDate == "" && (ToMsg == null || string.Compare(FromMsg.fSyncLastModifyDate, ToMsg.fSyncLastModifyDate) >= 0)) {
                         _db1.bllPayDetail.Update(FromMsg, true);
                     }
                 }
@@ -407,7 +407,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db2 payment detail with an empty fSyncDate is saved again into db2.
-                    if (ToMsg.fSyncDate == "") {
+                    if (ToMsg.fSyncDate == "" && (FromMsg == null || string.Compare(ToMsg.fSyncLastModifyDate, FromMsg.fSyncLastModifyDate) >= 0)) {
                         _db2.bllPayDetail.Update(ToMsg, true);
                     }
                 }
@@ -448,7 +448,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db1 weekly record with an empty fSyncDate is saved again into db1.
-                    if (FromMsg.fSyncDate == "") {
+                    if (FromMsg.fSyncDate == "" && (ToMsg == null || string.Compare(FromMsg.fSyncLastModifyDate, ToMsg.fSyncLastModifyDate) >= 0)) {
                         _db1.bllPersonWeekList.Update(FromMsg, true);
                     }
                 }
@@ -472,7 +472,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db2 weekly record with an empty fSyncDate is saved again into db2.
-                    if (ToMsg.fSyncDate == "") {
+                    if (ToMsg.fSyncDate == "" && (FromMsg == null || string.Compare(ToMsg.fSyncLastModifyDate, FromMsg.fSyncLastModifyDate) >= 0)) {
                         _db2.bllPersonWeekList.Update(ToMsg, true);
                     }
                 }
@@ -513,7 +513,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db1 summary record with an empty fSyncDate is saved again into db1.
-                    if (FromMsg.fSyncDate == "") {
+                    if (FromMsg.fSyncDate == "" && (ToMsg == null || string.Compare(FromMsg.fSyncLastModifyDate, ToMsg.fSyncLastModifyDate) >= 0)) {
                         _db1.bllPersonworkSumList.Update(FromMsg, true);
                     }
                 }
@@ -537,7 +537,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db2 summary record with an empty fSyncDate is saved again into db2.
-                    if (ToMsg.fSyncDate == "") {
+                    if (ToMsg.fSyncDate == "" && (FromMsg == null || string.Compare(ToMsg.fSyncLastModifyDate, FromMsg.fSyncLastModifyDate) >= 0)) {
                         _db2.bllPersonworkSumList.Update(ToMsg, true);
                     }
                 }
@@ -578,7 +578,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db1 work record with an empty fSyncDate is saved again into db1.
-                    if (FromMsg.fSyncDate == "") {
+                    if (FromMsg.fSyncDate == "" && (ToMsg == null || string.Compare(FromMsg.fSyncLastModifyDate, ToMsg.fSyncLastModifyDate) >= 0)) {
                         _db1.bllPersonwrokList.Update(FromMsg, true);
                     }
                 }
@@ -602,7 +602,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db2 work record with an empty fSyncDate is saved again into db2.
-                    if (ToMsg.fSyncDate == "") {
+                    if (ToMsg.fSyncDate == "" && (FromMsg == null || string.Compare(ToMsg.fSyncLastModifyDate, FromMsg.fSyncLastModifyDate) >= 0)) {
                         _db2.bllPersonwrokList.Update(ToMsg, true);
                     }
                 }
@@ -642,7 +642,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db1 poll with an empty fSyncDate is saved again into db1.
-                    if (FromMsg.fSyncDate == "") {
+                    if (FromMsg.fSyncDate == "" && (ToMsg == null || string.Compare(FromMsg.fSyncLastModifyDate, ToMsg.fSyncLastModifyDate) >= 0)) {
                         _db1.bllPolling.Update(FromMsg, true);
                     }
                 }
@@ -665,7 +665,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db2 poll with an empty fSyncDate is saved again into db2.
-                    if (ToMsg.fSyncDate == "") {
+                    if (ToMsg.fSyncDate == "" && (FromMsg == null || string.Compare(ToMsg.fSyncLastModifyDate, FromMsg.fSyncLastModifyDate) >= 0)) {
                         _db2.bllPolling.Update(ToMsg, true);
                     }
                 }
@@ -706,7 +706,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db1 price list with an empty fSyncDate is saved again into db1.
-                    if (FromMsg.fSyncDate == "") {
+                    if (FromMsg.fSyncDate == "" && (ToMsg == null || string.Compare(FromMsg.fSyncLastModifyDate, ToMsg.fSyncLastModifyDate) >= 0)) {
                         _db1.bllPriceList.Update(FromMsg, true);
                     }
                 }
@@ -730,7 +730,7 @@ namespace BELVATRA.BLL.Sys {
                         }
                     }
                     // A db2 price list with an empty fSyncDate is saved again into db2.
-                    if (ToMsg.fSyncDate == "") {
+                    if (ToMsg.fSyncDate == "" && (FromMsg == null || string.Compare(ToMsg.fSyncLastModifyDate, FromMsg.fSyncLastModifyDate) >= 0)) {
                         _db2.bllPriceList.Update(ToMsg, true);
                     }
                 }
