@@ -18,11 +18,11 @@ namespace BELVATRA.BLL.Sys
         /// <param name="_db2">对方连接</param>
         public string PrjCosts_SyncData(BELVATRA.BLL.RemoteDB.serverDB _db1, BELVATRA.BLL.RemoteDB.serverDB _db2)
         {
-            // Always stays empty: every path returns an empty string, so a caller cannot tell from
-            // the return value whether anything was copied or failed.
+            // Stays empty on success. If an exception stops the sync, its message is returned here,
+            // so a caller can tell from the return value whether the sync failed.
             string _str = "";
-            // Any exception ends the whole method quietly. Rows already written to either side
-            // stay written, and rows not yet reached wait for the next run.
+            // Any exception ends the whole method, and its message is returned. Rows already written
+            // to either side stay written, and rows not yet reached wait for the next run.
             try
             {
                 //获取最后同步时间(表1中数据必须是修改过的,修改时间在表1中的同步时间内以及对方的同步时间内)
@@ -76,7 +76,7 @@ namespace BELVATRA.BLL.Sys
                     }
                     // A row that has never been synced is written back to its own database after
                     // the exchange. What that write changes depends on Update, not on this method.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPrjCosts.Update(_dr, true);
                     }
@@ -118,17 +118,18 @@ namespace BELVATRA.BLL.Sys
                     }
                     // A never-synced row from the second database is written back into the second
                     // database, mirroring the first pass.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllPrjCosts.Update(_dr, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                _str = ex.Message;
             }
-            // The empty result is returned whether the sync completed or an exception stopped it
-            // partway.
+            // The result is empty when the sync completed, or holds the message of the exception
+            // that stopped it partway.
             return _str;
         }
 
@@ -141,11 +142,11 @@ namespace BELVATRA.BLL.Sys
         /// </summary>
         public string PrjCostsList_SyncData(BELVATRA.BLL.RemoteDB.serverDB _db1, BELVATRA.BLL.RemoteDB.serverDB _db2)
         {
-            // Always empty, as in every sync method in this class. Failures are not reported
-            // through the return value.
+            // Empty on success, as in every sync method in this class. Failures are reported
+            // through the return value as the exception message.
             string _str = "";
-            // Exceptions are swallowed. A partial sync can remain, and the rest is retried on the
-            // next run.
+            // Exceptions are caught and their message returned. A partial sync can remain, and the
+            // rest is retried on the next run.
             try
             {
                 //获取最后同步时间(表1中数据必须是修改过的,修改时间在表1中的同步时间内以及对方的同步时间内)
@@ -191,7 +192,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // A never-synced row is rewritten into its own database after the exchange.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPrjCostsList.Update(_dr, true);
                     }
@@ -228,16 +229,17 @@ namespace BELVATRA.BLL.Sys
                     }
                     // A never-synced row from the second database is rewritten into the second
                     // database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllPrjCostsList.Update(_dr, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                _str = ex.Message;
             }
-            // Returns empty whether or not an exception occurred.
+            // Returns empty on success, or the exception message if one occurred.
             return _str;
         }
 
@@ -250,9 +252,9 @@ namespace BELVATRA.BLL.Sys
         /// </summary>
         public string PrjDoing_SyncData(BELVATRA.BLL.RemoteDB.serverDB _db1, BELVATRA.BLL.RemoteDB.serverDB _db2)
         {
-            // Always empty. The result carries no status.
+            // Empty on success; holds the exception message on failure.
             string _str = "";
-            // Errors are swallowed, and earlier writes in this run are not undone.
+            // Errors are caught and reported, and earlier writes in this run are not undone.
             try
             {
                 //获取最后同步时间(表1中数据必须是修改过的,修改时间在表1中的同步时间内以及对方的同步时间内)
@@ -294,7 +296,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // A never-synced row is written back to its own database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPrjDoing.Update(_dr, true);
                     }
@@ -330,14 +332,15 @@ namespace BELVATRA.BLL.Sys
                     }
                     // A never-synced row from the second database is written back to the second
                     // database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllPrjDoing.Update(_dr, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                _str = ex.Message;
             }
             return _str;
         }
@@ -351,9 +354,9 @@ namespace BELVATRA.BLL.Sys
         /// </summary>
         public string PrjFenBaoInfo_SyncData(BELVATRA.BLL.RemoteDB.serverDB _db1, BELVATRA.BLL.RemoteDB.serverDB _db2)
         {
-            // Always empty. Success and failure look the same to the caller.
+            // Empty on success; holds the exception message on failure.
             string _str = "";
-            // Any exception silently ends the run. Rows already copied stay copied.
+            // Any exception ends the run and its message is returned. Rows already copied stay copied.
             try
             {
                 //获取最后同步时间(表1中数据必须是修改过的,修改时间在表1中的同步时间内以及对方的同步时间内)
@@ -397,7 +400,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // A never-synced row is rewritten into the first database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPrjFenBaoInfo.Update(_dr, true);
                     }
@@ -433,14 +436,15 @@ namespace BELVATRA.BLL.Sys
                     }
                     // A never-synced row from the second database is rewritten into the second
                     // database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllPrjFenBaoInfo.Update(_dr, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                _str = ex.Message;
             }
             return _str;
         }
@@ -450,9 +454,9 @@ namespace BELVATRA.BLL.Sys
         /// </summary>
         public string PrjFenBaoList_SyncData(BELVATRA.BLL.RemoteDB.serverDB _db1, BELVATRA.BLL.RemoteDB.serverDB _db2)
         {
-            // Always empty, whatever happens.
+            // Empty on success; holds the exception message on failure.
             string _str = "";
-            // Exceptions are dropped, and a run can stop halfway with no signal.
+            // Exceptions are caught, and a run that stops halfway returns the exception message.
             try
             {
                 //获取最后同步时间(表1中数据必须是修改过的,修改时间在表1中的同步时间内以及对方的同步时间内)
@@ -493,7 +497,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // A never-synced row is written back into the first database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPrjFenBaoList.Update(_dr, true);
                     }
@@ -529,14 +533,15 @@ namespace BELVATRA.BLL.Sys
                     }
                     // A never-synced row from the second database is written back into the second
                     // database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllPrjFenBaoList.Update(_dr, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                _str = ex.Message;
             }
             return _str;
         }
@@ -550,9 +555,9 @@ namespace BELVATRA.BLL.Sys
         /// </summary>
         public string PrjGoodsBuy_SyncData(BELVATRA.BLL.RemoteDB.serverDB _db1, BELVATRA.BLL.RemoteDB.serverDB _db2)
         {
-            // Always empty. No status is reported.
+            // Empty on success; holds the exception message on failure.
             string _str = "";
-            // Errors are swallowed, and partial results remain.
+            // Errors are caught and reported, and partial results remain.
             try
             {
                 //获取最后同步时间(表1中数据必须是修改过的,修改时间在表1中的同步时间内以及对方的同步时间内)
@@ -593,7 +598,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // A never-synced row is rewritten into the first database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPrjGoodsBuy.Update(_dr, true);
                     }
@@ -629,14 +634,15 @@ namespace BELVATRA.BLL.Sys
                     }
                     // A never-synced row from the second database is rewritten into the second
                     // database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllPrjGoodsBuy.Update(_dr, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                _str = ex.Message;
             }
             return _str;
         }
@@ -650,9 +656,9 @@ namespace BELVATRA.BLL.Sys
         /// </summary>
         public string PrjGoodsQuote_SyncData(BELVATRA.BLL.RemoteDB.serverDB _db1, BELVATRA.BLL.RemoteDB.serverDB _db2)
         {
-            // Always empty.
+            // Empty on success; holds the exception message on failure.
             string _str = "";
-            // Exceptions are swallowed, and a partial sync may remain.
+            // Exceptions are caught and reported, and a partial sync may remain.
             try
             {
                 //获取最后同步时间(表1中数据必须是修改过的,修改时间在表1中的同步时间内以及对方的同步时间内)
@@ -694,7 +700,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // A never-synced row is written back to the first database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPrjGoodsQuote.Update(_dr, true);
                     }
@@ -730,14 +736,15 @@ namespace BELVATRA.BLL.Sys
                     }
                     // A never-synced row from the second database is written back to the second
                     // database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllPrjGoodsQuote.Update(_dr, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                _str = ex.Message;
             }
             return _str;
         }
@@ -751,9 +758,9 @@ namespace BELVATRA.BLL.Sys
         /// </summary>
         public string PrjHouse_SyncData(BELVATRA.BLL.RemoteDB.serverDB _db1, BELVATRA.BLL.RemoteDB.serverDB _db2)
         {
-            // Always empty.
+            // Empty on success; holds the exception message on failure.
             string _str = "";
-            // Errors end the run quietly.
+            // Errors end the run and their message is returned.
             try
             {
                 //获取最后同步时间(表1中数据必须是修改过的,修改时间在表1中的同步时间内以及对方的同步时间内)
@@ -794,7 +801,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // A never-synced row is rewritten into the first database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPrjHouse.Update(_dr, true);
                     }
@@ -830,14 +837,15 @@ namespace BELVATRA.BLL.Sys
                     }
                     // A never-synced row from the second database is rewritten into the second
                     // database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllPrjHouse.Update(_dr, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                _str = ex.Message;
             }
             return _str;
         }
@@ -852,9 +860,9 @@ namespace BELVATRA.BLL.Sys
         /// </summary>
         public string PrjInfo_SyncData(BELVATRA.BLL.RemoteDB.serverDB _db1, BELVATRA.BLL.RemoteDB.serverDB _db2)
         {
-            // Always empty.
+            // Empty on success; holds the exception message on failure.
             string _str = "";
-            // Exceptions are swallowed, and partial writes stay.
+            // Exceptions are caught and reported, and partial writes stay.
             try
             {
                 //获取最后同步时间(表1中数据必须是修改过的,修改时间在表1中的同步时间内以及对方的同步时间内)
@@ -895,7 +903,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // A never-synced row is written back to the first database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPrjInfo.Update(_dr, true);
                     }
@@ -931,14 +939,15 @@ namespace BELVATRA.BLL.Sys
                     }
                     // A never-synced row from the second database is written back to the second
                     // database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllPrjInfo.Update(_dr, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                _str = ex.Message;
             }
             return _str;
         }
@@ -952,9 +961,9 @@ namespace BELVATRA.BLL.Sys
         /// </summary>
         public string PrjItem_SyncData(BELVATRA.BLL.RemoteDB.serverDB _db1, BELVATRA.BLL.RemoteDB.serverDB _db2)
         {
-            // Always empty.
+            // Empty on success; holds the exception message on failure.
             string _str = "";
-            // Errors are swallowed, and partial results stand.
+            // Errors are caught and reported, and partial results stand.
             try
             {
                 //获取最后同步时间(表1中数据必须是修改过的,修改时间在表1中的同步时间内以及对方的同步时间内)
@@ -995,7 +1004,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // A never-synced row is rewritten into the first database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllPrjItem.Update(_dr, true);
                     }
@@ -1031,14 +1040,15 @@ namespace BELVATRA.BLL.Sys
                     }
                     // A never-synced row from the second database is rewritten into the second
                     // database.
-                    if (_dr.fSyncDate == "")
+                    if (_dr.fSyncDate == "" && (_drNew == null || string.Compare(_dr.fSyncLastModifyDate, _drNew.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllPrjItem.Update(_dr, true);
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                _str = ex.Message;
             }
             return _str;
         }
