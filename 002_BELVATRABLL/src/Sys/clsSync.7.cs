@@ -16,7 +16,7 @@ namespace BELVATRA.BLL.Sys
         /// </summary>
         public string PrjItemGoods_SyncData(serverDB _db1, serverDB _db2)
         {
-            // This method never assigns a value to ret, so it always returns an empty string.
+            // ret stays empty unless an error occurs, in which case it holds the error message.
             string ret = "";
             try
             {
@@ -72,8 +72,8 @@ namespace BELVATRA.BLL.Sys
                     }
                     // This runs after the conflict branches, not as an alternative to them. A row
                     // on _db1 that has never had a sync date is written back to _db1 from the
-                    // object read at the start of the loop.
-                    if (item.fSyncDate == "")
+                    // object read at the start of the loop, unless _db2's row has just replaced it.
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db1.bllPrjItemGoods.Update(item, true);
                 }
 
@@ -116,13 +116,13 @@ namespace BELVATRA.BLL.Sys
                         _db1.bllPrjItemGoods.Update(item, true);
                     }
                     // This mirrors the first pass: a _db2 row with no sync date is written back to
-                    // _db2, after any conflict write.
-                    if (item.fSyncDate == "")
+                    // _db2, unless _db1's row has just replaced it.
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db2.bllPrjItemGoods.Update(item, true);
                 }
             }
-            catch { ; }
-            // The returned text carries no result or error information.
+            catch (Exception ex) { ret = ex.Message; }
+            // The returned text is empty on success and holds the error message on failure.
             return ret;
         }
 
@@ -167,8 +167,8 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllPrjItemWork.Update(tmp, true);
                     }
-                    // This write-back runs after any conflict write to _db1.
-                    if (item.fSyncDate == "")
+                    // This write-back runs unless _db2's row has just replaced the _db1 row.
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db1.bllPrjItemWork.Update(item, true);
                 }
 
@@ -198,11 +198,11 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllPrjItemWork.Update(item, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db2.bllPrjItemWork.Update(item, true);
                 }
             }
-            catch { ; }
+            catch (Exception ex) { ret = ex.Message; }
             return ret;
         }
 
@@ -247,7 +247,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllPrjMoney.Update(tmp, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db1.bllPrjMoney.Update(item, true);
                 }
 
@@ -277,11 +277,11 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllPrjMoney.Update(item, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db2.bllPrjMoney.Update(item, true);
                 }
             }
-            catch { ; }
+            catch (Exception ex) { ret = ex.Message; }
             return ret;
         }
 
@@ -325,7 +325,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllPrjOtherCharge.Update(tmp, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db1.bllPrjOtherCharge.Update(item, true);
                 }
 
@@ -355,11 +355,11 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllPrjOtherCharge.Update(item, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db2.bllPrjOtherCharge.Update(item, true);
                 }
             }
-            catch { ; }
+            catch (Exception ex) { ret = ex.Message; }
             return ret;
         }
 
@@ -402,7 +402,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllPrjPriceList.Update(tmp, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db1.bllPrjPriceList.Update(item, true);
                 }
 
@@ -432,11 +432,11 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllPrjPriceList.Update(item, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db2.bllPrjPriceList.Update(item, true);
                 }
             }
-            catch { ; }
+            catch (Exception ex) { ret = ex.Message; }
             return ret;
         }
         // prj quote
@@ -478,7 +478,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllPrjQuote.Update(tmp, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db1.bllPrjQuote.Update(item, true);
                 }
 
@@ -508,11 +508,11 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllPrjQuote.Update(item, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db2.bllPrjQuote.Update(item, true);
                 }
             }
-            catch { ; }
+            catch (Exception ex) { ret = ex.Message; }
             return ret;
         }
 
@@ -555,7 +555,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllPrjSupervise.Update(tmp, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db1.bllPrjSupervise.Update(item, true);
                 }
 
@@ -585,11 +585,11 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllPrjSupervise.Update(item, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db2.bllPrjSupervise.Update(item, true);
                 }
             }
-            catch { ; }
+            catch (Exception ex) { ret = ex.Message; }
             return ret;
         }
 
@@ -633,7 +633,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllProLevel.Update(tmp, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db1.bllProLevel.Update(item, true);
                 }
 
@@ -663,11 +663,11 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllProLevel.Update(item, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db2.bllProLevel.Update(item, true);
                 }
             }
-            catch { ; }
+            catch (Exception ex) { ret = ex.Message; }
             return ret;
         }
 
@@ -710,7 +710,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllProTCList.Update(tmp, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db1.bllProTCList.Update(item, true);
                 }
 
@@ -740,11 +740,11 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllProTCList.Update(item, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db2.bllProTCList.Update(item, true);
                 }
             }
-            catch { ; }
+            catch (Exception ex) { ret = ex.Message; }
             return ret;
         }
 
@@ -787,7 +787,7 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllProTiChengList.Update(tmp, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db1.bllProTiChengList.Update(item, true);
                 }
 
@@ -817,11 +817,11 @@ namespace BELVATRA.BLL.Sys
                     {
                         _db1.bllProTiChengList.Update(item, true);
                     }
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (tmp == null || string.Compare(item.fSyncLastModifyDate, tmp.fSyncLastModifyDate) >= 0))
                         _db2.bllProTiChengList.Update(item, true);
                 }
             }
-            catch { ; }
+            catch (Exception ex) { ret = ex.Message; }
             return ret;
         }
     }
