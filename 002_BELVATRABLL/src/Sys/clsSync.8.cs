@@ -71,9 +71,9 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // A row that has never been stamped is written back to its own server, even
-                    // when nothing was copied. This uses the values as read at the start of the
-                    // loop.
-                    if (model.fSyncDate == "")
+                    // when nothing was copied, unless _db2 held a newer copy. This uses the values
+                    // as read at the start of the loop.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllQuery.Update(model, true);
                     }
@@ -115,15 +115,18 @@ namespace BELVATRA.BLL.Sys
                     }
                     // Never-stamped _db2 rows are written back to _db2 from the values read at the
                     // start of this loop.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllQuery.Update(model, true);
                     }
                 }
             }
-            catch { }
-            // sErrInfo is never assigned after it is initialised, so this method returns an empty
-            // string.
+            catch (Exception ex)
+            {
+                sErrInfo = ex.Message;
+            }
+            // sErrInfo holds the message of an error that stopped the sync, or stays empty on
+            // success.
             return sErrInfo;
         }
 
@@ -179,8 +182,9 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllReportData.Update(model2, true);
                         }
                     }
-                    // Never-stamped rows are written back to _db1 even when no copy was made.
-                    if (model.fSyncDate == "")
+                    // Never-stamped rows are written back to _db1 even when no copy was made,
+                    // unless _db2 held a newer copy.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllReportData.Update(model, true);
                     }
@@ -216,13 +220,16 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Never-stamped _db2 rows are written back to _db2.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllReportData.Update(model, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                sErrInfo = ex.Message;
+            }
             return sErrInfo;
         }
 
@@ -277,8 +284,9 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllReportDataUpdate.Update(model2, true);
                         }
                     }
-                    // Rows that were never stamped are written back to _db1 as read.
-                    if (model.fSyncDate == "")
+                    // Rows that were never stamped are written back to _db1 as read, unless _db2
+                    // held a newer copy.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllReportDataUpdate.Update(model, true);
                     }
@@ -315,13 +323,16 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Never-stamped _db2 rows are written back to _db2.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllReportDataUpdate.Update(model, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                sErrInfo = ex.Message;
+            }
             return sErrInfo;
         }
 
@@ -373,8 +384,8 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllReview.Update(model2, true);
                         }
                     }
-                    // Never-stamped rows are written back to _db1.
-                    if (model.fSyncDate == "")
+                    // Never-stamped rows are written back to _db1, unless _db2 held a newer copy.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllReview.Update(model, true);
                     }
@@ -410,13 +421,16 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Never-stamped _db2 rows are written back to _db2.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllReview.Update(model, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                sErrInfo = ex.Message;
+            }
             return sErrInfo;
         }
 
@@ -468,8 +482,9 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllSalary.Update(model2, true);
                         }
                     }
-                    // Never-stamped rows are written back to _db1 as read.
-                    if (model.fSyncDate == "")
+                    // Never-stamped rows are written back to _db1 as read, unless _db2 held a
+                    // newer copy.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllSalary.Update(model, true);
                     }
@@ -505,13 +520,16 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Never-stamped _db2 rows are written back to _db2.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllSalary.Update(model, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                sErrInfo = ex.Message;
+            }
             return sErrInfo;
         }
 
@@ -564,8 +582,8 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllSellManager.Update(model2, true);
                         }
                     }
-                    // Never-stamped rows are written back to _db1.
-                    if (model.fSyncDate == "")
+                    // Never-stamped rows are written back to _db1, unless _db2 held a newer copy.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllSellManager.Update(model, true);
                     }
@@ -601,13 +619,16 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Never-stamped _db2 rows are written back to _db2.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllSellManager.Update(model, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                sErrInfo = ex.Message;
+            }
             return sErrInfo;
         }
         #endregion
@@ -663,8 +684,8 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllStorageIn.Update(model2, true);
                         }
                     }
-                    // Never-stamped rows are written back to _db1.
-                    if (model.fSyncDate == "")
+                    // Never-stamped rows are written back to _db1, unless _db2 held a newer copy.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllStorageIn.Update(model, true);
                     }
@@ -699,13 +720,16 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Never-stamped _db2 rows are written back to _db2.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllStorageIn.Update(model, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                sErrInfo = ex.Message;
+            }
             return sErrInfo;
         }
         #endregion
@@ -760,8 +784,8 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllStorageInList.Update(model2, true);
                         }
                     }
-                    // Never-stamped rows are written back to _db1.
-                    if (model.fSyncDate == "")
+                    // Never-stamped rows are written back to _db1, unless _db2 held a newer copy.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllStorageInList.Update(model, true);
                     }
@@ -796,13 +820,16 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Never-stamped _db2 rows are written back to _db2.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllStorageInList.Update(model, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                sErrInfo = ex.Message;
+            }
             return sErrInfo;
         }
         #endregion
@@ -857,8 +884,8 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllStorageInOut.Update(model2, true);
                         }
                     }
-                    // Never-stamped rows are written back to _db1.
-                    if (model.fSyncDate == "")
+                    // Never-stamped rows are written back to _db1, unless _db2 held a newer copy.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllStorageInOut.Update(model, true);
                     }
@@ -893,13 +920,16 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Never-stamped _db2 rows are written back to _db2.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllStorageInOut.Update(model, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                sErrInfo = ex.Message;
+            }
             return sErrInfo;
         }
         #endregion
@@ -955,8 +985,8 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllStorageOut.Update(model2, true);
                         }
                     }
-                    // Never-stamped rows are written back to _db1.
-                    if (model.fSyncDate == "")
+                    // Never-stamped rows are written back to _db1, unless _db2 held a newer copy.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllStorageOut.Update(model, true);
                     }
@@ -991,13 +1021,16 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Never-stamped _db2 rows are written back to _db2.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllStorageOut.Update(model, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                sErrInfo = ex.Message;
+            }
             return sErrInfo;
         }
         #endregion
@@ -1052,8 +1085,8 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllStorageOutList.Update(model2, true);
                         }
                     }
-                    // Never-stamped rows are written back to _db1.
-                    if (model.fSyncDate == "")
+                    // Never-stamped rows are written back to _db1, unless _db2 held a newer copy.
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllStorageOutList.Update(model, true);
                     }
@@ -1088,13 +1121,16 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Never-stamped _db2 rows are written back to _db2.
-                    if (model.fSyncDate == "")
+                    if (model.fSyncDate == "" && (model2 == null || String.Compare(model.fSyncLastModifyDate, model2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllStorageOutList.Update(model, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                sErrInfo = ex.Message;
+            }
             return sErrInfo;
         }
         #endregion
