@@ -9,8 +9,7 @@ namespace BELVATRA.BLL.Sys
         /// <summary>
         /// Reconciles tblTCNum between _db1 and _db2 in two passes: first rows pending on _db1 are
         /// pushed or pulled against _db2, then rows pending on _db2 against _db1. Rows are matched
-        /// by fID. The method always returns an empty string, so a caller learns nothing of the
-        /// outcome from it.
+        /// by fID. The method returns an empty string, or the error message if the sync fails.
         /// </summary>
         public string TCNum_SyncData(RemoteDB.serverDB _db1, RemoteDB.serverDB _db2)
         {
@@ -64,10 +63,10 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllTCNum.Update(_tmModel, true);
                         }
                     }
-                    // This runs whether or not the row was copied or compared above. It writes the
-                    // row back to its own source so a never-synced row is marked there. It is
-                    // tested against the row as read from _db1, not against _tmModel.
-                    if (item.fSyncDate == "")
+                    // This runs unless _db2 won above. It writes the row back to its own source so
+                    // a never-synced row is marked there. It is tested against the row as read
+                    // from _db1.
+                    if (item.fSyncDate == "" && (_tmModel == null || string.Compare(item.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllTCNum.Update(item, true);
                     }
@@ -112,19 +111,19 @@ namespace BELVATRA.BLL.Sys
                     }
                     // A row never synced on _db2 is written back to _db2 so it is marked on its
                     // source side, mirroring the first pass.
-                    if (item2.fSyncDate == "")
+                    if (item2.fSyncDate == "" && (_tmModel == null || string.Compare(item2.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllTCNum.Update(item2, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { _rest = ex.Message; }
             return _rest;
         }
 
         /// <summary>
         /// This is the same two-pass reconciliation as TCNum_SyncData, applied to tblTiCheng and
-        /// matched by fID. It always returns an empty string.
+        /// matched by fID. It returns an empty string, or the error message if the sync fails.
         /// </summary>
         public string TiCheng_SyncData(RemoteDB.serverDB _db1, RemoteDB.serverDB _db2)
         {
@@ -172,7 +171,7 @@ namespace BELVATRA.BLL.Sys
                     }
                     // The source row is written back to _db1 when it has no sync date, so it is
                     // marked as synced there.
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (_tmModel == null || string.Compare(item.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllTiCheng.Update(item, true);
                     }
@@ -207,19 +206,19 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllTiCheng.Update(item2, true);
                         }
                     }
-                    if (item2.fSyncDate == "")
+                    if (item2.fSyncDate == "" && (_tmModel == null || string.Compare(item2.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllTiCheng.Update(item2, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { _rest = ex.Message; }
             return _rest;
         }
 
         /// <summary>
         /// This is the same two-pass reconciliation, applied to tblTipMsg and matched by fID. It
-        /// always returns an empty string.
+        /// returns an empty string, or the error message if the sync fails.
         /// </summary>
         public string TipMsg_SyncData(RemoteDB.serverDB _db1, RemoteDB.serverDB _db2)
         {
@@ -263,9 +262,8 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllTipMsg.Update(_tmModel, true);
                         }
                     }
-                    // The row is marked on _db1 as its source, independent of which side won
-                    // above.
-                    if (item.fSyncDate == "")
+                    // The row is marked on _db1 as its source, unless _db2 won above.
+                    if (item.fSyncDate == "" && (_tmModel == null || string.Compare(item.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllTipMsg.Update(item, true);
                     }
@@ -301,19 +299,19 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // The row is marked on _db2 as its source when it has never been synced.
-                    if (item2.fSyncDate == "")
+                    if (item2.fSyncDate == "" && (_tmModel == null || string.Compare(item2.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllTipMsg.Update(item2, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { _rest = ex.Message; }
             return _rest;
         }
 
         /// <summary>
         /// This is the same two-pass reconciliation, applied to tblWareHouseInfo and matched by
-        /// fID. It always returns an empty string.
+        /// fID. It returns an empty string, or the error message if the sync fails.
         /// </summary>
         public string WareHouseInfo_SyncData(RemoteDB.serverDB _db1, RemoteDB.serverDB _db2)
         {
@@ -357,7 +355,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Rows without a sync date are written back to _db1 to be marked there.
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (_tmModel == null || string.Compare(item.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllWareHouseInfo.Update(item, true);
                     }
@@ -391,19 +389,19 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllWareHouseInfo.Update(item2, true);
                         }
                     }
-                    if (item2.fSyncDate == "")
+                    if (item2.fSyncDate == "" && (_tmModel == null || string.Compare(item2.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllWareHouseInfo.Update(item2, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { _rest = ex.Message; }
             return _rest;
         }
 
         /// <summary>
         /// This is the same two-pass reconciliation, applied to tblWorkLog and matched by fID. It
-        /// always returns an empty string.
+        /// returns an empty string, or the error message if the sync fails.
         /// </summary>
         public string WorkLog_SyncData(RemoteDB.serverDB _db1, RemoteDB.serverDB _db2)
         {
@@ -447,7 +445,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // The source copy is written back to _db1 when it has never been synced.
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (_tmModel == null || string.Compare(item.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllWorkLog.Update(item, true);
                     }
@@ -482,19 +480,19 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllWorkLog.Update(item2, true);
                         }
                     }
-                    if (item2.fSyncDate == "")
+                    if (item2.fSyncDate == "" && (_tmModel == null || string.Compare(item2.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllWorkLog.Update(item2, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { _rest = ex.Message; }
             return _rest;
         }
 
         /// <summary>
         /// This is the same two-pass reconciliation, applied to tblWorkTask and matched by fID. It
-        /// always returns an empty string.
+        /// returns an empty string, or the error message if the sync fails.
         /// </summary>
         public string WorkTask_SyncData(RemoteDB.serverDB _db1, RemoteDB.serverDB _db2)
         {
@@ -538,7 +536,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // Never-synced rows are marked on _db1 by writing them back there.
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (_tmModel == null || string.Compare(item.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllWorkTask.Update(item, true);
                     }
@@ -572,19 +570,19 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllWorkTask.Update(item2, true);
                         }
                     }
-                    if (item2.fSyncDate == "")
+                    if (item2.fSyncDate == "" && (_tmModel == null || string.Compare(item2.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllWorkTask.Update(item2, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { _rest = ex.Message; }
             return _rest;
         }
 
         /// <summary>
         /// This is the same two-pass reconciliation, applied to tblZCReplace and matched by fID. It
-        /// always returns an empty string.
+        /// returns an empty string, or the error message if the sync fails.
         /// </summary>
         public string ZCReplace_SyncData(RemoteDB.serverDB _db1, RemoteDB.serverDB _db2)
         {
@@ -628,7 +626,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // The source row is written back to _db1 when its sync date is empty.
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (_tmModel == null || string.Compare(item.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllZCReplace.Update(item, true);
                     }
@@ -662,13 +660,13 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllZCReplace.Update(item2, true);
                         }
                     }
-                    if (item2.fSyncDate == "")
+                    if (item2.fSyncDate == "" && (_tmModel == null || string.Compare(item2.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllZCReplace.Update(item2, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { _rest = ex.Message; }
             return _rest;
         }
 
@@ -719,7 +717,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // A never-synced source row is written back to _db1 to be marked.
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (_tmModel == null || string.Compare(item.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllZhiriInfo.Update(item, true);
                     }
@@ -753,19 +751,19 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllZhiriInfo.Update(item2, true);
                         }
                     }
-                    if (item2.fSyncDate == "")
+                    if (item2.fSyncDate == "" && (_tmModel == null || string.Compare(item2.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllZhiriInfo.Update(item2, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { _rest = ex.Message; }
             return _rest;
         }
 
         /// <summary>
         /// This is the same two-pass reconciliation, applied to TWFBasicStep and matched by fID. It
-        /// always returns an empty string.
+        /// returns an empty string, or the error message if the sync fails.
         /// </summary>
         public string BasicStep_SyncData(RemoteDB.serverDB _db1, RemoteDB.serverDB _db2)
         {
@@ -808,7 +806,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // The source row is written back to _db1 when it has never been synced.
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (_tmModel == null || string.Compare(item.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllBasicStep.Update(item, true);
                     }
@@ -841,13 +839,13 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllBasicStep.Update(item2, true);
                         }
                     }
-                    if (item2.fSyncDate == "")
+                    if (item2.fSyncDate == "" && (_tmModel == null || string.Compare(item2.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllBasicStep.Update(item2, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { _rest = ex.Message; }
             return _rest;
         }
 
@@ -899,7 +897,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // A never-synced source row is written back to _db1 to be marked.
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (_tmModel == null || string.Compare(item.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllDuty.Update(item, true);
                     }
@@ -933,13 +931,13 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllDuty.Update(item2, true);
                         }
                     }
-                    if (item2.fSyncDate == "")
+                    if (item2.fSyncDate == "" && (_tmModel == null || string.Compare(item2.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllDuty.Update(item2, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { _rest = ex.Message; }
             return _rest;
         }
 
@@ -991,7 +989,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
                     // The source row is written back to _db1 when its sync date is empty.
-                    if (item.fSyncDate == "")
+                    if (item.fSyncDate == "" && (_tmModel == null || string.Compare(item.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllMenu.Update(item, true);
                     }
@@ -1025,13 +1023,13 @@ namespace BELVATRA.BLL.Sys
                             _db1.bllMenu.Update(item2, true);
                         }
                     }
-                    if (item2.fSyncDate == "")
+                    if (item2.fSyncDate == "" && (_tmModel == null || string.Compare(item2.fSyncLastModifyDate, _tmModel.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllMenu.Update(item2, true);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { _rest = ex.Message; }
             return _rest;
         }
     }
