@@ -172,7 +172,7 @@ namespace BELVATRA.BLL.tSocket
                 List<string> lstText = new List<string>();
                 // This forwards to the list-filling overload; the text list is built but
                 // discarded.
-                ReadDataS2C("data", ref lstText, ref lstMsgBody, _ReadCount,_UserID,_Ext);
+                ReadDataS2C(_Directory, ref lstText, ref lstMsgBody, _ReadCount,_UserID,_Ext);
             }
             catch
             {
