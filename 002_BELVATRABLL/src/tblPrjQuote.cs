@@ -274,13 +274,13 @@ namespace BELVATRA.BLL
                         model.fSJFTC=int.Parse(dt.Rows[n]["fSJFTC"].ToString());
                     }
                     // Unlike the int columns, fTag_2 goes through ObjToInt with a fallback of 0,
-                    // so text that does not parse becomes 0 instead of throwing. Both branches
-                    // convert the same way.
+                    // so text that does not parse becomes 0 instead of throwing. A value of 1 or
+                    // true maps to 1.
                     if(dt.Rows[n]["fTag_2"].ToString()!="")
                     {
                         if((dt.Rows[n]["fTag_2"].ToString()=="1")||(dt.Rows[n]["fTag_2"].ToString().ToLower()=="true"))
                         {
-                            model.fTag_2 =BELVATRA.Common.Utils.ObjToInt((object)dt.Rows[n]["fTag_2"].ToString(),0);
+                            model.fTag_2 =1;
                         }
                         else
                         {
