@@ -571,9 +571,9 @@ namespace IXVANOR.ClientInfo
                               }
 
                          }
-                         // Only monthly plans also have an upper limit of 2030. Yearly and
-                         // quarterly plans check only the 2010 minimum.
-                         if (cmbYearStart.Text == null || modInfo.fStartYear < 2010 || modInfo.fStartYear > 2030)
+                         // Monthly plans, like yearly and quarterly plans, check only the 2010
+                         // minimum.
+                         if (cmbYearStart.Text == null || modInfo.fStartYear < 2010)
                          {
                               cmbYearStart.Focus();
                               tMessage.MsgTip(cmbYearStart, "请输入正确目标开始年。");
