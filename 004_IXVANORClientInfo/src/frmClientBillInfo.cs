@@ -589,8 +589,7 @@ namespace IXVANOR.ClientInfo
                 }
                 modInfo.fUpdateTime = Utils.GetDateTime_dt();
                 // A new entry is stored only when CheckClientGL returns true. When it returns
-                // false, nothing is added and no message is shown, but the form still closes at
-                // the end.
+                // false, nothing is added, a message is shown, and the form stays open.
                 if (mType.Equals("add"))
                 {
                     modInfo.fWriteTime = Utils.GetDateTime_dt();
@@ -621,6 +620,11 @@ namespace IXVANOR.ClientInfo
                         // The reminder is added for every new entry, whether or not a handler was
                         // assigned. Editing an entry never adds one.
                         YYHFTX();
+                    }
+                    else
+                    {
+                        tMessage.ShowMsg_Exclamation("操作失败，请检查输入数据。");
+                        return;
                     }
                 }
                 else
