@@ -390,7 +390,7 @@ namespace IXVANOR.ClientInfo
             {
                 frmQuestionInfo frm = new frmQuestionInfo();
 
-                string sql = " select * from tbllist where fName='" + cmbPrjDoing.SelectedItem.ToString() + "' and fSyncRecordStatus > -1";
+                string sql = " select * from tbllist where fName='" + SqlText(Convert.ToString(cmbPrjDoing.SelectedItem)) + "' and fSyncRecordStatus > -1";
 
                 // In add mode this is the generated ID, so links are stored against a rule that
                 // may not be saved yet.
