@@ -796,7 +796,7 @@ namespace IXVANOR.ClientInfo
                                 {
                                     sql = "update tblClientInfo set fSyncLastModifyDate='" + Utils.GetDateTimeF() + "',fSyncRecordStatus=-1 where fClientID='" + SqlText(ClientID) + "'";
                                     sl.Add(sql);
-                                    sql = "select fPrjQuoteID as fPrjQuoteID from tblPrjQuote where fSyncRecordStatus>=0 and fPrjID in (select fPrjID from tblPrjInfo where tblPrjInfo.fSyncRecordStatus>=0 and fClientID='" + SqlText(ClientID) + "')";
+                                    sql = "select distinct fPrjID as fPrjID from tblPrjQuote where fSyncRecordStatus>=0 and fPrjID in (select fPrjID from tblPrjInfo where tblPrjInfo.fSyncRecordStatus>=0 and fClientID='" + SqlText(ClientID) + "')";
                                     DataTable dtPQ = tdb.dbSQLRemote.Query_dt(sql);
                                     if (dtPQ != null && dtPQ.Rows.Count > 0)
                                     {
