@@ -376,10 +376,12 @@ namespace IXVANOR.ClientInfo
                 modPrjInfo.fTel = this.txtMobile.Text.Trim();
                 modPrjInfo.fTel2 = this.txtTel.Text.Trim();
                 item3 = tDotNetBar.CmbSelect(this.cmbLP,"", this.cmbLP.Text);
-                // An assignment is written only when a name is present and the picker button is
-                // visible. When the button was hidden at load, fIsFP is set to "0", and the update
-                // still writes the salesperson fields already in modPrjInfo.
-                if (this.txtYwUserName.Text.Trim().Length > 0 && txtYwUserName.ButtonCustom.Visible == true)
+                // An assignment is written only when a name is present, the picker button is
+                // visible and the salesperson differs from the stored one. Otherwise fIsFP follows
+                // whether a name is present, and the update still writes the salesperson fields
+                // already in modPrjInfo.
+                if (this.txtYwUserName.Text.Trim().Length > 0 && txtYwUserName.ButtonCustom.Visible == true
+                    && (mType.Equals("add") || modPrjInfoOld == null || !this.txtYwUserID.Text.Trim().Equals(Utils.ObjToStr(modPrjInfoOld.fYWUserID, ""))))
                 {
                     isFP = true;
                     modPrjInfo.fIsFP = "1";
@@ -392,7 +394,7 @@ namespace IXVANOR.ClientInfo
                 else
                 {
                     isFP = false;
-                    modPrjInfo.fIsFP = "0";
+                    modPrjInfo.fIsFP = this.txtYwUserName.Text.Trim().Length > 0 ? "1" : "0";
                 }
                 //客户类别
                 item3 = tDotNetBar.CmbSelect(this.cmbType, "", this.cmbType.Text);
@@ -498,7 +500,7 @@ namespace IXVANOR.ClientInfo
                 else
                 {
                     List<tblPrjInfo> ml = tdb.bllPrjInfo.GetModelList(" fClientName='" + SqlStr(this.txtName.Text.Trim()) + "' and fLPName='" + SqlStr(cmbLP.Text.Trim()) + "'");
-                    if (this.txtName.Text.Trim().Equals(modPrjInfo.fClientName) && this.cmbLP.Text.Trim().Equals(modPrjInfo.fLPName))
+                    if (this.txtName.Text.Trim().Equals(modPrjInfoOld.fClientName) && this.cmbLP.Text.Trim().Equals(modPrjInfoOld.fLPName))
                     {
                         if (ml.Count > 1)
                         {
@@ -683,7 +685,7 @@ namespace IXVANOR.ClientInfo
                     {
                         if (!Utils.ObjToStr(modPrjInfo.fYWUserID, "").Equals(Utils.ObjToStr(modPrjInfoOld.fYWUserID, "")))
                         {
-                            if (!Utils.ObjToStr(modPrjInfoOld.fYWUserID, "").Equals(""))
+                            if (!Utils.ObjToStr(modPrjInfo.fYWUserID, "").Equals(""))
                             {
                                 tdb.bllMsgMgr.SendEMail(modPrjInfo.fYWUserID, modPrjInfo.fYWUserName,
                                 "指派业务员", modInfo.fClientName + "已指派给" + modPrjInfo.fYWUserName +
