@@ -316,6 +316,7 @@ namespace IXVANOR.ClientInfo
 
         private void FPParlor(ref BELVATRA.Model.TWFUserInfo _modUser, String _ClientID, String _ClientName, String _PrjID, int _Count, ref List<String> _sqlList )
         {
+            int p_nSqlStart = _sqlList.Count;
             try
             {
                 String strSQL = "";
@@ -449,7 +450,7 @@ namespace IXVANOR.ClientInfo
                        ,[fSyncLastModifyDate]
                        ,[fSyncRecordStatus])
                         VALUES('" + EscapeSql(modLIst.fID) + "','" + EscapeSql(_ClientID) + "','" + EscapeSql(_ClientName) + "','" + EscapeSql(_modUser.fUserID) + "','" + EscapeSql(_modUser.fUserName)
-                    + "','" + EscapeSql(modPart.fPartID) + "','" + EscapeSql(modPart.fPartName) + "','" + EscapeSql(modLIst.fWriteUserID) + "','" + EscapeSql(modLIst.fWriteUserName) + "','" + EscapeSql(modLIst.fWriteTime) + "','1','1',0" 
+                    + "','" + EscapeSql(modLIst.fUserPartID) + "','" + EscapeSql(modLIst.fUserPartName) + "','" + EscapeSql(modLIst.fWriteUserID) + "','" + EscapeSql(modLIst.fWriteUserName) + "','" + EscapeSql(modLIst.fWriteTime) + "','1','1',0" 
                     + ",'"+Utils.GetDateTimeF()+"',1)";
                     _sqlList.Add(strSQL);
 
@@ -460,10 +461,10 @@ namespace IXVANOR.ClientInfo
 
             }
             }
-            catch
+            catch (Exception ex)
             {
-
-
+                _sqlList.RemoveRange(p_nSqlStart, _sqlList.Count - p_nSqlStart);
+                tMessage.ShowMsg_Exclamation(ex.Message);
             }
         }
         #endregion
