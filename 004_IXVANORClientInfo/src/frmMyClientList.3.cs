@@ -206,7 +206,7 @@ namespace IXVANOR.ClientInfo
                         string PrjID = tDgData.dgData.SelectedRows[i].Cells["PrjID"].Value.ToString();
                         prj = tdb.bllPrjInfo.GetModel(PrjID);
                         // An existing designer counts only if the ID is not blank after trimming.
-                        if (prj.fSJSUserID != "" && prj.fSJSUserID.Trim().Length > 0)
+                        if (prj.fSJSUserID != null && prj.fSJSUserID != "" && prj.fSJSUserID.Trim().Length > 0)
                         {
                             if (tUtils.checkPopedom(ModuleagainSJS))
                             {
@@ -327,8 +327,9 @@ namespace IXVANOR.ClientInfo
         /// </summary>
         private void FPSJS(ref TWFUserInfo _modUser, string _PrjID, string _ClientName, string _ClientID, int _Count, ref List<String> _sqlList)
         {
-            // An exception ends this row without a message. Statements already added to the list
-            // for this row stay queued and run with the rest.
+            // An exception ends this row with a message. Statements already added to the list
+            // for this row are removed, so they do not run with the rest.
+            int p_nSqlStart = _sqlList.Count;
             try
             {
 
@@ -495,7 +496,7 @@ namespace IXVANOR.ClientInfo
                        ,[fSyncRecordStatus])
                         VALUES('" + mod_yy.fID + "','" + SqlSafe(_ClientID) + "','" + SqlSafe(_ClientName) + "','"
                         + SqlSafe(_modUser.fUserID) + "','" + SqlSafe(_modUser.fUserName) + "','"
-                        + SqlSafe(mod_Part.fPartID) + "','" + SqlSafe(mod_Part.fPartName) + "','" + SqlSafe(mod_yy.fWriteUserID) + "','"
+                        + SqlSafe(mod_yy.fUserPartID) + "','" + SqlSafe(mod_yy.fUserPartName) + "','" + SqlSafe(mod_yy.fWriteUserID) + "','"
                         + SqlSafe(mod_yy.fWriteUserName) + "','" + mod_yy.fWriteTime + "','1','1',1,'" + Utils.GetDateTimeF() + "',1)";
                         _sqlList.Add(strSQL);
 
@@ -507,8 +508,10 @@ namespace IXVANOR.ClientInfo
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                _sqlList.RemoveRange(p_nSqlStart, _sqlList.Count - p_nSqlStart);
+                tMessage.ShowMsg_Exclamation(ex.Message);
             }
 
         }
@@ -517,8 +520,9 @@ namespace IXVANOR.ClientInfo
         /// </summary>
         private void FPKF(ref TWFUserInfo _modUser, string _PrjID, string _ClientName, string _ClientID, int _Count, ref List<String> _sqlList)
         {
-            // An exception ends this row without a message. Any statements it already queued stay
-            // in the list.
+            // An exception ends this row with a message. Statements already added to the list
+            // for this row are removed, so they do not run with the rest.
+            int p_nSqlStart = _sqlList.Count;
             try
             {
 
@@ -607,7 +611,7 @@ namespace IXVANOR.ClientInfo
                         string fOldKFUserID = "";
                         if (dt_prj != null && dt_prj.Rows.Count > 0)
                         {
-                            fOldKFUserID = dt_prj.Rows[0]["fOldKFUserID"].ToString();
+                            fOldKFUserID = dt_prj.Rows[0]["fKFUserID"].ToString();
                         }
                         prj.fOldKFUserID = fOldKFUserID;
 
@@ -673,7 +677,7 @@ namespace IXVANOR.ClientInfo
                        ,[fSyncRecordStatus])
                         VALUES('" + mod_yy.fID + "','" + SqlSafe(_ClientID) + "','" + SqlSafe(_ClientName) + "','"
                         + SqlSafe(_modUser.fUserID) + "','" + SqlSafe(_modUser.fUserName) + "','"
-                        + SqlSafe(mod_Part.fPartID) + "','" + SqlSafe(mod_Part.fPartName) + "','" + SqlSafe(mod_yy.fWriteUserID) + "','"
+                        + SqlSafe(mod_yy.fUserPartID) + "','" + SqlSafe(mod_yy.fUserPartName) + "','" + SqlSafe(mod_yy.fWriteUserID) + "','"
                         + SqlSafe(mod_yy.fWriteUserName) + "','" + mod_yy.fWriteTime + "','1','1',1,'" + Utils.GetDateTimeF() + "',1)";
                         _sqlList.Add(strSQL);
 
@@ -686,8 +690,10 @@ namespace IXVANOR.ClientInfo
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                _sqlList.RemoveRange(p_nSqlStart, _sqlList.Count - p_nSqlStart);
+                tMessage.ShowMsg_Exclamation(ex.Message);
             }
 
         }
