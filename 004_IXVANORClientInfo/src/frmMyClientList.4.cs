@@ -22,6 +22,7 @@ namespace IXVANOR.ClientInfo
         /// </summary>
         private void FPRZSJS(ref TWFUserInfo _modUser, string _PrjID, string _ClientName, string _ClientID, int _Count, ref List<string> _sqlList)
         {
+            int tSqlStart = _sqlList.Count;
             try
             {
                 bool tBoolean = true;
@@ -73,13 +74,13 @@ namespace IXVANOR.ClientInfo
                             ftmp.ClientIDList = "'" + _ClientID + "'";
                             ftmp.ShowDialog();
                             // If the dialog is closed without a choice, modUser may be null; the
-                            // property reads below then throw, and the empty catch drops every
-                            // statement queued for this project.
+                            // property reads below then throw, and the catch shows the error and
+                            // drops every statement queued for this project.
                             _modUser = ftmp.modUser;
                         }
-                        // tModPart may be null. The appointment model guards against that, but the
-                        // INSERT below reads tModPart directly, so a null part aborts the batch
-                        // entry through the catch.
+                        // tModPart may be null. The appointment model guards against that, and the
+                        // INSERT below reads the part from that model, so a null part is written
+                        // as empty strings.
                         TWFPart tModPart = tdb.bllPart.GetModel(_modUser.fPartID);
                         tModPrjInfo.fRZSJSDateTime = tdb.dbSQLRemote.getDBDateTime();
                         tModPrjInfo.fRZSJSUserID = _modUser.fUserID;
@@ -102,14 +103,15 @@ namespace IXVANOR.ClientInfo
                             }
                         }
                         string tSQL = "";
-                        // Re-reads the project row only to carry its fOldRZSJSUserID into the
-                        // UPDATE; if no row matches, an empty string is written.
+                        // Re-reads the project row to carry the designer it held before this
+                        // assignment into fOldRZSJSUserID; if no row matches, an empty string is
+                        // written.
                         tSQL = " fPrjID='" + SqlText(_PrjID) + "'";
                         DataTable dtSJS = tdb.bllPrjInfo.GetList(tSQL).Tables[0];
                         string tOldRZSJSID = "";
                         if (dtSJS != null && dtSJS.Rows.Count > 0)
                         {
-                            tOldRZSJSID = dtSJS.Rows[0]["fOldRZSJSUserID"].ToString();
+                            tOldRZSJSID = dtSJS.Rows[0]["fRZSJSUserID"].ToString();
                         }
                         tModPrjInfo.fOldRZSJSUserID = tOldRZSJSID;
                         // The UPDATE writes every assignment column from the model, so the cleared
@@ -169,13 +171,17 @@ namespace IXVANOR.ClientInfo
                                 SqlText(tModcYYL.fID) + "','" +
                                 SqlText(_ClientID) + "','" + SqlText(_ClientName) + "','" +
                                 SqlText(_modUser.fUserID) + "','" + SqlText(_modUser.fUserName) + "','" +
-                                SqlText(tModPart.fPartID) + "','" + SqlText(tModPart.fPartName) + "','" + SqlText(tModcYYL.fWriteUserID) + "','" + SqlText(tModcYYL.fWriteUserName) + "','" +
+                                SqlText(tModcYYL.fUserPartID) + "','" + SqlText(tModcYYL.fUserPartName) + "','" + SqlText(tModcYYL.fWriteUserID) + "','" + SqlText(tModcYYL.fWriteUserName) + "','" +
                                 SqlText(tModcYYL.fWriteTime) + "'," + "'1'" + ",'1'" + ",1" + ",'" + Utils.GetDateTimeF() + "'" + ",1)";
                         _sqlList.Add(tSQL);
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                _sqlList.RemoveRange(tSqlStart, _sqlList.Count - tSqlStart);
+                tMessage.ShowMsg_Exclamation(ex.Message);
+            }
         }
 
         /// <summary>
