@@ -171,7 +171,7 @@ namespace IXVANOR.ClientInfo
                         // A customer who already has a service agent is added only if the user
                         // holds the re-assign permission. Whitespace-only IDs count as unassigned
                         // because of the Trim check.
-                        if (modPrj.fKFUserID != "" && modPrj.fKFUserID.Trim().Length > 0)
+                        if (modPrj.fKFUserID != null && modPrj.fKFUserID.Trim().Length > 0)
                         {
                             if (tUtils.checkPopedom(ModuleagainSJS))
                             {
@@ -566,6 +566,15 @@ namespace IXVANOR.ClientInfo
                                 {
                                     tdb.dbSQLRemote.ExecuteSql(strSQL);
                                 }
+                                else
+                                {
+                                    tMessage.ShowMsg_Exclamation("转入死单失败。");
+                                    return;
+                                }
+                            }
+                            else
+                            {
+                                return;
                             }
 
                             //转死单--开始
