@@ -857,8 +857,9 @@ namespace IXVANOR.ClientInfo
                     DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                tMessage.ShowMsg_Exclamation(ex.Message);
             }
         }
 
@@ -875,8 +876,12 @@ namespace IXVANOR.ClientInfo
 
         private void btnSaveCloes_Click(object sender, EventArgs e)
         {
+            DialogResult = System.Windows.Forms.DialogResult.None;
             btnSave_Click(null, null);
-            btnExit_Click(null, null);
+            if (DialogResult == System.Windows.Forms.DialogResult.OK)
+            {
+                btnExit_Click(null, null);
+            }
         }
 
         private void txtMobile_Validated(object sender, EventArgs e)
