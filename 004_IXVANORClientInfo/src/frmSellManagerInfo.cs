@@ -334,10 +334,10 @@ namespace IXVANOR.ClientInfo
 
                     this.txtLableSaith.Value = Convert.ToInt32(modInfo.flableSaith);
 
-                    // The cost fields are truncated to whole numbers on load, although they are
-                    // saved as decimals.
-                    this.txtIntentCost.Value = Convert.ToInt32(modInfo.fIntentCost);
-                    this.txtLableCost.Value = Convert.ToInt32(modInfo.fLableCost);
+                    // The cost fields are loaded with their fractional part, matching how they
+                    // are saved as decimals.
+                    this.txtIntentCost.Value = Convert.ToDouble(modInfo.fIntentCost);
+                    this.txtLableCost.Value = Convert.ToDouble(modInfo.fLableCost);
                     this.txtTxt.Text = modInfo.fTxt;
                     this.txtWriteUserName.Text = modInfo.fWriteUserName;
                    
