@@ -159,9 +159,14 @@ inner join twftasklist on twftasklist.ftasknb=tblclientinfo.fclientid
                         {
                             strClientmodel.fTurnYLDate = IXVANOR.BLL.tdb.dbSQLRemote.getDBDate();
                             strClientmodel.fIsYL = "5";
-                            IXVANOR.BLL.tdb.bllClientInfo.Update(strClientmodel);
                             string strErr = "";
                             IXVANOR.BLL.tdb.bllWF.TaskPass("client_sd", strClientID, "client_sd_2", "审核意见：" + f.strSug, IXVANOR.BLL.loginInfo.loginUserInfo, null, ref strErr);
+                            if (!string.IsNullOrEmpty(strErr))
+                            {
+                                tMessage.ShowMsg_Exclamation(strErr);
+                                return;
+                            }
+                            IXVANOR.BLL.tdb.bllClientInfo.Update(strClientmodel);
                             tMessage.ShowMsg("审核通过，转入死单。");
                             LoadGrid();
                         }
@@ -197,8 +202,13 @@ inner join twftasklist on twftasklist.ftasknb=tblclientinfo.fclientid
                             updateSql = " update tblClientYYList set fIsNew='1',fSyncLastModifyDate='" + BELVATRA.Common.Utils.GetDateTimeF() + "' where fIsNew='2' and fClientID='" + strClientID.Replace("'", "''") + "' and fIsUpdate<>'9'";
                             IXVANOR.BLL.tdb.dbSQLRemote.ExecuteSql(updateSql);
                         }
-                        IXVANOR.BLL.tdb.bllClientInfo.Update(strClientmodel);
                         IXVANOR.BLL.tdb.bllWF.TaskReturn("client_sd", strClientID, "client_sd_2", "退回意见：" + f.strSug, IXVANOR.BLL.loginInfo.loginUserInfo, null, ref strErr);
+                        if (!string.IsNullOrEmpty(strErr))
+                        {
+                            tMessage.ShowMsg_Exclamation(strErr);
+                            return;
+                        }
+                        IXVANOR.BLL.tdb.bllClientInfo.Update(strClientmodel);
                         tMessage.ShowMsg("退回成功。");
                         LoadGrid();
                     }
