@@ -86,10 +86,11 @@ namespace IXVANOR.ClientInfo
                         DataTable _dtLog = tdb.dbSQLRemote.Query_dt(sql);
 
                         sql = "update tblClientYYList set fIsNew='0',fSyncLastModifyDate='" + Utils.GetDateTimeF() + "' where fClientID='" + SqlValue(dgData.CurrentRow.Cells["客户ID"].Value.ToString()) + "'";
+                        sqlList.Add(sql);
 
-                        // Only the request-closing statements run inside this transaction. The
-                        // appointment, customer and project writes below run afterwards as
-                        // separate calls.
+                        // Only the request-closing and appointment-reset statements run inside
+                        // this transaction. The new appointment, customer and project writes below
+                        // run afterwards as separate calls.
                         if (tdb.dbSQLRemote.ExecuteSqlTran(sqlList) > 0)
                         {
                             tMessage.ShowMsg("审核成功。");
