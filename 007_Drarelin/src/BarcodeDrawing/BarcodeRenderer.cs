@@ -185,13 +185,13 @@ namespace BarcodeDrawing
                         p.Alignment = System.Drawing.Drawing2D.PenAlignment.Center;
 
                         g.DrawLine(p, barcodeRegion.Left, barcodeRegion.Top,
-                            barcodeRegion.Width, barcodeRegion.Top);
-                        g.DrawLine(p, barcodeRegion.Left, barcodeRegion.Height,
-                            barcodeRegion.Width, barcodeRegion.Height);
+                            barcodeRegion.Right, barcodeRegion.Top);
+                        g.DrawLine(p, barcodeRegion.Left, barcodeRegion.Bottom,
+                            barcodeRegion.Right, barcodeRegion.Bottom);
                         g.DrawLine(p, barcodeRegion.Left, barcodeRegion.Top,
-                            barcodeRegion.Left, barcodeRegion.Height);
-                        g.DrawLine(p, barcodeRegion.Width, barcodeRegion.Top,
-                            barcodeRegion.Width, barcodeRegion.Height);
+                            barcodeRegion.Left, barcodeRegion.Bottom);
+                        g.DrawLine(p, barcodeRegion.Right, barcodeRegion.Top,
+                            barcodeRegion.Right, barcodeRegion.Bottom);
                     }
 
                     break;
@@ -267,13 +267,14 @@ namespace BarcodeDrawing
 
                                 g.DrawLine(p2, locationX, barcodeRegion.Top + barcodeRegion.Height,
                                     locationX, barcodeRegion.Top + barcodeRegion.Height / 2);
+
+                                rightPosition = locationX + space;
                             }
 
-                            // The separator is placed with a stride of segment*penTime, so for
-                            // PostNet consecutive separators are two slots apart and most fall
-                            // beyond the region after half the bits.
+                            // The separator is placed with a stride of one slot, at the end of
+                            // each slot.
                             locationX = barcodeRegion.Left +
-                                j * (segment * penTime) +
+                                j * segment +
                                 leftSpace + segment + 1;
 
                             if (leftPosition == 0)
@@ -283,8 +284,6 @@ namespace BarcodeDrawing
 
                             g.DrawLine(p1, locationX, barcodeRegion.Top,
                                 locationX, barcodeRegion.Top + barcodeRegion.Height);
-
-                            rightPosition = locationX + space;
                         }
 
                         if (bit[j] == '1')
@@ -571,7 +570,7 @@ namespace BarcodeDrawing
                             }
 
                             locationY = barcodeRegion.Top +
-                                j * (segment * penTime) +
+                                j * segment +
                                 leftSpace + segment + 1;
 
                             if (topPosition == 0)
@@ -581,8 +580,6 @@ namespace BarcodeDrawing
 
                             g.DrawLine(p1, barcodeRegion.Left, locationY,
                                 barcodeRegion.Left + barcodeRegion.Width, locationY);
-
-                            bottomPosition = locationY + space;
                         }
 
                         if (bit[j] == '1')
