@@ -62,9 +62,9 @@ namespace Codabar
 			// during Encode.
 			InitPatterns();
 
-            // The whole untrimmed text is encoded, start and stop included; a character with no
+            // The trimmed text is encoded, start and stop included; a character with no
             // table entry makes the lookup null and ToString then throws.
-            foreach (char c in sourceText)
+            foreach (char c in sourceText.Trim())
             {
                 index += patterns[c].ToString();
                 index += Resources2.StringTable.rDGeK9mQ9ed(7520);
