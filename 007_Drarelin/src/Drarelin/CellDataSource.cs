@@ -61,11 +61,15 @@ namespace Drarelin
                 {
                     return;
                 }
-                // Clearing the source sets only the field: the cached table from the previous
-                // source is kept and the report is not notified.
+                // Clearing the source also drops the cached table and notifies the report.
                 if (value == null)
                 {
                     _dataSource = null;
+                    this.SetDataTable(null);
+                    if (this.ContextReport != null)
+                    {
+                        this.ContextReport.NotifyChanged("CellDataSource.DataSource", false);
+                    }
                     return;
                 }
                 // The type check runs before the field is written, so a rejected value leaves the
