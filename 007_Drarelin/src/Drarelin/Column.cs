@@ -410,9 +410,9 @@ namespace Drarelin
 							{
 								if ( string.Compare( s , oldName ) == 0 )
 								{
-									// String.Replace swaps every occurrence of the old name in the
-									// text, including inside longer names or string literals.
-									syntax = syntax.Replace( oldName , newName );
+									// Only whole-name occurrences of the old name outside quoted
+									// literals are replaced.
+									syntax = ReplaceName( syntax , oldName , newName );
 								}
 							}
 							// This writes the field directly rather than through the property, and
@@ -424,6 +424,35 @@ namespace Drarelin
 				}
 			}
 			lst.Clear();
+		}
+
+		private static string ReplaceName( string text , string oldName , string newName )
+		{
+			// A name is bounded as the formula parser reads it: letters, digits, '_', '.' and CJK.
+			Predicate<char> namePart = c => char.IsLetterOrDigit( c ) || c == '_' || c == '.' || c > 0x2E80;
+			System.Text.StringBuilder sb = new System.Text.StringBuilder();
+			char quote = '\0';
+			int i = 0;
+			while ( i < text.Length )
+			{
+				char ch = text[i];
+				if ( quote != '\0' )
+				{
+					if ( ch == quote ) quote = '\0';
+				}
+				else if ( ch == '"' || ch == '\'' ) quote = ch;
+				else if ( oldName.Length > 0 && string.CompareOrdinal( text , i , oldName , 0 , oldName.Length ) == 0
+					&& ( i == 0 || !namePart( text[i - 1] ) )
+					&& ( i + oldName.Length >= text.Length || !namePart( text[i + oldName.Length] ) ) )
+				{
+					sb.Append( newName );
+					i += oldName.Length;
+					continue;
+				}
+				sb.Append( ch );
+				i++;
+			}
+			return sb.ToString();
 		}
 
 		#endregion
