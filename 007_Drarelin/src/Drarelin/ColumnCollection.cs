@@ -100,10 +100,10 @@ namespace Drarelin
 			}
 
 			// Every column is checked before any is inserted. One rejected column (null or a
-			// duplicate name) cancels the whole range.
+			// duplicate name) cancels the whole range. Unnamed columns are named on insertion.
 			for (int i = 0; i < columns.Length; i++)
 			{
-				if (!this.ProcessAnInsertedColumn(columns[i]))
+				if (columns[i] == null || (!string.IsNullOrEmpty(columns[i].ColumnName) && !this.ProcessAnInsertedColumn(columns[i])))
 				{
 					return;
 				}
