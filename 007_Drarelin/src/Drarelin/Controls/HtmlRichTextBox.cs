@@ -78,6 +78,8 @@ namespace Drarelin.Controls
                 return;
             }
 
+            base.OnTextChanged(e);
+
             // A paste may span several lines, so the whole text is recoloured instead of only the
             // current line.
             if (_pasting)
