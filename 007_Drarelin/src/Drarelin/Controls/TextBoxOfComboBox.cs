@@ -156,8 +156,7 @@ namespace Drarelin.Controls
 
                 if (!rect.Contains(e.X, e.Y))
                 {
-                    // Once started, the drag stays active for the rest of this box's life; nothing
-                    // shown ever clears _isDragging.
+                    // Once started, the drag stays active until the left button is released.
                     this._isDragging = true;
 
                     // Moves are relayed to the owner as raw WM_MOUSEMOVE messages, with
@@ -188,6 +187,7 @@ namespace Drarelin.Controls
                 {
                     WindowMessages.SendMessage(Owner.Handle, WindowMessages.WM_LBUTTONUP,
                         0, WindowMessages.MakeLParam(e.X, e.Y));
+                    this._isDragging = false;
                 }
             }
         }
