@@ -111,6 +111,7 @@ namespace Drarelin.Controls
             if (e.Button == MouseButtons.Left && this._isMove)
             {
                 Win32Messaging.WindowMessages.SendMessage(this.Owner.Handle, 0x202, 0, Win32Messaging.WindowMessages.MakeLParam(e.X, e.Y));
+                this._isMove = false;
             }
         }
 
