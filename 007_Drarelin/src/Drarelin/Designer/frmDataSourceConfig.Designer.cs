@@ -282,6 +282,7 @@ namespace Drarelin.Designer
 					{
 						MessageBox.Show("第 " + row.ToString() + " 行：列名不能为空", "通知", MessageBoxButtons.OK, MessageBoxIcon.Information);
 						report1.SetCurrentCell(cell);
+						this.DialogResult = System.Windows.Forms.DialogResult.None;
 						return;
 					}
 					cell = report1[row, "colSrc"];
@@ -289,6 +290,7 @@ namespace Drarelin.Designer
 					{
 						MessageBox.Show("第 " + row.ToString() + " 行：数据源不能为空", "通知", MessageBoxButtons.OK, MessageBoxIcon.Information);
 						report1.SetCurrentCell(cell);
+						this.DialogResult = System.Windows.Forms.DialogResult.None;
 						return;
 					}
 				}
