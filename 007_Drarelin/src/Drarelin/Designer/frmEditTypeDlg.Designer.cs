@@ -472,7 +472,7 @@ namespace Drarelin.Designer
                 }
                 index++;
                 this._grvTypes[index, "colSel"].Value = 1;
-                this._grvTypes[index, "colType"].Value = value.FullName;
+                this._grvTypes[index, "colType"].Value = value.AssemblyQualifiedName;
             }
         }
         #endregion
