@@ -117,7 +117,7 @@ namespace Drarelin.Designer
 			this.m_rbtnLandscape.Size = new Size(0x52, 0x13);
 			this.m_rbtnLandscape.TabIndex = 1;
 			this.m_rbtnLandscape.TabStop = true;
-			this.m_rbtnLandscape.Text = "纵向(&V)";
+			this.m_rbtnLandscape.Text = "横向(&H)";
 			this.m_rbtnLandscape.UseVisualStyleBackColor = true;
 			this.m_rbtnPortrait.AutoSize = true;
 			this.m_rbtnPortrait.Location = new Point(0x2b, 0x29);
@@ -126,7 +126,7 @@ namespace Drarelin.Designer
 			this.m_rbtnPortrait.Size = new Size(0x52, 0x13);
 			this.m_rbtnPortrait.TabIndex = 0;
 			this.m_rbtnPortrait.TabStop = true;
-			this.m_rbtnPortrait.Text = "横向(&H)";
+			this.m_rbtnPortrait.Text = "纵向(&V)";
 			this.m_rbtnPortrait.UseVisualStyleBackColor = true;
 			this.m_ctlMargins.Controls.Add(this.m_ctlBottom);
 			this.m_ctlMargins.Controls.Add(this.label6);
@@ -155,7 +155,7 @@ namespace Drarelin.Designer
 			this.label6.Name = "label6";
 			this.label6.Size = new Size(0x2e, 15);
 			this.label6.TabIndex = 5;
-			this.label6.Text = "左(&∶)";
+			this.label6.Text = "下(&B)";
 			this.m_ctlTop.Location = new Point(0x4c, 0x66);
 			this.m_ctlTop.Margin = new Padding(4);
 			this.m_ctlTop.Name = "m_ctlTop";
@@ -167,7 +167,7 @@ namespace Drarelin.Designer
 			this.label2.Name = "label2";
 			this.label2.Size = new Size(0x2e, 15);
 			this.label2.TabIndex = 3;
-			this.label2.Text = "下(&B)*";
+			this.label2.Text = "上(&T)*";
 			this.m_ctlRight.Location = new Point(0xe9, 0x2a);
 			this.m_ctlRight.Margin = new Padding(4);
 			this.m_ctlRight.Name = "m_ctlRight";
