@@ -619,14 +619,20 @@ namespace Drarelin.Designer
                     // size to revert to.
                     this.lastFilePath = size.ToString();
                     reportDesign1.BeginUpdate();
-                    foreach (Cell cell in reportDesign1.SelectedCells)
+                    try
                     {
-                        // float.TryParse accepts zero and negative values, and the Font
-                        // constructor can throw on them. Such an exception goes to the catch below
-                        // and shows a message.
-                        cell.Font = new Font(cell.PaintFont.FontFamily, size, cell.PaintFont.Style);
+                        foreach (Cell cell in reportDesign1.SelectedCells)
+                        {
+                            // float.TryParse accepts zero and negative values, and the Font
+                            // constructor can throw on them. Such an exception goes to the catch below
+                            // and shows a message.
+                            cell.Font = new Font(cell.PaintFont.FontFamily, size, cell.PaintFont.Style);
+                        }
                     }
-                    reportDesign1.EndUpdate();
+                    finally
+                    {
+                        reportDesign1.EndUpdate();
+                    }
                     isDirty = true;
                     cellPropertyGrid.Refresh();
                 }
