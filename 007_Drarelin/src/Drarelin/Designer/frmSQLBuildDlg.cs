@@ -378,11 +378,11 @@ namespace Drarelin.Designer
             GeneratorDt = new DataTable();
             GeneratorDt.Columns.Add("Text", typeof(string));
             GeneratorDt.Rows.Add("是");
-            GeneratorDt.Rows.Add(">");
-            GeneratorDt.Rows.Add(">=");
-            GeneratorDt.Rows.Add("<");
-            GeneratorDt.Rows.Add("<=");
-            GeneratorDt.Rows.Add("空");
+            GeneratorDt.Rows.Add("SUM");
+            GeneratorDt.Rows.Add("AVG");
+            GeneratorDt.Rows.Add("MAX");
+            GeneratorDt.Rows.Add("MIN");
+            GeneratorDt.Rows.Add("COUNT");
 
             // 添加指定结果集生成器到列  
             this.report.CellDataSource.Add(new CellDataSource("ConditionList", resultDt, null, "Text", "Text"));
@@ -754,8 +754,8 @@ namespace Drarelin.Designer
                 {
                     // With grouping off, every included row is written as Table.Column. With
                     // grouping on, only rows whose Check is "是" stay plain. Any other Check value
-                    // is written as a call around the field, e.g. Check ">=" on Orders.Qty gives
-                    // ">=(Orders.Qty)".
+                    // is written as a call around the field, e.g. Check "SUM" on Orders.Qty gives
+                    // "SUM(Orders.Qty)".
                     if (!toolStripButton1.Checked || (toolStripButton1.Checked && this.report[c, "Check"].Value.ToString() == "是"))
                     {
                         if (index1 == 0)
