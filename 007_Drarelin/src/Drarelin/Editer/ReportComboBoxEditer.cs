@@ -225,6 +225,7 @@ namespace Drarelin.Editer
                 if (startSelect)
                 {
                     ContextCell.ContextReport.SelectionCellStopFromEditer();
+                    startSelect = false;
                 }
             }
         }
