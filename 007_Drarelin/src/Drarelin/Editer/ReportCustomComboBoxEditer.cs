@@ -194,9 +194,12 @@ namespace Drarelin.Editer
         {
             base.OnMouseUp(e);
             // Stops the grid selection only if a drag selection was started; isselectioning is
-            // never reset here.
+            // then reset.
             if (e.Button == MouseButtons.Left && isselectioning)
+            {
                 this.ContextCell.ContextReport.SelectionCellStopFromEditer();
+                isselectioning = false;
+            }
         }
         #endregion
     }
