@@ -197,6 +197,7 @@ namespace Drarelin.Editer
             // Selection is stopped only if this control started one.
             if (e.Button == MouseButtons.Left && mIsRaisedMouseMove)
             {
+                mIsRaisedMouseMove = false;
                 ContextCell.ContextReport.SelectionCellStopFromEditer();
             }
         }  
