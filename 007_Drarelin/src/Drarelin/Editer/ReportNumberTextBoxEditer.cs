@@ -196,6 +196,7 @@ namespace Drarelin.Editer
             // Selection is stopped only if the drag had left the margin.
             if (e.Button == MouseButtons.Left && flag)
             {
+                flag = false;
                 this.ContextCell.ContextReport.SelectionCellStopFromEditer();
             }
         }
