@@ -154,6 +154,7 @@ namespace Drarelin.Editer
             if (e.Button == MouseButtons.Left && mIsDragg)
             {
                 ContextCell.ContextReport.SelectionCellStopFromEditer();
+                mIsDragg = false;
             }
         }
 
