@@ -75,11 +75,15 @@ namespace Drarelin.Editer
         /// </summary>
         public void InitEditControlValue()
         {
-            // When the cell is null, Text is not assigned here and keeps whatever it already held.
+            // When the cell is null, Text is cleared so no earlier text remains.
             this.oldValue = ContextCell.Value;
             if (!ContextCell.IsNullValue)
             {
                 this.Text = this.oldValue.ToString();
+            }
+            else
+            {
+                this.Text = string.Empty;
             }
             this.Font = ContextCell.Font;
             // SelectAll before Select so the first keystroke replaces the whole existing text.
@@ -199,6 +203,7 @@ namespace Drarelin.Editer
                 if (startSelect)
                 {
                     ContextCell.ContextReport.SelectionCellStopFromEditer();
+                    startSelect = false;
                 }
             }
         }
