@@ -867,7 +867,7 @@ namespace Drarelin.Export
             lstPropertyType_Cell.Add(typeof(ImageFillMode));
             lstPropertyType_Cell.Add(typeof(System.String));
             lstPropertyType_Cell.Add(typeof(System.String));
-            lstPropertyType_Cell.Add(typeof(System.Boolean));
+            lstPropertyType_Cell.Add(typeof(System.Int32));
             lstPropertyType_Cell.Add(typeof(System.Int32));
             lstPropertyType_Cell.Add(typeof(System.Int32));
             lstPropertyType_Cell.Add(typeof(System.Int32));
@@ -1381,8 +1381,8 @@ namespace Drarelin.Export
                 XMLDoc.XmlResolver = null;
                 XMLDoc.Load(fileName);
 
-                // First pass: only the cell data sources are loaded, so they are already in target
-                // before the second pass sets any other property.
+                // First pass: only the cell data sources and columns are loaded, so they are already
+                // in target before the second pass sets any other property.
                 foreach (XmlNode xNode in XMLDoc.ChildNodes)
                 {
                     if (xNode.Name == "GscReport")
@@ -1401,6 +1401,14 @@ namespace Drarelin.Export
                                     foreach (CellDataSource _cellDataSourceItem in celldataSourceCollection)
                                     {
                                         target.CellDataSource.Add(_cellDataSourceItem);
+                                    }
+                                }
+                                else if (reflectType == typeof(ColumnCollection))
+                                {
+                                    columnCollection = OpenGyrFile_ColumnCollection(_child, target);
+                                    foreach (Column _childColumn in columnCollection)
+                                    {
+                                        target.Columns.Add(_childColumn);
                                     }
                                 }
                             }
@@ -1430,7 +1438,7 @@ namespace Drarelin.Export
                                 value = null;
 
                                 // Already loaded by the first pass.
-                                if (reflectType == typeof(CellDataSourceCollection))
+                                if ((reflectType == typeof(CellDataSourceCollection)) || (reflectType == typeof(ColumnCollection)))
                                 {
                                     continue;
                                 }
@@ -1496,9 +1504,8 @@ namespace Drarelin.Export
                                 }
                                 else if (reflectType == typeof(ColumnCollection))
                                 {
-                                    // Items are appended to target.Columns as they are read. Rows
-                                    // whose element comes earlier in the file only see the columns
-                                    // loaded before them.
+                                    // Items are appended to target.Columns as they are read. Columns
+                                    // are loaded by the first pass, so rows see every column.
                                     columnCollection = OpenGyrFile_ColumnCollection(_child, target);
                                     foreach (Column _childColumn in columnCollection)
                                     {
