@@ -1077,7 +1077,7 @@ namespace Drarelin
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(100, 29);
             this.btnCancel.TabIndex = 6;
-            this.btnCancel.Text = "清除设置";
+            this.btnCancel.Text = "过滤条件设置";
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
@@ -1089,7 +1089,7 @@ namespace Drarelin
             this.btnSet.Name = "btnSet";
             this.btnSet.Size = new System.Drawing.Size(100, 29);
             this.btnSet.TabIndex = 7;
-            this.btnSet.Text = "过滤条件设置";
+            this.btnSet.Text = "清除设置";
             this.btnSet.UseVisualStyleBackColor = true;
             this.btnSet.Click += new System.EventHandler(this.btnSet_Click);
             // 
