@@ -17,8 +17,8 @@ namespace Drarelin.Numbering
 
         private string ValidateAndEncode()
         {
-            // The text must start with "0031" and contain digits only.
-            if (!sourceText.StartsWith("0031"))
+            // The text must start with "45" or "49" and contain digits only.
+            if (!sourceText.StartsWith("45") && !sourceText.StartsWith("49"))
                 ReportError("1娣ф澏鈞忛㎧븳鋏鼍홵鋹䁟盳姕㥦迶짭");
             if (!Drarelin.Library.Helpers.CheckNumericOnly(sourceText))
                 ReportError("2娣ф澏鈞忛㎧븳鋏鼍홵句趶䜾");
