@@ -880,7 +880,7 @@ namespace Drarelin.Print
                 {
                     continue;
                 }
-                if (columnLeft + columnWidth > this.mRectTotalBound.Right)
+                if (possibleLastColumn != -1 && columnLeft + columnWidth > this.mRectTotalBound.Right)
                 {
                     moreColumn = true;
                     break;
@@ -1054,7 +1054,7 @@ namespace Drarelin.Print
                 {
                     continue;
                 }
-                if (columnLeft + columnWidth > this.mRectTotalBound.Right)
+                if (columnLeft > this.mRectTotalBound.Left && columnLeft + columnWidth > this.mRectTotalBound.Right)
                 {
                     totalColumnPages++;
                     columnLeft = this.mRectTotalBound.Left;
@@ -1116,7 +1116,7 @@ namespace Drarelin.Print
                 {
                     continue;
                 }
-                if (columnLeft + columnWidth > this.mRectTotalBound.Right)
+                if (columnLeft > this.mRectTotalBound.Left && columnLeft + columnWidth > this.mRectTotalBound.Right)
                 {
                     totalColumnPages++;
                     columnLeft = this.mRectTotalBound.Left;
@@ -1188,7 +1188,7 @@ namespace Drarelin.Print
                     {
                         continue;
                     }
-                    if (columnLeft + columnWidth > this.mRectTotalBound.Right)
+                    if (paintWidth > 0 && columnLeft + columnWidth > this.mRectTotalBound.Right)
                     {
                         break;
                     }
@@ -1255,7 +1255,7 @@ namespace Drarelin.Print
                     {
                         continue;
                     }
-                    if (columnLeft + tmpWidth > this.mRectTotalBound.Right)
+                    if (rowWidth > 0 && columnLeft + tmpWidth > this.mRectTotalBound.Right)
                     {
                         break;
                     }
@@ -1321,7 +1321,7 @@ namespace Drarelin.Print
                     {
                         continue;
                     }
-                    if (columnLeft + tmpWidth > this.mRectTotalBound.Right)
+                    if (rowWidth > 0 && columnLeft + tmpWidth > this.mRectTotalBound.Right)
                     {
                         break;
                     }
@@ -1556,7 +1556,7 @@ namespace Drarelin.Print
                             {
                                 continue;
                             }
-                            if (left + width > this.mRectTotalBound.Right)
+                            if (left > this.mRectTotalBound.Left && left + width > this.mRectTotalBound.Right)
                             {
                                 continue;
                             }
