@@ -858,6 +858,7 @@ namespace Drarelin
 
                         }
 
+                        Font baseFont = drawFont;
                         if (cell.TextFormat == TextFormat.ShrinkToFit)
                         {
                             if (cell.CellDrawMode == CellDrawMode.Default)
@@ -883,6 +884,7 @@ namespace Drarelin
                                         if (coFontSizeExpand <= 0) { break; }
 
 
+                                        if (drawFont != baseFont) { drawFont.Dispose(); }
                                         drawFont = new Font(cell.PaintFont.FontFamily, coFontSizeExpand, cell.PaintFont.Style);
                                     }
                                 }
@@ -890,6 +892,7 @@ namespace Drarelin
                         }
 
                         Renderer.DrawString(g, cellBounds, cell.FormatValue, drawFont, foreColor, sf);
+                        if (drawFont != baseFont) { drawFont.Dispose(); }
                     }
                 }
 
