@@ -372,6 +372,7 @@ namespace Drarelin
                                 }
                                 if (insert)
                                 {
+                                    groupFooterInserted[groupNodeList.IndexOf(parentNode)] = true;
                                     foreach (Row groupFooter in parentNode.GroupFooterRows)
                                     {
                                         Rows.Insert(tIndex, groupFooter);
