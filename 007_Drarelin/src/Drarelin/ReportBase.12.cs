@@ -270,6 +270,7 @@ namespace Drarelin
                     strExp = GroupInfos[g].GroupExpression;
                     if (string.IsNullOrEmpty(strExp))
                     {
+                        row.TagItems.Add(null);
                         continue;
                     }
                     strExp = strExp.Trim();
@@ -282,12 +283,13 @@ namespace Drarelin
                     strExp = strExp.Substring(1);
                     if (string.IsNullOrEmpty(strExp))
                     {
+                        row.TagItems.Add(null);
                         continue;
                     }
 
                     //计算表达式的值
                     Drarelin.Library.Formula.FormulaElement element = this.GetCalcMgr().EvaluateExpression(strExp, r, g);
-                    // This adds one value for each non-empty group expression, in group order.
+                    // This adds one value for each group, in group order; empty expressions add null.
                     row.TagItems.Add(element.Value);
                 }
             }
@@ -302,9 +304,7 @@ namespace Drarelin
             groupNodeList.Clear();
             //取得组定义值类型
             List<ColumnValueType> gtypes = GetGroupValueTypes();
-            // gtypes gets an entry only for groups that have at least one non-null value. An
-            // all-null group produces no column, so later column names gN can fail to line up with
-            // group indexes.
+            // gtypes gets one entry per group, so column names gN line up with group indexes.
             if (gtypes.Count == 0)
             {
                 return;
@@ -381,10 +381,8 @@ namespace Drarelin
                 key = string.Empty;
                 for (int i = 0; i < GroupInfos.Count; i++)
                 {
-                    // TagItems is indexed for every entry of GroupInfos, but
-                    // EvaluateGroupExpressions skips groups with an empty expression without
-                    // adding a value. After such a skip the indexes shift, or run past the end of
-                    // TagItems.
+                    // TagItems is indexed for every entry of GroupInfos;
+                    // EvaluateGroupExpressions adds null for groups with an empty expression.
                     val = row.TagItems[i];
                     key += Helpers.IsNullValue(val) ? string.Empty : val.ToString();
                     key += " "; //关键用空格隔离
@@ -919,12 +917,13 @@ namespace Drarelin
         internal List<ColumnValueType> GetGroupValueTypes()
         {
             // For each group, the type comes from the first detail row whose value is non-null. A
-            // group whose values are all null adds no entry, so the returned list can be shorter
-            // than GroupInfos.
+            // group whose values are all null is typed as String, so the returned list matches
+            // GroupInfos.
             List<ColumnValueType> types = new List<ColumnValueType>();
             object obj;
             for (int i = 0; i < GroupInfos.Count; i++)
             {
+                int typeCount = types.Count;
                 foreach (Row row in this.Rows)
                 {
                     if (row.Band == Band.Detail)
@@ -947,6 +946,10 @@ namespace Drarelin
                             break;
                         }
                     }
+                }
+                if (types.Count == typeCount)
+                {
+                    types.Add(ColumnValueType.String);
                 }
             }
             return types;
