@@ -187,9 +187,9 @@ namespace Drarelin {
                         } else {
 
                             //先清除所有GroupNode节点的DetailRows集合原有的行，避免多次过滤后行重复
-                            foreach (Row t in filterDetailRows) {
-                                item = t.GroupNode;
-                                // The DetailRows of every group node touched by a filtered row,
+                            foreach (GroupNode t in groupNodeList) {
+                                item = t;
+                                // The DetailRows of every group node,
                                 // and of all its ancestors, are emptied before any row is added
                                 // back. Clearing and adding in one loop would wipe rows already
                                 // added by a sibling. Skipping the clear would pile up duplicates
@@ -214,7 +214,7 @@ namespace Drarelin {
                             }
 
                             // curOutputed runs parallel to groupNodeList. An entry becomes true
-                            // once that leaf node has written its detail and footer rows.
+                            // once that node has written its footer rows.
                             curOutputed = new List<bool>();
                             foreach (GroupNode node in groupNodeList) {
                                 curOutputed.Add(false);
@@ -246,16 +246,17 @@ namespace Drarelin {
                                     while (tempGroupNode != null) {
                                         outputFooter = true;
                                         foreach (GroupNode node1 in tempGroupNode.GroupNodes) {
-                                            // A parent's footer is written only when none of its
-                                            // child nodes is marked output. groupNodeList must
+                                            // A parent's footer is written only when all of its
+                                            // child nodes are marked output. groupNodeList must
                                             // hold each child node, because IndexOf returns -1 for
                                             // a missing node and the indexer then throws.
-                                            if (curOutputed[groupNodeList.IndexOf(node1)]) {
+                                            if (!curOutputed[groupNodeList.IndexOf(node1)]) {
                                                 outputFooter = false;
                                                 break;
                                             }
                                         }
                                         if (outputFooter) {
+                                            curOutputed[groupNodeList.IndexOf(tempGroupNode)] = true;
                                             foreach (Row row in tempGroupNode.GroupFooterRows) {
                                                 Rows.Insert(i, row);
                                                 i++;
@@ -422,8 +423,8 @@ namespace Drarelin {
             DataRow newRow;
             Cell Cell;
             // The rebuild reads rowCache instead of Rows, so rows removed by an earlier filter
-            // still go into the table. rowIndex only moves forward for visible detail rows, so it
-            // matches the rowCache index only while every cached row is a visible detail row.
+            // still go into the table. rowIndex moves forward for every cached row, so it always
+            // matches the rowCache index.
             foreach (Row row in rowCache) {
                 if (row.Band == Band.Detail && row.Visible) {
                     newRow = dataTable.NewRow();
@@ -461,8 +462,8 @@ namespace Drarelin {
                     }
                     newRow[Constant.F.V6NFJaLvTMek780OYSL] = rowIndex;
                     dataTable.Rows.Add(newRow);
-                    rowIndex++;
                 }
+                rowIndex++;
             }
         }
 
@@ -566,13 +567,11 @@ namespace Drarelin {
             Column col;
             ColumnValueType type;
             Cell cell;
-            // With no detail rows, only visible columns add a type. With detail rows, every column
-            // adds one, so index j no longer lines up with the column in the first case.
+            // With or without detail rows, every column adds one type, so index j lines up with
+            // the column.
             if (firstDetailRow == null) {
                 foreach (Column col1 in Columns) {
-                    if (col1.Visible) {
-                        ColumnValueTypes.Add(col1.CellValueType);
-                    }
+                    ColumnValueTypes.Add(col1.CellValueType);
                 }
             } else {
                 for (int j = 0; j < ColumnCount; j++) {
@@ -600,8 +599,8 @@ namespace Drarelin {
                             }
                         }
                     }
-                    // Column types other than String, Number or DateTime add nothing. Later lists
-                    // indexed by column number then shift.
+                    // Column types other than String, Number or DateTime are added as they are, so
+                    // later lists indexed by column number stay aligned.
                     if (type == ColumnValueType.String || type == ColumnValueType.Number) {
                         ColumnValueTypes.Add(type);
                     } else if (type == ColumnValueType.DateTime) {
@@ -611,6 +610,8 @@ namespace Drarelin {
                         } else {
                             ColumnValueTypes.Add(ColumnValueType.String);
                         }
+                    } else {
+                        ColumnValueTypes.Add(type);
                     }
                 }
             }
