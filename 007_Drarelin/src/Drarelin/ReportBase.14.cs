@@ -130,7 +130,7 @@ namespace Drarelin
                         }
                         else if (rows.Count == 0)
                         {
-                            if (this.IsLoadDetailRowsInitialize)
+                            if (document.IsLoadDetailRowsInitialize)
                             {
                                 foreach (Row r in this.DetailRows)
                                 {
