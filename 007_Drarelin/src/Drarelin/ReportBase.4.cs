@@ -134,6 +134,7 @@ namespace Drarelin
               using (MemoryStream stream = new MemoryStream())
               {
                 chart.SaveImage(stream, ImageFormat.Jpeg);
+                stream.Position = 0;
                 using (Image image = Image.FromStream(stream))
                 {
                   float x = 0, y = 0;
