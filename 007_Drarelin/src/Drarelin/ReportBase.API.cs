@@ -632,7 +632,7 @@ namespace Drarelin
             Timing.TraceWriter.WriteMessage(StringPool.StringLookup.Get(86200) + tag + StringPool.StringLookup.Get(146456) + recalculate.ToString() + StringPool.StringLookup.Get(146506));
 
             // Charts are hidden before the repaint, and LayoutCharts repositions them afterwards.
-            // If only a partial rectangle is invalidated, they stay hidden.
+            // This also happens when only a partial rectangle is invalidated.
             foreach (System.Windows.Forms.DataVisualization.Charting.Chart item in charts)
             {
                 item.Visible = false;
@@ -655,6 +655,7 @@ namespace Drarelin
             else
             {
                 Invalidate(invalidateRect, false);
+                LayoutCharts();
             }
 
             isScrolling = false;
