@@ -72,7 +72,7 @@ namespace Drarelin.Serializable
             }
             try
             {
-                Object objMergeSameItem = info.GetValue("@Fixed", typeof(Object));
+                Object objMergeSameItem = info.GetValue("@MergeSameItem", typeof(Object));
                 if (objMergeSameItem != null)
                 {
                     this.mergeSameItem = (bool)objMergeSameItem;
@@ -145,6 +145,14 @@ namespace Drarelin.Serializable
 			else
 			{
 				info.AddValue("@HideSameItem", this.HideSameItem);
+			}
+			if (this.mergeSameItem == false)
+			{
+				info.AddValue("@MergeSameItem", (object)null);
+			}
+			else
+			{
+				info.AddValue("@MergeSameItem", this.mergeSameItem);
 			}
 			#endregion
 		}
