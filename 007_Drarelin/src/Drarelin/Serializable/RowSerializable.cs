@@ -115,15 +115,15 @@ namespace Drarelin.Serializable
             }
             
 
-            // The value saved is the property, so a hidden or collapsed row saves 0, not its
-            // stored height.
-            if (Height == 32)
+            // The value saved is the field, so a hidden or collapsed row keeps its stored
+            // height.
+            if (height == 32)
             {
                 info.AddValue(Keyword.Height, null);
             }
             else
             {
-                info.AddValue(Keyword.Height,  Height);
+                info.AddValue(Keyword.Height,  height);
             }
 
 
