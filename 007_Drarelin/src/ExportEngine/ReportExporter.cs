@@ -199,7 +199,12 @@ namespace ExportEngine
                                 }
                                 else
                                 {
-                                    sLine += cell.FormatValue;
+                                    string sValue = cell.FormatValue;
+                                    if (sSeparator == "," && sValue != null && (sValue.Contains(",") || sValue.Contains("\"")))
+                                    {
+                                        sValue = "\"" + sValue.Replace("\"", "\"\"") + "\"";
+                                    }
+                                    sLine += sValue;
                                 }
                             }
                         }
@@ -393,14 +398,13 @@ namespace ExportEngine
             // named sheet is replaced.
             if (File.Exists(sFileName) == true)
             {
-                using (FileStream fsInput = new FileStream(sFileName, FileMode.Open, FileAccess.Read))
+                using (FileStream fsInput = new FileStream(sFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     POIFSFileSystem poifs = new POIFSFileSystem(fsInput);
                     {
                         HSSFWorkbook workbook = new HSSFWorkbook(poifs);
-                        // OpenOrCreate does not truncate; if the new workbook is shorter than the
-                        // old file, bytes from the old file remain at the end.
-                        using (FileStream fsOutput = new FileStream(sFileName, FileMode.OpenOrCreate, FileAccess.Write))
+                        // Create truncates the file, so no bytes from the old file remain at the end.
+                        using (FileStream fsOutput = new FileStream(sFileName, FileMode.Create, FileAccess.Write))
                         {
                             sErr = WriteWorkbook(sFileName, sSheetName, workbook, fsOutput);
                             fsOutput.Close();
@@ -460,6 +464,7 @@ namespace ExportEngine
                 // index 10 upward; the counter restarts for every workbook.
                 customColorCount = 10;
                 cellStyles.Clear();
+                excelDataFormat = null;
                 int sheetNo = 0;
                 int rowIndex = 0;
                 int columnIndex = 0;
@@ -624,13 +629,15 @@ namespace ExportEngine
                     using (System.IO.MemoryStream mStream = new System.IO.MemoryStream())
                     {
                         ContextReport.charts[index].SaveImage(mStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        mStream.Position = 0;
                         Image image = Image.FromStream(mStream);
                         if (image != null)
                         {
-                            // The chart anchor uses report column and row indexes directly, and
-                            // its end row is one past the last chart row so the picture covers the
-                            // whole last row.
-                            HSSFClientAnchor anchor = new HSSFClientAnchor(4, 4, 1023, 0, ContextReport.ChartStartColumns[index], ContextReport.ChartStartRows[index], ContextReport.ChartEndColumns[index], ContextReport.ChartEndRows[index] + 1);
+                            // The chart anchor starts at the current sheet row and visible column
+                            // and spans as many rows and columns as in the report, and its end row
+                            // is one past the last chart row so the picture covers the whole last
+                            // row.
+                            HSSFClientAnchor anchor = new HSSFClientAnchor(4, 4, 1023, 0, columnIndex, rowIndex, columnIndex + ContextReport.ChartEndColumns[index] - ContextReport.ChartStartColumns[index], rowIndex + ContextReport.ChartEndRows[index] - ContextReport.ChartStartRows[index] + 1);
 
                             drawingPatriarch.CreatePicture(anchor, workbook.AddPicture(Helpers.ImageToBytes(image), NPOI.SS.UserModel.PictureType.JPEG));
                             image.Dispose();
@@ -670,7 +677,7 @@ namespace ExportEngine
                                 Image image = cell.Value as Image;
                                 if (image != null)
                                 {
-                                    HSSFClientAnchor anchorImage = new HSSFClientAnchor(4, 4, 1023, 255, cell.MergeStartColumnIndex, cell.MergeStartRowIndex, cell.MergeEndColumnIndex, cell.MergeEndRowIndex);
+                                    HSSFClientAnchor anchorImage = new HSSFClientAnchor(4, 4, 1023, 255, columnIndex, rowIndex, columnIndex + cell.MergeEndColumnIndex - cell.MergeStartColumnIndex, rowIndex + cell.MergeEndRowIndex - cell.MergeStartRowIndex);
                                     drawingPatriarch.CreatePicture(anchorImage, workbook.AddPicture(Helpers.ImageToBytes(image), NPOI.SS.UserModel.PictureType.PNG));
                                 }
                                 break;
@@ -684,7 +691,7 @@ namespace ExportEngine
                                         image = Drarelin.QRCodeHandler.CreateQRCode(cell.Value.ToString(), QRCodeEncoder.ENCODE_MODE.BYTE, QRCodeEncoder.ERROR_CORRECTION.M, 0, 1, qrCodeLength, QRCodeBase.AnchorMode.MiddleCenter);
                                         if (image != null)
                                         {
-                                            HSSFClientAnchor anchorImage = new HSSFClientAnchor(4, 4, 1023, 0, cell.MergeStartColumnIndex, cell.MergeStartRowIndex, cell.MergeEndColumnIndex, cell.MergeEndRowIndex + 1);
+                                            HSSFClientAnchor anchorImage = new HSSFClientAnchor(4, 4, 1023, 0, columnIndex, rowIndex, columnIndex + cell.MergeEndColumnIndex - cell.MergeStartColumnIndex, rowIndex + cell.MergeEndRowIndex - cell.MergeStartRowIndex + 1);
                                             drawingPatriarch.CreatePicture(anchorImage, workbook.AddPicture(Helpers.ImageToBytes(image), NPOI.SS.UserModel.PictureType.PNG));
                                             image.Dispose();
                                         }
@@ -697,7 +704,7 @@ namespace ExportEngine
                                 break;
                             case CellDrawMode.Barcode:
                                 {
-                                    HSSFClientAnchor anchorImage = new HSSFClientAnchor(4, 4, 1023, 0, cell.MergeStartColumnIndex, cell.MergeStartRowIndex, cell.MergeEndColumnIndex, cell.MergeEndRowIndex + 1);
+                                    HSSFClientAnchor anchorImage = new HSSFClientAnchor(4, 4, 1023, 0, columnIndex, rowIndex, columnIndex + cell.MergeEndColumnIndex - cell.MergeStartColumnIndex, rowIndex + cell.MergeEndRowIndex - cell.MergeStartRowIndex + 1);
                                     drawingPatriarch.CreatePicture(anchorImage, workbook.AddPicture(RenderCellImage(cell), NPOI.SS.UserModel.PictureType.JPEG));
                                 }
                                 break;
@@ -735,10 +742,16 @@ namespace ExportEngine
                                 }
                                 else if (Helpers.IsNumber(cell.Value))
                                 {
-                                    // Double.Parse on the formatted text throws when the format
-                                    // adds non-numeric characters; that error stops the whole
-                                    // export.
-                                    sheetRowCell.SetCellValue(Double.Parse(value));
+                                    // Formatted text that does not parse as a number, because the
+                                    // format adds non-numeric characters, is written as text.
+                                    if (double.TryParse(value, out double number))
+                                    {
+                                        sheetRowCell.SetCellValue(number);
+                                    }
+                                    else
+                                    {
+                                        sheetRowCell.SetCellValue(value);
+                                    }
                                 }
                                 else
                                 {
@@ -881,7 +894,7 @@ namespace ExportEngine
                 {
                     // GetBuiltinFormat returns a negative value for format strings that are not
                     // built in, and those are added to the workbook's own format table, created
-                    // once per exporter.
+                    // once per workbook.
                     short dataFormat = HSSFDataFormat.GetBuiltinFormat(cell.FormatString);
                     if (dataFormat >= 0)
                     {
@@ -1281,6 +1294,7 @@ namespace ExportEngine
                                                 using (System.IO.MemoryStream mStream = new System.IO.MemoryStream())
                                                 {
                                                     chart.SaveImage(mStream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                                                    mStream.Position = 0;
                                                     Image image2 = Image.FromStream(mStream);
                                                     if (image2 != null)
                                                     {
@@ -1420,10 +1434,10 @@ namespace ExportEngine
                         }
                     }
 
-                    // First pass: counts pages by adding row heights, starting from the top
-                    // margin, until a row would pass the printable height, which is the paper
-                    // height minus both margins. The second pass needs this total for page-number
-                    // text.
+                    // First pass: counts pages by adding row heights, starting from zero, until
+                    // a row would pass the printable height, which is the paper height minus both
+                    // margins; a page always takes its first row. The second pass needs this total
+                    // for page-number text.
                     int pageCount = 1;
                     int nEndRowIndex = 0;
                     float nTempPageHeight = 0;
@@ -1432,7 +1446,7 @@ namespace ExportEngine
                     while (bNextPage)
                     {
                         bNextPage = false;
-                        nTempPageHeight = nTop;
+                        nTempPageHeight = 0;
                         for (int j = nEndRowIndex; j < ContextReport.RowCount; j++)
                         {
                             Row row = ContextReport.Rows[j];
@@ -1442,7 +1456,7 @@ namespace ExportEngine
                             }
 
                             nTempRowHeight = Helpers.PixelsHeightToPound((float)row.Height, dpiY);
-                            if (nTempPageHeight + nTempRowHeight > (nPaperHeight - nTop - nBottom))
+                            if (nTempPageHeight > 0 && nTempPageHeight + nTempRowHeight > (nPaperHeight - nTop - nBottom))
                             {
                                 ++pageCount;
                                 nEndRowIndex = j;
@@ -1464,7 +1478,7 @@ namespace ExportEngine
                     while (bNextPage)
                     {
                         bNextPage = false;
-                        nTempPageHeight = nTop;
+                        nTempPageHeight = 0;
                         for (int i = nEndRowIndex; i < ContextReport.RowCount; i++)
                         {
                             Row row = ContextReport.Rows[i];
@@ -1490,7 +1504,7 @@ namespace ExportEngine
                                 }
                             }
 
-                            if ((nTempPageHeight + Helpers.PixelsHeightToPound((float)row.Height, dpiY)) > (nPaperHeight - nTop - nBottom))
+                            if (nTempPageHeight > 0 && (nTempPageHeight + Helpers.PixelsHeightToPound((float)row.Height, dpiY)) > (nPaperHeight - nTop - nBottom))
                             {
                                 ++pageIndex;
                                 nEndRowIndex = i;
@@ -1564,9 +1578,9 @@ namespace ExportEngine
                         string[] names = temp.Split('&');
                         for (int i = 0; i < names.Length; i++)
                         {
-                            // Hashtable.Add throws on a duplicate name, so two registry entries
-                            // that reduce to the same font name stop the lookup with an exception.
-                            fontFiles.Add(names[i].Trim(), value + (names.Length == 1 ? string.Empty : ("," + i.ToString())));
+                            // When two registry entries reduce to the same font name, the later
+                            // entry replaces the earlier one.
+                            fontFiles[names[i].Trim()] = value + (names.Length == 1 ? string.Empty : ("," + i.ToString()));
                         }
                     }
                 }
