@@ -838,8 +838,10 @@ namespace ReportFormulas
                 case ReportText.取以E为底的对数:
                     return Functions.Log(paramList);
                 case ReportText.最大值:
+                case ReportText.MaxU:
                     return Functions.Max(paramList);
                 case ReportText.最小值:
+                case ReportText.MinU:
                     return Functions.Min(paramList);
                 case ReportText.四舍五入:
                     return Functions.Round(paramList);
