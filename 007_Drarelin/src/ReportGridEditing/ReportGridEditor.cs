@@ -362,10 +362,10 @@ namespace ReportGridEditing
                     throw new Exception(none.ToString() + Resources2.StringTable.rDGeK9mQ9ed(399138) + band2.ToString() + Resources2.StringTable.rDGeK9mQ9ed(399164));
                 }
             }
-            // This compares against the row at index + 1, not the row at index.
-            if ((index + 1) < this.ContextReport.RowCount)
+            // This compares against the row at index, which ends up directly below the new rows.
+            if (index < this.ContextReport.RowCount)
             {
-                Band band3 = this.ContextReport.Rows[index + 1].Band;
+                Band band3 = this.ContextReport.Rows[index].Band;
                 if (none > band3)
                 {
                     throw new Exception(none.ToString() + Resources2.StringTable.rDGeK9mQ9ed(399138) + band3.ToString() + Resources2.StringTable.rDGeK9mQ9ed(399186));
