@@ -128,9 +128,9 @@ namespace IXVANOR.Project
                 {
                     PartsSql += " TWFUserInfo.fPartID = '" + aa1[i] + "' or ";
                 }
-                // The group always closes with "1=1", so the bracket is well-formed even when the
+                // The group always closes with "1=0", so the bracket is well-formed even when the
                 // OR list is empty.
-                PartsSql += " 1=1 )";
+                PartsSql += " 1=0 )";
                 //所有项目经理
                 txtMgrName.Items.Add("");
                 // Role '005' selects project managers.
