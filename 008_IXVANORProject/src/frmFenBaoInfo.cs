@@ -298,7 +298,7 @@ namespace IXVANOR.Project
                             {
                                 BLL.tdb.dbSQLRemote.ExecuteSql(strSQL);
                             }
-                        
+                            throw;
                         }
                         
                     }
@@ -324,7 +324,7 @@ namespace IXVANOR.Project
                     if (strSQL.Length > 0)
                     {
                         
-                        BLL.tdb.dbSQLRemote.ExecuteSql(strSQL);
+                        sqlArr.Add(strSQL);
                         
                     }
                 }
@@ -407,8 +407,8 @@ namespace IXVANOR.Project
                                 + "','" + BELVATRA.Common.Utils.GetDateTimeF() + "',1)";
 
                             // Only rows with a non-empty fItemName are saved. In add mode sqlArr
-                            // holds just these item inserts, so a grid with no named item leads to
-                            // the failure message.
+                            // holds these item inserts besides the status update above, which
+                            // matches no rows for a new record.
                             sqlArr.Add(SQL_GRID);
 
                         }
@@ -420,7 +420,8 @@ namespace IXVANOR.Project
 
                 if (sqlArr.Count > 0)
                 {
-                    // The header UPDATE (edit mode) and all item INSERTs run as one batch. The
+                    // The header UPDATE (edit mode), the status update of the old items and all
+                    // item INSERTs run as one batch. The
                     // form closes only when the batch reports more than 0 affected rows.
                     if (BLL.tdb.dbSQLRemote.ExecuteSqlTran(sqlArr) > 0)
                     {
