@@ -25,8 +25,8 @@ namespace IXVANOR.Project
         /// <summary>
         /// Fills the header fields, computes the expected and received water-and-electricity fees,
         /// loads the grids, then sets toolbar buttons and grid columns for the current workflow
-        /// stage in strWfOper. Every step runs inside one try whose catch is empty, so any
-        /// exception silently skips all the steps after it. Nothing is reported to the user.
+        /// stage in strWfOper. Every step runs inside one try whose catch shows the error message,
+        /// so any exception skips all the steps after it and the user is told.
         /// </summary>
         private void LoadInit()
         {
@@ -98,10 +98,9 @@ namespace IXVANOR.Project
                 // applied. The toolbars and columns then keep their designer settings.
                 if (dss == null) return;
                 DataTable dtf = dss.Tables[0];
-                // Rows[0] is read without a row count check. If the project has no matching
-                // tblprjinfo row, this throws and the empty catch ends the method, so no grids are
-                // loaded and no permissions are set.
-                TempMoney =Utils.ObjToDecimal(dtf.Rows[0][0].ToString(),0);
+                // If the project has no matching tblprjinfo row, ffbxs is taken as 0 and the rest
+                // of the setup still runs.
+                TempMoney = dtf.Rows.Count > 0 ? Utils.ObjToDecimal(dtf.Rows[0][0].ToString(), 0) : 0;
                 // The expected fee is strSD times the project's ffbxs, rounded to 2 decimals. For
                 // example, 12000 × 0.05 gives 600.00.
                 txtWaterYS.Text = Math.Round((strSD * TempMoney), 2).ToString();
@@ -125,7 +124,7 @@ namespace IXVANOR.Project
                 // The received fee is shown with two decimals, so 0 displays as 0.00.
                 txtWaterSJ.Text = Utils.ObjToStr(dbzdfyds.ToString("F2"), "");
                 // These loaders must run before the switch. The switch looks up columns by name,
-                // and a missing column would throw and end the method through the empty catch.
+                // and a missing column would throw and end the method through the catch.
                 LoadGridStyle();
                 LoadGridStyle_Item();
                 LoadGrid_Water();
@@ -626,8 +625,9 @@ namespace IXVANOR.Project
                 // nothing above has thrown.
                 LoadSDGrid();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                tMessage.ShowMsg_Exclamation(ex.Message);
             }
         }
 
