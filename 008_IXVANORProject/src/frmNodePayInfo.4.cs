@@ -75,6 +75,7 @@ namespace IXVANOR.Project
                     int cunt = 0;
                     for (cunt = 0; cunt < this.dgData.Rows.Count - 1; cunt++)
                     {
+                        strSQLUpdate = "";
 
 
                         if (this.dgData.Rows[cunt].Cells["fCurrentMoney"].Value == null || this.dgData.Rows[cunt].Cells["fCurrentMoney"].Value.ToString().Length < 1)
@@ -186,7 +187,10 @@ namespace IXVANOR.Project
                 + "','" + Utils.GetDateTimeF() + "',1)";
                         }
 
-                        lstSql.Add(strSQLUpdate);
+                        if (strSQLUpdate.Length > 0)
+                        {
+                            lstSql.Add(strSQLUpdate);
+                        }
                     }
 
                     // A result below 1 from the transactional batch is treated as failure, and
@@ -465,7 +469,7 @@ namespace IXVANOR.Project
             }
             catch
             {
-
+                tMessage.ShowMsg_Exclamation("提付失败！");
             }
         }
 
@@ -536,7 +540,7 @@ namespace IXVANOR.Project
             }
             catch
             {
-
+                tMessage.ShowMsg_Exclamation("审核失败！");
             }
         }
 
@@ -589,7 +593,7 @@ namespace IXVANOR.Project
             }
             catch
             {
-
+                tMessage.ShowMsg_Exclamation("确认失败！");
             }
         }
         /// <summary>
