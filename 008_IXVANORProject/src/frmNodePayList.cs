@@ -225,9 +225,9 @@ namespace IXVANOR.Project
                 {
                     strSqlWhere += " TWFUserInfo.fPartID = '" + sTemp[i] + "' or ";
                 }
-                // The clause closes with 1=1 so the OR chain is still valid SQL when the list adds
+                // The clause closes with 1=0 so the OR chain is still valid SQL when the list adds
                 // no terms.
-                strSqlWhere += " 1=1 )";
+                strSqlWhere += " 1=0 )";
                 // A leading empty item lets the filter be cleared; an empty name adds no condition
                 // in LoadGrid.
                 txtMgrName.Items.Add("");
