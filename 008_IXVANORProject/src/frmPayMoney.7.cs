@@ -420,6 +420,12 @@ namespace IXVANOR.Project
 
                     if (tMessage.ShowMsg_Question("确定要修改该交款节点的信息吗？" ) == DialogResult.Yes)
                     {
+                        md.fNodeName = Utils.ObjToStr(dgZC.CurrentRow.Cells["fNodeName"].Value, "");
+                        md.fShouldPay = Utils.StrToDecimal(dgZC.CurrentRow.Cells["fShouldPay"].Value, 0);
+                        md.fOtherMoney = Utils.StrToDecimal(dgZC.CurrentRow.Cells["fOtherMoney"].Value, 0);
+                        md.fShouldPayTime = Utils.GetStandardDate(Utils.ObjToStr(dgZC.CurrentRow.Cells["fShouldPayTime"].Value, ""));
+                        md.fSurplusMoney = md.fShouldPay - md.fRealityPay;
+                        md.fTxt = Utils.ObjToStr(dgZC.CurrentRow.Cells["fTxt"].Value, "");
                         tdb.bllNodePay.Update(md);
                         tMessage.ShowMsg("保存成功。");
                     }
