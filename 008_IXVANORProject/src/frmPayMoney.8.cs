@@ -706,8 +706,10 @@ namespace IXVANOR.Project
                 dmod.fIsPayClient = "0";                                
                 tdb.bllPrjOtherCharge.Add(dmod);
             }
-            catch
-            { }
+            catch (Exception ey)
+            {
+                tMessage.ShowMsg_Exclamation(ey.Message);
+            }
         }
 
         /// <summary>
