@@ -814,6 +814,7 @@ namespace IXVANOR.Project
                     }
                 }
 
+                SqlList.Clear();
                 if (Type == "add") {
                     // A new inspection gets a GUID key. fIsUpdate "1" and sort 100 are the
                     // defaults used for new rows.
@@ -830,8 +831,8 @@ namespace IXVANOR.Project
                             SqlText(modPoll.fReason) + "','" + SqlText(modPoll.fUserID) + "','" + SqlText(modPoll.fUserName) + "','"
                             + SqlText(modPoll.fWriteUserID) + "','" + SqlText(modPoll.fWriteUserName) + "','" + SqlText(modPoll.fWriteTime) + "','" + SqlText(modPoll.fIsUpdate) + "','" + modPoll.fSort + "','"
                             + SqlText(modPoll.fContent) + "','"+BELVATRA.Common.Utils.GetDateTimeF()+"',1)";//添加时间
-                    // SqlList is a field, so statements queued in earlier saves of this form
-                    // instance are executed again in the transaction below.
+                    // SqlList is a field, so it is cleared above and statements queued in earlier
+                    // saves of this form instance are not executed again.
                     SqlList.Add(strSql);
                 } else if (Type == "edit") {
                     strSql = @"UPDATE [tblPolling]
@@ -914,8 +915,11 @@ namespace IXVANOR.Project
                     }
                 }
             }
-            catch { }
-            // Runs after success, failure and any swallowed exception alike. Only the validation
+            catch
+            {
+                tMessage.ShowMsg_Exclamation(Type == "edit" ? "修改失败。" : "添加失败。");
+            }
+            // Runs after success, failure and any reported exception alike. Only the validation
             // returns and the upload failure keep the form open.
             this.Close();
         }
@@ -972,9 +976,12 @@ namespace IXVANOR.Project
                 {
                     string[] tag = advTree1.SelectedNode.Tag.ToString().Split(new char[] { ',' });
                     List<tblAttach> lstAttach = new List<tblAttach>();
-                    // modPoll must be set. In add mode before the first save it is null, the
-                    // lookup throws and the catch ends the handler.
-                    lstAttach = tdb.bllAttach.GetModelList("tblAttach.fType=2 and fPrjID ='" + SqlText(modPoll.fPrjID) + "' and fATID='" + SqlText(modPoll.fID) + "'");
+                    // In add mode before the first save modPoll is null and nothing is saved yet,
+                    // so only the node is removed.
+                    if (modPoll != null)
+                    {
+                        lstAttach = tdb.bllAttach.GetModelList("tblAttach.fType=2 and fPrjID ='" + SqlText(modPoll.fPrjID) + "' and fATID='" + SqlText(modPoll.fID) + "'");
+                    }
                     foreach (tblAttach modA in lstAttach)
                     {
                         if (modA.fAID == advTree1.SelectedNode.Name)
