@@ -359,8 +359,8 @@ namespace IXVANOR.Project
         //点击保存按钮
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // Any exception while saving is swallowed, so nothing is written and no message is
-            // shown in that case.
+            // Any exception while saving stops the save, so nothing is written and a failure
+            // message is shown in that case.
             try
             {
                 // Moving focus to the button ends any cell still being edited in a grid, so its
@@ -692,7 +692,10 @@ namespace IXVANOR.Project
                     }
                 }
             }
-            catch { }
+            catch
+            {
+                tMessage.ShowMsg_Exclamation("保存失败");
+            }
         }
         //退出窗体
         private void btnExit_Click(object sender, EventArgs e)
@@ -871,9 +874,9 @@ namespace IXVANOR.Project
                             dgGridG.Rows[rowIndex].Cells["fPlanCosts"].Value = 0;
                         }
                         dgGridG.Rows[rowIndex].Cells["fPlanPc"].Value = 0;
-                        // In this grid the plan deviation is subcontract minus planned, the
-                        // reverse of dgGrid; 1000 - 950 = 50.
-                        dgGridG.Rows[rowIndex].Cells["fPlanPc"].Value = Decimal.Parse(dgGridG.Rows[rowIndex].Cells["fFenBCosts"].Value.ToString()) - Decimal.Parse(dgGridG.Rows[rowIndex].Cells["fPlanCosts"].Value.ToString());
+                        // Plan deviation is planned minus subcontract, as in dgGrid; 950 - 1000
+                        // = -50.
+                        dgGridG.Rows[rowIndex].Cells["fPlanPc"].Value = Decimal.Parse(dgGridG.Rows[rowIndex].Cells["fPlanCosts"].Value.ToString()) - Decimal.Parse(dgGridG.Rows[rowIndex].Cells["fFenBCosts"].Value.ToString());
                     }
                     if (strName.Equals("fInfactCosts", StringComparison.CurrentCultureIgnoreCase) || strName.Equals("fPlanCosts", StringComparison.CurrentCultureIgnoreCase))
                     {
@@ -910,6 +913,7 @@ namespace IXVANOR.Project
                         // Planned cost is the subcontract cost minus the reduction; 1000 - 50 =
                         // 950.
                         dgGridG.Rows[rowIndex].Cells["fPlanCosts"].Value = Decimal.Parse(dgGridG.Rows[rowIndex].Cells["fFenBCosts"].Value.ToString()) - Decimal.Parse(dgGridG.Rows[rowIndex].Cells["fCostsDesc"].Value.ToString());
+                        dgGridG.Rows[rowIndex].Cells["fPlanPc"].Value = Decimal.Parse(dgGridG.Rows[rowIndex].Cells["fPlanCosts"].Value.ToString()) - Decimal.Parse(dgGridG.Rows[rowIndex].Cells["fFenBCosts"].Value.ToString());
                     }
                     if (strName.Equals("fCostsDesc", StringComparison.CurrentCultureIgnoreCase) || strName.Equals("fYuSCosts", StringComparison.CurrentCultureIgnoreCase))
                     {
@@ -922,10 +926,10 @@ namespace IXVANOR.Project
                             dgGridG.Rows[rowIndex].Cells["fCostsDesc"].Value = 0;
                         }
                         dgGridG.Rows[rowIndex].Cells["fDescActive"].Value = 0;
-                        // In this grid the rate is a plain ratio with no * 100; with budget 1000
-                        // and reduction 50 it is 0.05. When the budget is 0 the rate stays 0.
+                        // The rate is a percentage of the budget, as in dgGrid; with budget 1000
+                        // and reduction 50 it is 5. When the budget is 0 the rate stays 0.
                         if (Decimal.Parse(dgGridG.Rows[rowIndex].Cells["fYuSCosts"].Value.ToString()) != 0)
-                            dgGridG.Rows[rowIndex].Cells["fDescActive"].Value = Decimal.Parse(dgGridG.Rows[rowIndex].Cells["fCostsDesc"].Value.ToString()) / Decimal.Parse(dgGridG.Rows[rowIndex].Cells["fYuSCosts"].Value.ToString());
+                            dgGridG.Rows[rowIndex].Cells["fDescActive"].Value = Decimal.Parse(dgGridG.Rows[rowIndex].Cells["fCostsDesc"].Value.ToString()) / Decimal.Parse(dgGridG.Rows[rowIndex].Cells["fYuSCosts"].Value.ToString()) * 100;
                     }
                     this.blnGridEdit2 = false;
                 }
