@@ -1498,6 +1498,10 @@ namespace IXVANOR.BaseInfo
                     if (_mol != null)
                     {
                         GoodsTypeID = _mol.Name;
+                        if (!lst.Exists(m => m.fGoodsTypeID == _mol.Name))
+                        {
+                            GoodsTypeID = lst[0].fGoodsTypeID;
+                        }
                     }
                     // Prices and coefficients are written back only for users with the price-edit
                     // permission; for everyone else the supplier's values pass through unchanged.
