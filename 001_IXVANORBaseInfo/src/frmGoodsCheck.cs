@@ -157,12 +157,10 @@ namespace IXVANOR.BaseInfo
                 //id
                 string sqlWhere = "";
                 //名称
-                cmbPinPai.Text = cmbPinPai.Text.Trim();
-                // Writing back a trimmed value that differs fires TextChanged and a nested
-                // LoadGrid. The text is then already trimmed, so the nesting stops after one
-                // level.
-                txtName.Text = txtName.Text.Trim();
-                txtSpec.Text = txtSpec.Text.Trim();
+                // The trimmed values are kept in locals, so the boxes keep the text as typed.
+                string strPinPai = cmbPinPai.Text.Trim();
+                string strName = txtName.Text.Trim();
+                string strSpec = txtSpec.Text.Trim();
 
                 //供货商
                 DevComponents.DotNetBar.ComboBoxItem cmbItem1 = IXVANOR.BLL.tDotNetBar.CmbSelect(this.cmbOfferName, "", this.cmbOfferName.Text);
@@ -179,22 +177,22 @@ namespace IXVANOR.BaseInfo
                     GOODS_TYPE = cmbItem1.Name.Trim();
                 }
 
-                if (cmbPinPai.Text.Length > 0)
+                if (strPinPai.Length > 0)
                 {
-                    sqlWhere += " and  tbl.fPinPaiListName like '%" + SqlText(cmbPinPai.Text) + "%'";
+                    sqlWhere += " and  tbl.fPinPaiListName like '%" + SqlText(strPinPai) + "%'";
                 }
                 //名称
-                if (txtName.Text.Length > 0)
+                if (strName.Length > 0)
                 {
-                    sqlWhere += " and (tbl.fGoodsName like '%" + SqlText(txtName.Text) + "%' or tbl.fGoodsJM like '%" + SqlText(txtName.Text) + "%')";
+                    sqlWhere += " and (tbl.fGoodsName like '%" + SqlText(strName) + "%' or tbl.fGoodsJM like '%" + SqlText(strName) + "%')";
                 }
                 if (txtNb.Text.Length > 0)
                 {
                     sqlWhere += " and  tbl.fGoodsNb like '%" + SqlText(txtNb.Text) + "%' ";
                 }
-                if (txtSpec.Text.Length > 0)
+                if (strSpec.Length > 0)
                 {
-                    sqlWhere += " and  tbl.fSpec like '%" + SqlText(txtSpec.Text) + "%'";
+                    sqlWhere += " and  tbl.fSpec like '%" + SqlText(strSpec) + "%'";
                 }
                 // Only items still waiting for review are listed. Pass sets fIsCheck to "2" and
                 // return sets it to "0", so both drop out on the next reload.
