@@ -459,12 +459,15 @@ namespace BaseInfo.Tests
         }
             /// <summary>
         /// Makes out an order through the order screen, opened with 添加 in the order list (frmGoodsXD, menu 260207): supplier
-        /// _Supplier picked with frmOfferList, 3 of material _Goods picked with frmSelectedGoods, receiver, date and phone; saved.
+        /// _Supplier picked with frmOfferList, 3 of material _Goods picked with frmSelectedGoods (or, with _Project, the lines of
+        /// that project's budget picked with frmProjectList), receiver, date and phone; saved.
         /// </summary>
-        private static string MakeOrder(string _Type, string _Goods, string _Supplier)
+        private static string MakeOrder(string _Type, string _Goods, string _Supplier, string _Project = null)
         {
-            Form list = OpenMenu("260102");
-            AddTypeAndGoods(list, _Type, _Goods);
+            if (_Type != null)
+            {
+                AddTypeAndGoods(OpenMenu("260102"), _Type, _Goods);
+            }
             tblOffer supplier = new tblOffer();
             supplier.fOfferID = Guid.NewGuid().ToString();
             supplier.fOfferName = _Supplier;
@@ -487,18 +490,32 @@ namespace BaseInfo.Tests
                 Ui.PressCustom(order, "txtOfferName");
                 Ui.Pump();
                 Assert.Equal(_Supplier, Ui.Get<TextBoxX>(order, "txtOfferName").Text);
-                Ui.When<IXVANOR.Selected.frmSelectedGoods>(f =>
+                if (_Project != null)
                 {
-                    Ui.Get<TextBoxX>(f, "txtQuery").Text = _Goods;
-                    Ui.Click(f, "btnQuery");
-                    Ui.Get<DataGridViewX>(f, "dgData").Rows[0].Selected = true;
-                    Ui.Click(f, "btnOK");
-                });
-                Ui.Toolbar(order, "tToolBar162", "btnAdd");
-                Ui.Pump();
-                DataGridView lines = Ui.Get<DataGridView>(order, "dgData");
-                Assert.Equal(1, lines.Rows.Count);
-                lines.Rows[0].Cells["fOrderNumber"].Value = 3;
+                    Ui.When<IXVANOR.Project.frmProjectList>(f =>
+                    {
+                        Ui.Get<TextBoxX>(f, "txtQuery").Text = _Project;
+                        Ui.Click(f, "btnQuery");
+                        Ui.Get<DataGridViewX>(f, "dgData").Rows[0].Selected = true;
+                        Ui.Click(f, "btnOK");
+                    });
+                    Ui.PressCustom(order, "txtProjectName");
+                    Ui.Pump();
+                }
+                else
+                {
+                    Ui.When<IXVANOR.Selected.frmSelectedGoods>(f =>
+                    {
+                        Ui.Get<TextBoxX>(f, "txtQuery").Text = _Goods;
+                        Ui.Click(f, "btnQuery");
+                        Ui.Get<DataGridViewX>(f, "dgData").Rows[0].Selected = true;
+                        Ui.Click(f, "btnOK");
+                    });
+                    Ui.Toolbar(order, "tToolBar162", "btnAdd");
+                    Ui.Pump();
+                    Ui.Get<DataGridView>(order, "dgData").Rows[0].Cells["fOrderNumber"].Value = 3;
+                }
+                Assert.Equal(1, Ui.Get<DataGridView>(order, "dgData").Rows.Count);
                 Ui.Get<ComboBoxEx>(order, "cmbYHR").SelectedIndex = 0;
                 Ui.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(order, "dateSH").Value = DateTime.Today.AddDays(3);
                 Ui.Get<TextBoxX>(order, "txtDDLXDH").Text = "13800000000";
@@ -580,6 +597,65 @@ namespace BaseInfo.Tests
                 {
                     Assert.NotEqual(orderID, Convert.ToString(r.Cells["fID"].Value));
                 }
+            });
+        }
+
+        /// <summary>Selects the row of order _OrderID in the order grid of _list.</summary>
+        private static void SelectOrder(Form _list, string _OrderID)
+        {
+            DataGridView grid = Ui.Get<DataGridView>(_list, "dgData");
+            foreach (DataGridViewRow r in grid.Rows)
+            {
+                if (_OrderID.Equals(Convert.ToString(r.Cells["fID"].Value)))
+                {
+                    grid.CurrentCell = r.Cells[grid.Columns["fID"].Index];
+                    return;
+                }
+            }
+            Assert.Fail(_OrderID + " is not listed");
+        }
+
+        [Fact]
+        public void An_order_from_a_budget_counts_as_ordered_while_submitted_and_is_given_back_when_returned()
+        {
+            Ui.Run(() =>
+            {
+                tdb.dbSQLRemote.ExecuteSql("insert into tblPrjInfo (fPrjID, fPrjName, fClientName, fStateTag, fSyncRecordStatus) values ('P7', N'和平里5-302', N'李女士', '', 1)");
+                tdb.dbSQLRemote.ExecuteSql("insert into tblPrjQuote (fPrjQuoteID, fPrjID, fQuoteName, fQuoteTypeID, fSyncRecordStatus) values ('Q7', 'P7', N'主材预算', 'zc', 1)");
+                AddTypeAndGoods(OpenMenu("260101"), "柜类", "浴室柜");
+                string goodsID = tdb.bllGoodsInfo.GetModelList(" fGoodsName='浴室柜'")[0].fGoodsID;
+                tdb.dbSQLRemote.ExecuteSql("insert into tblPrjGoodsQuote (fID, fPrjID, fPrjQuoteID, fGoodsID, fGoodsName, fUnit, fNumber, fCostPriceAvg, fSyncRecordStatus) values ('PGQ7', 'P7', 'Q7', '" + goodsID + "', N'浴室柜', N'套', 2, 1500, 1)");
+                Func<decimal> ordered = () => tdb.bllPrjGoodsQuote.GetModel("PGQ7").fYOrderNum;
+                // Made out from the budget and submitted on saving.
+                string orderID = MakeOrder(null, "浴室柜", "美居橱柜", "和平里");
+                Assert.Equal(2m, ordered());
+
+                // The leader returns it from the order itself (审核), then it is submitted again from the order list (提交) ...
+                Form leader = OpenMenu("260202");
+                SelectOrder(leader, orderID);
+                Ui.When<frmGoodsDDInfo>(f =>
+                {
+                    Ui.When<frmCheckSug>(s => { Ui.Get<TextBoxX>(s, "txtSug").Text = "数量待核"; Ui.Click(s, "btnOK"); });
+                    Ui.Toolbar(f, "tToolBar161", "btnReturn");
+                });
+                Ui.Toolbar(leader, "tToolBar161", "btnStorageOut");
+                Ui.Pump();
+                Assert.Equal(0m, ordered());
+                Form orders = OpenMenu("260207");
+                SelectOrder(orders, orderID);
+                Ui.When<frmGoodsDDInfo>(f => Ui.Toolbar(f, "tToolBar161", "btnRefresh"));
+                Ui.Toolbar(orders, "tToolBar161", "btnRefresh");
+                Ui.Pump();
+                Assert.Equal(2m, ordered());
+
+                // ... and returned from the approval list (退回).
+                leader.Close();
+                leader = OpenMenu("260202");
+                SelectOrder(leader, orderID);
+                Ui.When<frmCheckSug>(s => { Ui.Get<TextBoxX>(s, "txtSug").Text = "超出预算"; Ui.Click(s, "btnOK"); });
+                Ui.Toolbar(leader, "tToolBar161", "btnReturn");
+                Ui.Pump();
+                Assert.Equal(0m, ordered());
             });
         }
             [Fact]
@@ -757,6 +833,36 @@ namespace BaseInfo.Tests
                 Assert.Equal("价格偏高", returned.fCheckSug);
                 Assert.Null(tdb.bllGoodsInfo.GetModel(mod.fGoodsID));
                 Assert.DoesNotContain("石膏板", GridColumn(Ui.Get<tDataGridPage>(check, "tdgData"), "材料名称"));
+            });
+        }
+
+        [Fact]
+        public void A_material_in_a_suppliers_category_named_as_a_company_one_is_passed_into_the_company_category()
+        {
+            Ui.Run(() =>
+            {
+                AddTypeAndGoods(OpenMenu("260101"), "马赛克", "玻璃马赛克");
+                string typeID = tdb.bllGoodsType.GetModelList(" fGoodsTypeName='马赛克'")[0].fGoodsTypeID;
+                // The supplier's own category of that name, as its entry screen (not part of this program) leaves it.
+                tdb.dbSQLRemote.ExecuteSql("insert into tblGoodsType (fGoodsTypeID, fGoodsTypeName, fPGoodsTypeID, fGTListID, fUserID, fSort, fSyncRecordStatus) values ('GT_OF1', N'马赛克', '0', 'GOODS_TYPE_01', 'OF1', 1, 1)");
+                tblGoodsInfo_Temp mod = SubmitNewMaterial("陶瓷马赛克", "GT_OF1");
+                Ui.When<frmCheckGoodsInfo>(f =>
+                {
+                    Ui.Get<DevComponents.Editors.DoubleInput>(f, "dobMgrXS1").Value = 1.1;
+                    Ui.Get<DevComponents.Editors.DoubleInput>(f, "dobPriceXS1").Value = 1.3;
+                    Ui.Click(f, "btnPass");
+                });
+                CheckMaterial("陶瓷马赛克").Close();
+                Assert.Equal(typeID, tdb.bllGoodsInfo.GetModel(mod.fGoodsID).fGoodsTypeID);
+
+                // A later change of it, submitted in the supplier's category again, is passed the same way.
+                mod = tdb.bllGoodsTemp.GetModel(mod.fGoodsID);
+                mod.fIsCheck = "1";
+                mod.fGoodsTypeID = "GT_OF1";
+                Assert.True(tdb.bllGoodsTemp.Update(mod));
+                Ui.When<frmGoodsCheckInfo>(f => Ui.Click(f, "btnPass"));
+                CheckMaterial("陶瓷马赛克");
+                Assert.Equal(typeID, tdb.bllGoodsInfo.GetModel(mod.fGoodsID).fGoodsTypeID);
             });
         }
         /// <summary>Logs in as _UserNb behind the licence check (LoginUser's non-checking overload), as Program001 does.</summary>
