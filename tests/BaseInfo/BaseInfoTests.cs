@@ -286,6 +286,11 @@ namespace BaseInfo.Tests
                 Assert.Equal(1, goods.Rows.Count);
                 Assert.Equal("42.5水泥", goods["fGoodsName", 0].Value);
                 goods["fNumber", 0].Value = 2;
+                DataGridViewX work = Ui.Get<DataGridViewX>(item, "dgDataWork");
+                int w = work.Rows.Add();
+                work["fWorkTxt", w].Value = "基层清理";
+                work["fRG", w].Value = 12;
+                work["fRGCost", w].Value = "";
 
                 Ui.Get<TextBoxX>(item, "txtItemName").Text = "墙面抹灰";
                 ComboBoxEx gy = Ui.Get<ComboBoxEx>(item, "cmbGY");
@@ -301,6 +306,9 @@ namespace BaseInfo.Tests
                 Assert.Single(items);
                 Assert.Equal("ITEMTYPE_01", items[0].fItemTypeID);
                 Assert.Single(tdb.bllItemGoods.GetModelList(" fItemID='" + items[0].fItemID + "' and fGoodsName='42.5水泥'"));
+                List<tblItemWork> steps = tdb.bllItemWork.GetModelList(" fItemID='" + items[0].fItemID + "'");
+                Assert.Single(steps);
+                Assert.Equal(12m, steps[0].fRG);
             });
         }
 
@@ -327,6 +335,12 @@ namespace BaseInfo.Tests
                     });
                     Ui.PressCustom(roster, "txtZhiriName");
                     Ui.Pump();
+                    if (i == 0)
+                    {
+                        // Refused for the second day's missing person; the save after it writes each day once.
+                        Ui.Toolbar(roster, "tToolBar162", "btnSave");
+                        Ui.Pump();
+                    }
                 }
                 Ui.Toolbar(roster, "tToolBar162", "btnSave");
                 Ui.Pump();
@@ -342,6 +356,7 @@ namespace BaseInfo.Tests
             {
                 tdb.dbSQLRemote.ExecuteSql("insert into TWFUserInfo (fUserID, fUserNb, fUserName, fPwd, fPartID, fState, fSyncRecordStatus) values ('900', 'yw01', N'王业务', '', '000', '1', 1)");
                 tdb.dbSQLRemote.ExecuteSql("insert into TWFUserRole (fUserRoleID, fUserID, fRoleID, fIsStop, fSyncRecordStatus) values ('UR900', '900', '003', '0', 1)");
+                tdb.dbSQLRemote.ExecuteSql("insert into tblLP (fLPID, fLPName, fSyncRecordStatus) values ('LP2', N'阳光花园二期', 1)");
                 frmLPInfo estate = new frmLPInfo();
                 estate.mType = "add";
                 estate.qyid = "QY1";
@@ -378,6 +393,7 @@ namespace BaseInfo.Tests
             {
                 // A request category (an OA menu row under 0118 shown as a category) for the step to belong to.
                 tdb.dbSQLRemote.ExecuteSql("insert into TWFMenu (fMenuNb, fMenuName, fIsSubMenu, fIsShow, fIsShowModule, fPID, fParam1, fSort, fSyncRecordStatus) values ('01189901', N'用款申请', '0', '2', '0', '0118', 'wf_money', 1, 1)");
+                tdb.dbSQLRemote.ExecuteSql("insert into TWFBasicStep (fID, fWFName, fSort, fStepNb, fStepName, SetpTag, fSyncRecordStatus) values ('S9', 'wf_money', 3, 'wf_money_9', N'财务审核', N'用款申请', 1)");
                 frmTask step = new frmTask();
                 step.mtype = "add";
                 step.Show();
@@ -386,6 +402,13 @@ namespace BaseInfo.Tests
                 category.SelectedIndex = 0;
                 Ui.Get<TextBoxX>(step, "txtfStenpName").Text = "部门经理审核";
                 Ui.Get<DevComponents.Editors.IntegerInput>(step, "txtfSort").Value = 2;
+                // The next step is picked from the list that dropping it down builds.
+                step.GetType().GetMethod("cmbNextStep_DropDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(step, new object[] { null, EventArgs.Empty });
+                ComboBoxEx next = Ui.Get<ComboBoxEx>(step, "cmbNextStep");
+                foreach (DevComponents.DotNetBar.ComboBoxItem it in next.Items)
+                {
+                    if (it.Text == "财务审核") next.SelectedItem = it;
+                }
                 Ui.When<IXVANOR.Selected.frmSelectOneOrMorePart>(f =>
                 {
                     Ui.Get<DataGridViewX>(f, "dgData").Rows[0].Selected = true;
@@ -412,6 +435,7 @@ namespace BaseInfo.Tests
                 Assert.Single(rights);
                 Assert.Equal("100", rights[0].fUserIDList);
                 Assert.Equal("系统管理员", rights[0].fUserNamelist);
+                Assert.Equal("S9", rights[0].fNextStepID);
             });
         }
             [Fact]
@@ -665,6 +689,8 @@ namespace BaseInfo.Tests
             {
                 // A supplier class (tblBaseType under 06), as the settings screen keeps it; the supplier levels (list 2601) ship in the seed.
                 tdb.dbSQLRemote.ExecuteSql("insert into tblBaseType (fTypeID, fTypeName, fPID, fSort, fSyncRecordStatus) values ('0601', N'瓷砖供应商', '06', 1, 1)");
+                string photo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "logo-" + Guid.NewGuid().ToString("N") + ".png");
+                new System.Drawing.Bitmap(40, 30).Save(photo, System.Drawing.Imaging.ImageFormat.Png);
                 Func<string, frmOfferInfo> fill = account =>
                 {
                     frmOfferInfo f = new frmOfferInfo();
@@ -682,6 +708,9 @@ namespace BaseInfo.Tests
                     ComboBoxEx level = Ui.Get<ComboBoxEx>(f, "cmbLeveList");
                     level.SelectedIndex = level.Items.Count - 1;
                     Ui.Get<TextBoxX>(f, "txtTel").Text = "13912345678";
+                    Ui.AnswerFileDialog(Ui.Get<OpenFileDialog>(f, "openFileDialogPhoto"), photo);
+                    Ui.Click(f, "btnPhoto");
+                    Ui.Pump();
                     Ui.Click(f, "btnSave");
                     Ui.Pump();
                     return f;
@@ -697,6 +726,7 @@ namespace BaseInfo.Tests
                 Assert.Equal("宏达瓷砖", saved[0].fOfferName);
                 Assert.Equal(BELVATRA.Common.Utils.MD5("123456"), saved[0].fPwd);
                 Assert.Equal("0601", saved[0].fOfferTypeID);
+                Assert.NotNull(saved[0].fPhoto);
             });
         }
             [Fact]
@@ -1196,6 +1226,7 @@ namespace BaseInfo.Tests
                 {
                     new[] { "主材", "欧雅建材", "欧雅", "木地板", "DB-001", "橡木地板", "一级", "1200*190", "平方米", "", "实木", "", "180", "200", "260", "" },
                     new[] { "主材", "欧雅建材", "欧雅", "木地板", "", "枫木地板", "一级", "", "平方米", "", "", "", "150", "", "220", "" },
+                    new[] { "主材", "欧雅建材", "欧雅", "木地板", "DB-001", "柚木地板", "一级", "", "平方米", "", "", "", "160", "", "230", "" },
                 };
                 NPOI.HSSF.UserModel.HSSFWorkbook book = new NPOI.HSSF.UserModel.HSSFWorkbook();
                 NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("材料");
@@ -1223,7 +1254,7 @@ namespace BaseInfo.Tests
                 Ui.AnswerFileDialog(Ui.Get<OpenFileDialog>(import, "openFileDialog1"), file);
                 Ui.Click(import, "btnFileGoods");
                 Ui.Pump();
-                Assert.Equal(2, Ui.Get<DataGridView>(import, "dgDataGoods").Rows.Count);
+                Assert.Equal(3, Ui.Get<DataGridView>(import, "dgDataGoods").Rows.Count);
                 Ui.Click(import, "btnImportGoods");
                 Ui.Pump();
 
