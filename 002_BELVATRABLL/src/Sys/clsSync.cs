@@ -384,10 +384,10 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
 
-                    // Runs for every pass-one row, whether it was added, updated or left alone,
-                    // and writes the db1 row back to db1. This is done after any compare, so the
+                    // Runs for every pass-one row that was added, pushed to db2 or left alone, and
+                    // writes the db1 row back to db1. This is done after any compare, so the
                     // compare sees the old fSyncDate.
-                    if (_md.fSyncDate == "")
+                    if (_md.fSyncDate == "" && (_md2 == null || string.Compare(_md.fSyncLastModifyDate, _md2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllIMmsg.Update(_md, true);
                     }
@@ -430,7 +430,7 @@ namespace BELVATRA.BLL.Sys
 
                     // Writes the db2 row back to db2 when it has never been synced, mirroring the
                     // db1 step in pass one.
-                    if (_mdd.fSyncDate == "")
+                    if (_mdd.fSyncDate == "" && (_mdd2 == null || string.Compare(_mdd.fSyncLastModifyDate, _mdd2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllIMmsg.Update(_mdd, true);
                     }
@@ -490,8 +490,8 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
 
-                    // Runs for every pass-one row, including rows just added to db2.
-                    if (_md.fSyncDate == "")
+                    // Runs for every pass-one row that db2 did not win, including rows just added to db2.
+                    if (_md.fSyncDate == "" && (_md2 == null || string.Compare(_md.fSyncLastModifyDate, _md2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllAddressBook.Update(_md, true);
                     }
@@ -527,7 +527,7 @@ namespace BELVATRA.BLL.Sys
                     }
 
                     // Writes the db2 row back to db2 when it has never been synced.
-                    if (_mdd.fSyncDate == "")
+                    if (_mdd.fSyncDate == "" && (_mdd2 == null || string.Compare(_mdd.fSyncLastModifyDate, _mdd2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllAddressBook.Update(_mdd, true);
                     }
@@ -585,7 +585,7 @@ namespace BELVATRA.BLL.Sys
                         // Here the write-back for an unsynced db1 row sits inside the branch where
                         // db2 already had the row, so a row just added to db2 is not written back
                         // to db1 in this pass. Pass two, by contrast, writes back for every row.
-                        if (_md.fSyncDate == "")
+                        if (_md.fSyncDate == "" && (_md2 == null || string.Compare(_md.fSyncLastModifyDate, _md2.fSyncLastModifyDate) >= 0))
                         {
                             _db1.bllAimManager.Update(_md, true);
                         }
@@ -621,9 +621,9 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
 
-                    // In pass two the write-back runs for every db2 row, unlike pass one of this
-                    // table.
-                    if (_mdd.fSyncDate == "")
+                    // In pass two the write-back runs for every db2 row that db1 did not win,
+                    // unlike pass one of this table.
+                    if (_mdd.fSyncDate == "" && (_mdd2 == null || string.Compare(_mdd.fSyncLastModifyDate, _mdd2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllAimManager.Update(_mdd, true);
                     }
@@ -680,7 +680,7 @@ namespace BELVATRA.BLL.Sys
 
                         // As in the AimManager step, this write-back only runs when db2 already
                         // held the row, not after an add.
-                        if (_md.fSyncDate == "")
+                        if (_md.fSyncDate == "" && (_md2 == null || string.Compare(_md.fSyncLastModifyDate, _md2.fSyncLastModifyDate) >= 0))
                         {
                             _db1.bllArticle.Update(_md, true);
                         }
@@ -716,9 +716,9 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
 
-                    // Pass two writes back every never-synced db2 row, including rows pass one
-                    // just added to db2.
-                    if (_mdd.fSyncDate == "")
+                    // Pass two writes back every never-synced db2 row that db1 did not win,
+                    // including rows pass one just added to db2.
+                    if (_mdd.fSyncDate == "" && (_mdd2 == null || string.Compare(_mdd.fSyncLastModifyDate, _mdd2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllArticle.Update(_mdd, true);
                     }
@@ -749,7 +749,7 @@ namespace BELVATRA.BLL.Sys
                 foreach (Model.tblArticleType _md in _List1)
                 {
                     // This table is matched by fArticleTypeID; the write-back after the compare
-                    // covers every pass-one row.
+                    // covers every pass-one row that db2 did not win.
                     Model.tblArticleType _md2 = _db2.bllArticleType.GetModel(_md.fArticleTypeID, true);
                     if (_md2 == null)
                     {
@@ -775,7 +775,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
 
-                    if (_md.fSyncDate == "")
+                    if (_md.fSyncDate == "" && (_md2 == null || string.Compare(_md.fSyncLastModifyDate, _md2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllArticleType.Update(_md, true);
                     }
@@ -810,7 +810,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
 
-                    if (_mdd.fSyncDate == "")
+                    if (_mdd.fSyncDate == "" && (_mdd2 == null || string.Compare(_mdd.fSyncLastModifyDate, _mdd2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllArticleType.Update(_mdd, true);
                     }
@@ -866,7 +866,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
 
-                    if (_md.fSyncDate == "")
+                    if (_md.fSyncDate == "" && (_md2 == null || string.Compare(_md.fSyncLastModifyDate, _md2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllAttach.Update(_md, true);
                     }
@@ -901,7 +901,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
 
-                    if (_mdd.fSyncDate == "")
+                    if (_mdd.fSyncDate == "" && (_mdd2 == null || string.Compare(_mdd.fSyncLastModifyDate, _mdd2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllAttach.Update(_mdd, true);
                     }
@@ -958,7 +958,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
 
-                    if (_md.fSyncDate == "")
+                    if (_md.fSyncDate == "" && (_md2 == null || string.Compare(_md.fSyncLastModifyDate, _md2.fSyncLastModifyDate) >= 0))
                     {
                         _db1.bllAttachType.Update(_md, true);
                     }
@@ -993,7 +993,7 @@ namespace BELVATRA.BLL.Sys
                         }
                     }
 
-                    if (_mdd.fSyncDate == "")
+                    if (_mdd.fSyncDate == "" && (_mdd2 == null || string.Compare(_mdd.fSyncLastModifyDate, _mdd2.fSyncLastModifyDate) >= 0))
                     {
                         _db2.bllAttachType.Update(_mdd, true);
                     }
