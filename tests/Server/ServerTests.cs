@@ -121,6 +121,29 @@ namespace BELVATRA.Server.Tests
         }
 
         [Fact]
+        public void A_password_changed_at_head_office_reaches_every_store()
+        {
+            using (DbStandIn db1 = new DbStandIn())
+            using (DbStandIn db2 = new DbStandIn())
+            using (DbStandIn db3 = new DbStandIn())
+            using (ServerHost store1 = ServerHost.Start(db1.ConnectionString))
+            using (ServerHost office = ServerHost.Start(db2.ConnectionString))
+            using (ServerHost store2 = ServerHost.Start(db3.ConnectionString))
+            {
+                BELVATRA.BLL.TWFUserInfo users = Proxy<BELVATRA.BLL.TWFUserInfo>(office, "TWFUserInfo");
+                BELVATRA.Model.TWFUserInfo admin = users.GetModel("admin");
+                admin.fPwd = "E10ADC3949BA59ABBE56E057F20F883E";
+                Assert.True(users.Update(admin));
+
+                store2.Sync("127.0.0.1", office.Port.ToString());
+                store1.Sync("127.0.0.1", office.Port.ToString());
+
+                Assert.Equal(admin.fPwd, Proxy<BELVATRA.BLL.TWFUserInfo>(store2, "TWFUserInfo").GetModel("admin").fPwd);
+                Assert.Equal(admin.fPwd, Proxy<BELVATRA.BLL.TWFUserInfo>(store1, "TWFUserInfo").GetModel("admin").fPwd);
+            }
+        }
+
+        [Fact]
         public void Sync_to_an_address_where_nothing_answers_reports_the_failure()
         {
             using (DbStandIn db = new DbStandIn())
