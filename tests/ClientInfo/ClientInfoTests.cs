@@ -530,5 +530,58 @@ namespace ClientInfo.Tests
                 Assert.Contains("冯二", GridColumn(Ui.Get<tDataGridPage>(list, "tDgData").dgData, "客户名称"));
             });
         }
+
+        [Fact]
+        public void A_client_deleted_from_the_pool_takes_its_project_quote_with_it()
+        {
+            Ui.Run(() =>
+            {
+                Form list = OpenMenu("2305");
+                AddClient(list, "郑十", "13800000020");
+                tblClientInfo client = ClientByName("郑十");
+                MoveOut(list, "郑十", "btnQuery", "长期联系不上");
+                tblPrjQuote quote = new tblPrjQuote();
+                quote.fPrjQuoteID = BELVATRA.Common.Utils.getGUID();
+                quote.fPrjID = tdb.bllPrjInfo.GetModelList(" fClientID='" + client.fClientID + "'")[0].fPrjID;
+                quote.fQuoteName = "郑十家装";
+                tdb.bllPrjQuote.Add(quote);
+
+                Form pool = OpenMenu("2307");
+                Ui.Get<ComboBox>(pool, "cmbShow").SelectedItem = "列表显示";
+                Ui.Pump();
+                SelectRow(Ui.Get<DataGridView>(pool, "dataYL"), "客户名称", "郑十");
+                Ui.Pump();
+                Ui.Click(pool, "btnDel");
+                Ui.Pump();
+
+                Assert.Empty(tdb.bllClientInfo.GetModelList(" fClientID='" + client.fClientID + "' and fSyncRecordStatus>=0"));
+                Assert.Empty(tdb.bllPrjQuote.GetModelList(" fPrjQuoteID='" + quote.fPrjQuoteID + "' and fSyncRecordStatus>=0"));
+            });
+        }
+
+        [Fact]
+        public void Renaming_a_client_to_another_client_of_the_same_estate_asks_before_saving()
+        {
+            Ui.Run(() =>
+            {
+                Form list = OpenMenu("2305");
+                AddClient(list, "卫十二", "13800000021");
+                AddClient(list, "蒋十三", "13800000022");
+                int before = Ui.Messages.Count;
+                SelectRow(Ui.Get<tDataGridPage>(list, "tDgData").dgData, "客户名称", "蒋十三");
+                Ui.When<frmMyClientInfo>(f =>
+                {
+                    Ui.Get<TextBoxX>(f, "txtName").Text = "卫十二";
+                    Ui.Click(f, "btnSave");
+                    if (f.Visible)
+                    {
+                        f.Close();
+                    }
+                });
+                Ui.Toolbar(list, "tToolBar162", "btnEdit");
+                Ui.Pump();
+                Assert.Contains("该客户在客户档案库里已经存在，是否保存？", Ui.Messages.GetRange(before, Ui.Messages.Count - before));
+            });
+        }
     }
 }
