@@ -100,13 +100,16 @@ namespace ReportTests
         [Fact]
         public void ExportToCsvWritesOneLinePerRow()
         {
-            Report view = Templates.LoadStored(Templates.Save(Templates.StockInBill(), folder.Path), Templates.StockInData(2), folder.Path);
+            DataTable data = Templates.StockInData(2);
+            data.Rows.Add("钢管,镀锌", 3, 7.5m);
+            Report view = Templates.LoadStored(Templates.Save(Templates.StockInBill(), folder.Path), data, folder.Path);
             string file = Path.Combine(folder.Path, "bill.csv");
 
             view.SaveAs(ExportType.CSVAll, file);
 
             string[] lines = File.ReadAllLines(file, Encoding.Default).Where(l => l.Length > 0).ToArray();
-            Assert.Equal(new[] { "入库单,,", "名称,数量,单价", "物料1,1,2.5", "物料2,2,5.0" }, lines);
+            // A value holding the separator is quoted, so its line keeps three fields.
+            Assert.Equal(new[] { "入库单,,", "名称,数量,单价", "物料1,1,2.5", "物料2,2,5.0", "\"钢管,镀锌\",3,7.5" }, lines);
         }
 
         [Fact]
@@ -120,6 +123,28 @@ namespace ReportTests
             using (Bitmap first = new Bitmap(pages[0]))
             {
                 Assert.True(Templates.DarkPixels(first, new Rectangle(0, 0, first.Width, first.Height / 4)) > 100);
+            }
+        }
+
+        [Fact]
+        public void PrintPreviewPutsAColumnWiderThanThePageOnAPageOfItsOwn()
+        {
+            Report design = Templates.StockInBill();
+            design.Columns[0].Width = 1500;
+            Report view = Templates.LoadStored(Templates.Save(design, folder.Path), Templates.StockInData(2), folder.Path);
+
+            using (frmPrintPreviewDlg preview = new frmPrintPreviewDlg(view))
+            {
+                PreviewPrintController controller = new PreviewPrintController();
+                preview.Document.PrintController = controller;
+                // Stops a run that would lay out blank pages without end.
+                int printed = 0;
+                preview.Document.PrintPage += (s, e) => { if (++printed == 10) e.HasMorePages = false; };
+                preview.Document.Print();
+
+                // The wide column on the first page, the other two on the second.
+                Assert.Equal(2, controller.GetPreviewPageInfo().Length);
+                Assert.Equal("2", preview.Document.DocumentName);
             }
         }
 
