@@ -77,6 +77,8 @@ namespace ReportTests
             Assert.Equal("1100110" + "101", modules.Substring(85));
             Assert.Equal(modules, Encode(TYPE.EAN13, "4006381333931"));
             Assert.ThrowsAny<Exception>(() => Encode(TYPE.EAN13, "4006381333932"));
+            // A JAN code is an EAN-13 with a Japanese prefix, 45 or 49.
+            Assert.Equal(Encode(TYPE.EAN13, "490123456789"), Encode(TYPE.JAN13, "490123456789"));
         }
 
         [Fact]
