@@ -816,13 +816,13 @@ namespace IXVANOR.Quote
                         model.fSJSUserName = _modUser.fUserName;
                         string text = "";
                         text = " fPrjID='" + SqlText(_PrjID) + "'";
-                        // The stored fOldSJSUserID is read back from the database and written
-                        // again unchanged in the UPDATE below.
+                        // The designer held before this assignment is read back from the database
+                        // and stored as fOldSJSUserID in the UPDATE below.
                         DataTable dataTable = tdb.bllPrjInfo.GetList(text).Tables[0];
                         string fOldSJSUserID = "";
                         if (dataTable != null && dataTable.Rows.Count > 0)
                         {
-                            fOldSJSUserID = dataTable.Rows[0]["fOldSJSUserID"].ToString();
+                            fOldSJSUserID = dataTable.Rows[0]["fSJSUserID"].ToString();
                         }
                         model.fOldSJSUserID = fOldSJSUserID;
                         // Assigning a designer also moves the client to state STATE_2 (待做预算).
@@ -1432,12 +1432,12 @@ namespace IXVANOR.Quote
                         model.fRZSJSUserName = _modUser.fUserName;
                         string text = "";
                         text = " fPrjID='" + SqlText(_PrjID) + "'";
-                        // fOldRZSJSUserID is read back and stored again unchanged, as in FPSJS.
+                        // The soft-furnishing designer held before is stored as fOldRZSJSUserID, as in FPSJS.
                         DataTable dataTable = tdb.bllPrjInfo.GetList(text).Tables[0];
                         string fOldRZSJSUserID = "";
                         if (dataTable != null && dataTable.Rows.Count > 0)
                         {
-                            fOldRZSJSUserID = dataTable.Rows[0]["fOldRZSJSUserID"].ToString();
+                            fOldRZSJSUserID = dataTable.Rows[0]["fRZSJSUserID"].ToString();
                         }
                         model.fOldRZSJSUserID = fOldRZSJSUserID;
                         text = "UPDATE  [tblPrjInfo] SET fRZSJSDateTime='" + model.fRZSJSDateTime + "',fRZSJSUserID='" + SqlText(_modUser.fUserID) + "',fOldRZSJSUserID='" + SqlText(model.fOldRZSJSUserID) + "',fRZSJSUserName='" + SqlText(_modUser.fUserName) + "' WHERE fPrjID='" + SqlText(_PrjID) + "'";
