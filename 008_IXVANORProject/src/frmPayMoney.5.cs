@@ -445,8 +445,12 @@ namespace IXVANOR.Project
                     }
                     if (tMessage.ShowMsg_Question("确定要修改该交款节点的信息吗？") == DialogResult.Yes)
                     {
-                        // m is written back as GetModel returned it, without any values from the
-                        // grid.
+                        m.fNodeName = BELVATRA.Common.Utils.ObjToStr(this.dgData.CurrentRow.Cells["fNodeName"].Value, "");
+                        m.fShouldPay = BELVATRA.Common.Utils.StrToDecimal(this.dgData.CurrentRow.Cells["fShouldPay"].Value, 0);
+                        m.fOtherMoney = BELVATRA.Common.Utils.StrToDecimal(this.dgData.CurrentRow.Cells["fOtherMoney"].Value, 0);
+                        m.fShouldPayTime = BELVATRA.Common.Utils.GetStandardDate(BELVATRA.Common.Utils.ObjToStr(this.dgData.CurrentRow.Cells["fShouldPayTime"].Value, ""));
+                        m.fSurplusMoney = m.fShouldPay - m.fRealityPay;
+                        m.fTxt = BELVATRA.Common.Utils.ObjToStr(this.dgData.CurrentRow.Cells["fTxt"].Value, "");
                         BLL.tdb.bllNodePay.Update(m);
                         tMessage.ShowMsg("保存成功。");
                     }
