@@ -456,6 +456,41 @@ namespace Project.Tests
             });
         }
         [Fact]
+        public void Planning_client_payments_saves_the_due_dates_typed_into_both_grids()
+        {
+            Ui.Run(() =>
+            {
+                AddSignedProject("P17", "韩二");
+                Sql("update tblPrjQuote set fStateTag='quote_qd', fQDMoney=1000, fSumPrice=1000, fQDDate='2026-06-01' where fPrjID='P17'");
+                Sql("insert into tblPrjQuote (fPrjQuoteID, fPrjID, fQuoteTypeID, fYWStateListID, fStateType, fSyncRecordStatus) values ('ZP17', 'P17', 'zc', 'STATE_4', '1', 1)");
+                Sql("insert into tblNodePay (fID, fPrjID, fNodeName, fCurrentMoney, fShouldPay, fRealityPay, fSurplusMoney, fShouldPayTime, fIsCheck, fIsComplete, fIsShow, fSort, fSyncRecordStatus) values ('ZN17', 'P17', N'主材款', 300, 300, 0, 300, '2026-07-01', '2', '0', '1', 1, 1)");
+                Assert.True(tdb.bllNodePayMgr.CreatedClientPay("P17", loginInfo.loginUserInfo));
+
+                Form list = OpenMenu("290502");
+                SelectRow(Ui.Get<DataGridViewX>(list, "dgData"), "客户名称", "韩二");
+                Ui.When<IXVANOR.Project.frmPayMoney>(f =>
+                {
+                    foreach (string g in new[] { "dgData", "dgZC" })
+                    {
+                        DataGridViewX grid = Ui.Get<DataGridViewX>(f, g);
+                        grid.CurrentCell = grid.Rows[0].Cells["fShouldPayTime"];
+                        grid.Rows[0].Cells["fShouldPayTime"].Value = "2026-09-15";
+                        ClickItem(f, g == "dgData" ? "bar1btnSave" : "bar2btnSave");
+                        Ui.Pump();
+                    }
+                    CloseIfOpen(f);
+                });
+                ClickItem(list, "btnGridEdit");
+                Ui.Pump();
+                list.Close();
+
+                DataTable due = Query("select fNodeName from tblNodePay where fPrjID='P17' and fSort=1 and convert(varchar(10), fShouldPayTime, 23)='2026-09-15' order by fIsCheck");
+                Assert.True(due.Rows.Count == 2, Said());
+                Assert.Equal("首期款", due.Rows[0]["fNodeName"].ToString());
+                Assert.Equal("主材款", due.Rows[1]["fNodeName"].ToString());
+            });
+        }
+        [Fact]
         public void Crew_payments_make_the_nodes_of_a_project_and_send_the_first_one_on()
         {
             Ui.Run(() =>
@@ -725,6 +760,14 @@ namespace Project.Tests
                     grid.Rows[0].Cells["fItemName"].Value = "水电";
                     grid.CurrentCell = grid.Rows[0].Cells["fPerson"];
                     grid.Rows[0].Cells["fPerson"].Value = 300m;
+                    // The department grid: budget 1000 lowered by 50 plans 950.
+                    DataGridViewX part = Ui.Get<DataGridViewX>(frm, "dgGridG");
+                    part.Rows.Add();
+                    foreach (object[] cell in new[] { new object[] { "fItemName", "木工" }, new object[] { "fYuSCosts", 1000m }, new object[] { "fCostsDesc", 50m } })
+                    {
+                        part.CurrentCell = part.Rows[0].Cells[(string)cell[0]];
+                        part.Rows[0].Cells[(string)cell[0]].Value = cell[1];
+                    }
                     Ui.Click(frm, "btnSave");
                 }
                 finally
@@ -734,10 +777,15 @@ namespace Project.Tests
 
                 Assert.Contains("保存成功", Ui.Messages);
                 Assert.Equal(1, Query("select * from tblPrjCosts where fProjectID='P11' and fProjectName=N'孔二新居'").Rows.Count);
-                DataTable items = Query("select fItemName, fPerson from tblPrjCostsList where fProjectID='P11'");
+                DataTable items = Query("select fItemName, fPerson from tblPrjCostsList where fProjectID='P11' and fPartID='1'");
                 Assert.True(items.Rows.Count == 1, Said());
                 Assert.Equal("水电", items.Rows[0]["fItemName"].ToString());
                 Assert.Equal(300m, Convert.ToDecimal(items.Rows[0]["fPerson"]));
+                DataTable parts = Query("select fPlanCosts, fPlanPc, fDescActive from tblPrjCostsList where fProjectID='P11' and fItemName=N'木工'");
+                Assert.True(parts.Rows.Count == 1, Said());
+                Assert.Equal(950m, Convert.ToDecimal(parts.Rows[0]["fPlanCosts"]));
+                Assert.Equal(-50m, Convert.ToDecimal(parts.Rows[0]["fPlanPc"]));
+                Assert.Equal(5m, Convert.ToDecimal(parts.Rows[0]["fDescActive"]));
             });
         }
 
