@@ -2412,8 +2412,9 @@ namespace IXVANOR.Project
                 mod.fIsPayClient = "0";
                 IXVANOR.BLL.tdb.bllPrjOtherCharge.Add(mod);
             }
-            catch
+            catch (Exception ey)
             {
+                tMessage.ShowMsg_Exclamation(ey.Message);
             }
         }
 
