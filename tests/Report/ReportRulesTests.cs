@@ -57,6 +57,22 @@ namespace ReportTests
         }
 
         [Fact]
+        public void RenamingAColumnRewritesOnlyThatNameInTheFormulas()
+        {
+            using (ReportDesigner design = new ReportDesigner())
+            {
+                design.NewReport();
+                design.Columns[0].ColumnName = "fPrice";
+                design.Columns[1].ColumnName = "fPriceTax";
+                design.GetCell(1, 2).FormulaExpression = "=fPrice+fPriceTax";
+
+                design.Columns[0].ColumnName = "fUnitPrice";
+
+                Assert.Equal("=fUnitPrice+fPriceTax", design.GetCell(1, 2).FormulaExpression);
+            }
+        }
+
+        [Fact]
         public void Code128EncodesStartSymbolDataCheckSymbolAndStop()
         {
             // Code set B: start 104, "A" = 33, check (104 + 33) mod 103 = 34, then the stop symbol.
