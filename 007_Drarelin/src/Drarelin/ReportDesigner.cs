@@ -433,6 +433,7 @@ namespace Drarelin
                         format.FormatFlags |= StringFormatFlags.DirectionVertical;
                     }
 
+                    Font baseFont = font;
                     // 字符自适应大小
                     if (cell.TextFormat == TextFormat.ShrinkToFit && cell.CellDrawMode == CellDrawMode.Normal)
                     {
@@ -460,6 +461,7 @@ namespace Drarelin
                                     {
                                         // Each step creates a new Font from the cell's paint font
                                         // family and style.
+                                        if (font != baseFont) { font.Dispose(); }
                                         font = new Font(cell.PaintFont.FontFamily, fontSize, cell.PaintFont.Style);
                                     }
                                 }
@@ -468,6 +470,7 @@ namespace Drarelin
                     }
 
                     Drarelin.Library.Drawing.Renderer.DrawString(g, cellBounds, s, font, Drarelin.Library.Drawing.Renderer.GetBrush(foreColor), format);
+                    if (font != baseFont) { font.Dispose(); }
                 }
             }
             finally
