@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using BaseInfo.Tests;
 using BELVATRA.Model;
@@ -38,6 +39,12 @@ namespace OA.Tests
                         ComboBox types = Ui.Get<ComboBox>(f, "cmbBankType");
                         Ui.Get<TextBox>(f, "txtBankAccountName").Text = "现金";
                         types.SelectedIndex = types.Items.Count - 1;
+                        Ui.Click(f, "btnSave");
+                        // The bank account saved again from its row, before it has entries: its balance stays its opening amount.
+                        DataGridView rows = Ui.Get<DataGridView>(f, "dgData");
+                        int bankRow = rows.Rows.Cast<DataGridViewRow>().First(r => "工行基本户".Equals(r.Cells["账户名称"].Value)).Index;
+                        rows.CurrentCell = rows.Rows[bankRow].Cells["账户名称"];
+                        typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(rows, new object[] { new DataGridViewCellEventArgs(1, bankRow) });
                         Ui.Click(f, "btnSave");
                     }
                     finally
