@@ -259,6 +259,10 @@ namespace Quote.Tests
         {
             Budget from = NewBudget("模板来源客户");
             Budget to = NewBudget("模板载入客户", false);
+            // The project's main-material budget keeps its own room when a template is loaded into the other budget.
+            Budget zc = new Budget { Prj = to.Prj, Quote = new tblPrjQuote { fPrjQuoteID = BELVATRA.Common.Utils.getGUID(), fPrjID = to.Prj.fPrjID, fQuoteTypeID = "zc", fStateType = "1" } };
+            Assert.True(tdb.bllPrjQuote.Add(zc.Quote));
+            AddHouse(zc, "主卧", 1);
             Ui.Run(() =>
             {
                 frmQuoteTemplate add = new frmQuoteTemplate();
@@ -291,6 +295,7 @@ namespace Quote.Tests
             List<tblPrjItem> lines = tdb.bllPrjItem.GetModelList(" fPrjQuoteID='" + to.Quote.fPrjQuoteID + "' order by fSort");
             Assert.Equal(new List<string> { "墙面乳胶漆", "地面找平" }, lines.ConvertAll(l => l.fItemName));
             Assert.Equal(to.Prj.fPrjID, lines[0].fPrjID);
+            Assert.Single(tdb.bllPrjHouse.GetModelList(" fPrjQuoteID='" + zc.Quote.fPrjQuoteID + "'"));
         }
 
         /// <summary>Opens the project status screen as 008's frmPrjDoingList does for operation _QD.</summary>
