@@ -428,8 +428,8 @@ namespace Drarelin
 
 		private static string ReplaceName( string text , string oldName , string newName )
 		{
-			// A name is bounded as the formula parser reads it: letters, digits, '_', '.' and CJK.
-			Predicate<char> namePart = c => char.IsLetterOrDigit( c ) || c == '_' || c == '.' || c > 0x2E80;
+			// A name is bounded as the formula parser reads it.
+			Predicate<char> namePart = c => Drarelin.Library.Formula.Parser.IsNameChar( c ) || char.IsDigit( c );
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			char quote = '\0';
 			int i = 0;

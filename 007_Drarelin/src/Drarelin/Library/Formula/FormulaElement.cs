@@ -349,7 +349,7 @@ namespace Drarelin.Library.Formula
             }
         }
 
-        private static bool IsNameChar(char c)
+        internal static bool IsNameChar(char c)
         {
             return char.IsLetter(c) || c == '_' || c == '.' || c > 0x2E80;
         }
