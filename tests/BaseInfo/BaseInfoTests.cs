@@ -273,13 +273,7 @@ namespace BaseInfo.Tests
                 item.TypeID = "ITEMTYPE_01";
                 item.Show();
                 Ui.Pump();
-                Ui.When<IXVANOR.Selected.frmSelectedGoods>(f =>
-                {
-                    Ui.Get<TextBoxX>(f, "txtQuery").Text = "水泥";
-                    Ui.Click(f, "btnQuery");
-                    Ui.Get<DataGridViewX>(f, "dgData").Rows[0].Selected = true;
-                    Ui.Click(f, "btnOK");
-                });
+                Ui.Pick<IXVANOR.Selected.frmSelectedGoods>("水泥");
                 Ui.Toolbar(item, "tToolBar16Goods", "btnAdd");
                 Ui.Pump();
                 DataGridViewX goods = Ui.Get<DataGridViewX>(item, "dgDataGoods");
@@ -326,13 +320,7 @@ namespace BaseInfo.Tests
                 for (int i = 0; i < 2; i++)
                 {
                     grid.CurrentCell = grid.Rows[i].Cells["fZhiriData"];
-                    Ui.When<IXVANOR.Selected.frmSelectOneOrMoreUser>(f =>
-                    {
-                        Ui.Get<TextBoxX>(f, "txtQuery").Text = "系统管理员";
-                        Ui.Click(f, "btnQuery");
-                        Ui.Get<DataGridViewX>(f, "dgData").Rows[0].Selected = true;
-                        Ui.Click(f, "btnOK");
-                    });
+                    Ui.Pick<IXVANOR.Selected.frmSelectOneOrMoreUser>("系统管理员");
                     Ui.PressCustom(roster, "txtZhiriName");
                     Ui.Pump();
                     if (i == 0)
@@ -416,13 +404,7 @@ namespace BaseInfo.Tests
                 });
                 Ui.PressCustom(step, "txtUserPart");
                 Ui.Pump();
-                Ui.When<frmChoiceRole>(f =>
-                {
-                    Ui.Get<TextBoxX>(f, "txtQuery").Text = "系统管理员";
-                    Ui.Click(f, "btnQuery");
-                    Ui.Get<DataGridViewX>(f, "dgData").Rows[0].Selected = true;
-                    Ui.Click(f, "btnOK");
-                });
+                Ui.Pick<frmChoiceRole>("系统管理员");
                 Ui.PressCustom(step, "txtUserName");
                 Ui.Pump();
                 Ui.Click(step, "btnSave");
@@ -504,37 +486,19 @@ namespace BaseInfo.Tests
             Ui.When<frmGoodsDDInfo>(order =>
             {
                 orderID = order.orderID;
-                Ui.When<frmOfferList>(f =>
-                {
-                    Ui.Get<TextBoxX>(f, "txtQuery").Text = _Supplier;
-                    Ui.Click(f, "btnQuery");
-                    Ui.Get<DataGridViewX>(f, "dgData").Rows[0].Selected = true;
-                    Ui.Click(f, "btnOK");
-                });
+                Ui.Pick<frmOfferList>(_Supplier);
                 Ui.PressCustom(order, "txtOfferName");
                 Ui.Pump();
                 Assert.Equal(_Supplier, Ui.Get<TextBoxX>(order, "txtOfferName").Text);
                 if (_Project != null)
                 {
-                    Ui.When<IXVANOR.Project.frmProjectList>(f =>
-                    {
-                        Ui.Get<TextBoxX>(f, "txtQuery").Text = _Project;
-                        Ui.Click(f, "btnQuery");
-                        Ui.Get<DataGridViewX>(f, "dgData").Rows[0].Selected = true;
-                        Ui.Click(f, "btnOK");
-                    });
+                    Ui.Pick<IXVANOR.Project.frmProjectList>(_Project);
                     Ui.PressCustom(order, "txtProjectName");
                     Ui.Pump();
                 }
                 else
                 {
-                    Ui.When<IXVANOR.Selected.frmSelectedGoods>(f =>
-                    {
-                        Ui.Get<TextBoxX>(f, "txtQuery").Text = _Goods;
-                        Ui.Click(f, "btnQuery");
-                        Ui.Get<DataGridViewX>(f, "dgData").Rows[0].Selected = true;
-                        Ui.Click(f, "btnOK");
-                    });
+                    Ui.Pick<IXVANOR.Selected.frmSelectedGoods>(_Goods);
                     Ui.Toolbar(order, "tToolBar162", "btnAdd");
                     Ui.Pump();
                     Ui.Get<DataGridView>(order, "dgData").Rows[0].Cells["fOrderNumber"].Value = 3;

@@ -128,6 +128,18 @@ namespace BaseInfo.Tests
             handlers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => _act((T)f)));
         }
 
+        /// <summary>The next picker of type T that opens looks up _Query and takes the first row it lists.</summary>
+        public static void Pick<T>(string _Query) where T : Form
+        {
+            When<T>(f =>
+            {
+                Get<DevComponents.DotNetBar.Controls.TextBoxX>(f, "txtQuery").Text = _Query;
+                Click(f, "btnQuery");
+                Get<DevComponents.DotNetBar.Controls.DataGridViewX>(f, "dgData").Rows[0].Selected = true;
+                Click(f, "btnOK");
+            });
+        }
+
         private static void Tick(object sender, EventArgs e)
         {
             foreach (Form f in OpenForms())
