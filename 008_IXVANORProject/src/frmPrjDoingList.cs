@@ -440,7 +440,7 @@ namespace IXVANOR.Project
                                     if (f.DialogResult == DialogResult.OK)
                                     {
                                         string _Date = Utils.GetDateTimeF();
-                                        string sql = "UPDATE tblClientInfo set fClientStateListID='STATE_6',fClientStateListName='竣工',fSyncLastModifyDate='" + _Date + "' where fClientID='" + model.fClientID + "'";
+                                        string sql = "UPDATE tblClientInfo set fClientStateListID='STATE_7',fClientStateListName='竣工',fSyncLastModifyDate='" + _Date + "' where fClientID='" + model.fClientID + "'";
                                         tdb.dbSQLRemote.ExecuteSql(sql);
                                         tMessage.ShowMsg("竣工操作完成。");
                                         GetDoingDate(_Date, "jg");
@@ -696,9 +696,9 @@ namespace IXVANOR.Project
                             model.fTypeID = "01";
                             model.fStateListID = "6eafa225-3452-445e-90df-954021bbc4a9";
                             model.fStateListName = "未开始";
-                            model.fPlanDateStart = _planDate.ToString().Substring(0, 10);
-                            model.fPlanDateEnd = _planDate.ToString().Substring(0, 10);
-                            model.fAlertTime = _planDate.ToString().Substring(0, 10);
+                            model.fPlanDateStart = _planDate.ToString("yyyy-MM-dd");
+                            model.fPlanDateEnd = _planDate.ToString("yyyy-MM-dd");
+                            model.fAlertTime = _planDate.ToString("yyyy-MM-dd");
                             model.fAlertNumber = 1;
                             model.fAlertEveryMinute = 0;
                             model.fAlertAccept = "0";
@@ -726,9 +726,9 @@ namespace IXVANOR.Project
                             model.fTypeID = "01";
                             model.fStateListID = "6eafa225-3452-445e-90df-954021bbc4a9";
                             model.fStateListName = "未开始";
-                            model.fPlanDateStart = _planDate.ToString().Substring(0, 10);
-                            model.fPlanDateEnd = _planDate.ToString().Substring(0, 10);
-                            model.fAlertTime = _planDate.ToString().Substring(0, 10);
+                            model.fPlanDateStart = _planDate.ToString("yyyy-MM-dd");
+                            model.fPlanDateEnd = _planDate.ToString("yyyy-MM-dd");
+                            model.fAlertTime = _planDate.ToString("yyyy-MM-dd");
                             model.fAlertNumber = 1;
                             model.fAlertEveryMinute = 0;
                             model.fAlertAccept = "0";
@@ -758,9 +758,9 @@ namespace IXVANOR.Project
                             model.fTypeID = "01";
                             model.fStateListID = "6eafa225-3452-445e-90df-954021bbc4a9";
                             model.fStateListName = "未开始";
-                            model.fPlanDateStart = _planDate.ToString().Substring(0, 10);
-                            model.fPlanDateEnd = _planDate.ToString().Substring(0, 10);
-                            model.fAlertTime = _planDate.ToString().Substring(0, 10);
+                            model.fPlanDateStart = _planDate.ToString("yyyy-MM-dd");
+                            model.fPlanDateEnd = _planDate.ToString("yyyy-MM-dd");
+                            model.fAlertTime = _planDate.ToString("yyyy-MM-dd");
                             model.fAlertNumber = 1;
                             model.fAlertEveryMinute = 0;
                             model.fAlertAccept = "0";
@@ -790,9 +790,9 @@ namespace IXVANOR.Project
                             model.fTypeID = "01";
                             model.fStateListID = "6eafa225-3452-445e-90df-954021bbc4a9";
                             model.fStateListName = "未开始";
-                            model.fPlanDateStart = _planDate.ToString().Substring(0, 10);
-                            model.fPlanDateEnd = _planDate.ToString().Substring(0, 10);
-                            model.fAlertTime = _planDate.ToString().Substring(0, 10);
+                            model.fPlanDateStart = _planDate.ToString("yyyy-MM-dd");
+                            model.fPlanDateEnd = _planDate.ToString("yyyy-MM-dd");
+                            model.fAlertTime = _planDate.ToString("yyyy-MM-dd");
                             model.fAlertNumber = 1;
                             model.fAlertEveryMinute = 0;
                             model.fAlertAccept = "0";
