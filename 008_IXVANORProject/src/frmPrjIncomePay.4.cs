@@ -218,15 +218,15 @@ namespace IXVANOR.Project
             {
                 if (m_ctzdjs.Equals(0))
                 {
-                    // The difference is taken between the completion and start labels, not this
-                    // control's value. Text that won't parse as a date throws, and the label then
-                    // keeps its old content.
-                    TimeSpan t = (Convert.ToDateTime(this.lblPIPJGDate.Text) - Convert.ToDateTime(this.lblPIPKGDate.Text));
+                    // The difference is taken between this control's date and the start label.
+                    // Text that won't parse as a date throws, and the label then keeps its old
+                    // content.
+                    TimeSpan t = (Convert.ToDateTime(this.txtPIPSJJGDate.Text) - Convert.ToDateTime(LabRep(this.lblPIPKGDate.Text)));
                     int jgts = t.Days;//竣工天数
-                    // For example, 90 days against a period of 100 gives -10, which is shown. A
-                    // result of 0 or more clears the label.
-                    int ycts = jgts - BELVATRA.Common.Utils.StrToInt(this.lblPIPGCQX.Text, 0);
-                    if (ycts < 0)
+                    // For example, 110 days against a period of 100 gives 10, which is shown. A
+                    // result of 0 or less clears the label.
+                    int ycts = jgts - BELVATRA.Common.Utils.StrToInt(LabRep(this.lblPIPGCQX.Text), 0);
+                    if (ycts > 0)
                     {
                         this.lblPIPYQDate.Text = "<u>" + ycts.ToString() + "</u>";
                     }
