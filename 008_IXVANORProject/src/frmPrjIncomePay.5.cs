@@ -107,6 +107,7 @@ namespace IXVANOR.Project
             catch
             {
                 
+                tMessage.ShowMsg_Exclamation("保存失败");
             }
         }
 
@@ -482,6 +483,7 @@ namespace IXVANOR.Project
             catch 
             {
                 
+                throw;
             }
             return rval;
         }
