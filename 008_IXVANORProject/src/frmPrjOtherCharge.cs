@@ -54,7 +54,7 @@ namespace IXVANOR.Project
                     {
                         // Setting RowCount adds rows before the cells are filled. When rows are
                         // editable, the extra placeholder row comes after them.
-                        dgData.RowCount = dt.Rows.Count;
+                        dgData.RowCount = dt.Rows.Count + (dgData.AllowUserToAddRows ? 1 : 0);
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
                             dgData["fGuid", i].Value = Utils.ObjToStr(dt.Rows[i]["fGuid"],"");
@@ -539,6 +539,7 @@ namespace IXVANOR.Project
                 modelInOut.fInvoiceNb = modCharge.fSJH;//(发票号/收据号/支票号)
                 modelInOut.fSpare1 = modCharge.fSKFS;
                 modelInOut.fTxt = modCharge.fTxt;
+                bool blnDetailSaved = true;
 
                 #region 费用明细
                 if (mType == "add" || mType == "fktj")
@@ -612,11 +613,11 @@ namespace IXVANOR.Project
                     }
                     else
                     {
+                        blnDetailSaved = false;
                         tMessage.ShowMsg_Exclamation("添加失败。");
                     }
 
-                    // Cost statistics are pushed even when the detail transaction failed and
-                    // nothing was added.
+                    // Cost statistics are pushed only when the detail transaction succeeded.
                     string strInRemind = "";
                     string strInClientID = "";
                     string strInClientName = "";
@@ -647,7 +648,7 @@ namespace IXVANOR.Project
                     // separated by two spaces.
                     strInSpare3 = itemType.Text + "  " + baitem.Text;
                     //同步工程统计收支信息
-                    if (!tUtils.Cost_PrjInOut(modCharge.fPrjID, modCharge.fID, strInSpare3,
+                    if (blnDetailSaved && !tUtils.Cost_PrjInOut(modCharge.fPrjID, modCharge.fID, strInSpare3,
                         strInClientID, strInClientName,//客户数据临时放在这
                         strInType, Convert.ToDecimal(dobSSMoney.Value), modCharge.fTime, modCharge.fTxt, ref strCWRInfo))
                     {
@@ -707,14 +708,19 @@ namespace IXVANOR.Project
                     }
                     else
                     {
+                        blnDetailSaved = false;
                         tMessage.ShowMsg_Exclamation("修改失败。");
                     }
                 }
                 #endregion
+                if (!blnDetailSaved)
+                {
+                    return;
+                }
                 #region 费用明细自动产生进度款和工程付款
                 // Only two cost type IDs trigger milestone work: "Charge_6" refreshes the client
                 // payment node (fIsCheck '6') and "Charge_item_1" refreshes the project payment
-                // node (fIsCheck '7'). This runs for add, fktj and edit alike, and even when the
+                // node (fIsCheck '7'). This runs for add, fktj and edit alike, but not when the
                 // detail save above reported failure.
                 if (modCharge.fCostTypeID.Equals("Charge_6"))
                 {
@@ -783,11 +789,14 @@ namespace IXVANOR.Project
                     if (dt1 != null && dt1.Rows.Count > 0)
                     {
                         _fbxs = Utils.ObjToDecimal(dt1.Rows[0]["fFBXS"].ToString(), 0);
-                        // When the multiplier is zero or negative, or cannot be parsed, the method
-                        // returns at once. That skips the account balance refresh and leaves the
-                        // form open, even though the charge is already saved.
+                        // When the multiplier is zero or negative, or cannot be parsed, the node
+                        // work is skipped. The account balance is still refreshed and the form
+                        // closes, since the charge is already saved.
                         if (_fbxs <= 0)
                         {
+                            string strSumInfo = "";
+                            tdb.bllMoneyInOutMgr.MoneyInOutAccountSum(modelInOut.fAccountID, ref strSumInfo);
+                            this.Close();
                             return;
                         }
                     }
@@ -835,7 +844,7 @@ namespace IXVANOR.Project
 
                 string strInfo = "";
                 // The balance of the chosen account is recomputed after every successful path.
-                // Early returns from validation or from the fFBXS check skip this step.
+                // Early returns from validation or from a failed detail save skip this step.
                 tdb.bllMoneyInOutMgr.MoneyInOutAccountSum(modelInOut.fAccountID, ref strInfo);
             }
             catch
