@@ -438,6 +438,7 @@ namespace IXVANOR.Project
                 modIn.fClientID = modCharge.fClientNb;
                 modIn.fClientName = modCharge.fClientName;
                 modIn.fJBUserName = modCharge.fJBR;
+                string oldAccountID = modIn.fAccountID;
                 modIn.fAccountID = modCharge.fSpare1;
                 modIn.fAccountName = modCharge.fSpare2;
                 modIn.fSpare2 = modCharge.fJKR;
@@ -515,7 +516,7 @@ namespace IXVANOR.Project
                     }
                     // The ledger text is the type label followed by two spaces and the cost-type
                     // label.
-                    string auto = itemType.Text + "  " + itemCostType.Text;
+                    string auto = itemType.Text + "  " + modCharge.fCostType;
 
                     string ret = "";
                     if (!BLL.tUtils.Cost_PrjInOut(modCharge.fPrjID, modCharge.fID, auto, emp1, empName, operType,
@@ -547,9 +548,13 @@ namespace IXVANOR.Project
                     tMessage.ShowMsg("修改成功。");
                     //收支账号处理
                     string strM = "";
-                    // The balance is recomputed after the entry update. Only the newly chosen
-                    // account is summed.
+                    // The balance is recomputed after the entry update, for the newly chosen
+                    // account and for the previous one when it changed.
                     BLL.tdb.bllMoneyInOutMgr.MoneyInOutAccountSum(modIn.fAccountID, ref strM);
+                    if (!string.IsNullOrEmpty(oldAccountID) && oldAccountID != modIn.fAccountID)
+                    {
+                        BLL.tdb.bllMoneyInOutMgr.MoneyInOutAccountSum(oldAccountID, ref strM);
+                    }
                     DialogResult = DialogResult.OK;
 
                 }
@@ -691,8 +696,8 @@ namespace IXVANOR.Project
             catch
             {
                 // Any exception ends here. Records written before the failure stay written. "fktj"
-                // mode shows no message.
-                if (mType == "add")
+                // mode shows the same message as "add".
+                if (mType == "add" || mType == "fktj")
                 {
                      
                    tMessage.ShowMsg_Exclamation("添加失败。");
@@ -767,11 +772,11 @@ namespace IXVANOR.Project
                 QuoteGCSDJFK();
                 DevComponents.DotNetBar.ComboBoxItem itemI = BLL.tDotNetBar.CmbSelect(cmbCostTypeName, "", cmbCostTypeName.Text);
                 // Only the two water/electric cost types are gated by milestone state. When a flag
-                // is still empty, btnSave keeps its previous state.
+                // is still empty, no milestone exists and btnSave is enabled.
                 if (itemI.Name.Equals("Charge_item_1"))
                 {
                     //工程付款单不能重复保存
-                    if (m_gcfk.Equals("0"))
+                    if (!m_gcfk.Equals("1"))
                     {
                         btnSave.Enabled = true;
                     }
@@ -784,7 +789,7 @@ namespace IXVANOR.Project
                 else if (itemI.Name.Equals("Charge_6"))
                 {
                     //客户交款单不能重复保存
-                    if (m_khjk.Equals("0"))
+                    if (!m_khjk.Equals("1"))
                     {
                         btnSave.Enabled = true;
                     }
