@@ -45,6 +45,11 @@ namespace IXVANOR.Financial
         /// </summary>
         bool blnGridEdit = false;//事件触发用
         /// <summary>
+        /// Set once MoneyOut has posted the cash movement in this form, so a later remit press
+        /// only repeats the workflow step.
+        /// </summary>
+        bool blnMoneyOutDone = false;
+        /// <summary>
         /// Workflow template name used by TaskAdd, TaskPass, TaskReturn and the flow viewer. All of
         /// them must use the same value, or the task created on save is not found by the later
         /// steps.
@@ -889,7 +894,7 @@ namespace IXVANOR.Financial
         /// </summary>
         private bool MoneyOut(ref string _msg)
         {
-            bool blnExe = true;
+            bool blnExe = false;
             try
             {
 
@@ -1117,8 +1122,9 @@ namespace IXVANOR.Financial
                     sqllist = new List<string>();
                     // MoneyOut posts the cash movement and balance before the workflow step. The
                     // two are separate calls, so a failed TaskPass leaves the posting in place.
-                    if (this.MoneyOut(ref msg))
+                    if (blnMoneyOutDone || this.MoneyOut(ref msg))
                     {
+                        blnMoneyOutDone = true;
                         if (tdb.bllWF.TaskPass(strWfName, modInfo.fMoneyOutID, strCurrentStep, "同意", loginInfo.loginUserInfo, sqllist, ref msg))
                         {
                             if (txtMoneyOutID.Text.Length > 0)
