@@ -234,6 +234,13 @@ namespace IXVANOR.Financial
                         catch { }
                         txtTxt.Text= ydtfkclmx.Rows[0]["fTxt"].ToString();                      
                         QuoteDDList(1, m_fkguid);
+                        Dictionary<string, object> parms = new Dictionary<string, object>();
+                        parms["id"] = m_fkguid;
+                        DataTable ydthj = tdb.dbSQLRemote.Query_dt("select isnull(sum(FOrderRmbAffirm),0) from TblOrder where fSyncRecordStatus>=0 and FGuid in (select FOrdeGuid from tblPayOfferListGL where fSyncRecordStatus>=0 and fPayOfferListGuid=@id)", parms);
+                        if (ydthj != null && ydthj.Rows.Count > 0)
+                        {
+                            txtHJJE.Value = Utils.ObjToDouble(ydthj.Rows[0][0], 0);
+                        }
                         // The amount is set last, after the rest of the form is filled.
                         dobMoney.Value = Utils.ObjToDouble(ydtfkclmx.Rows[0]["fMoney"], 0);
                     }
@@ -796,6 +803,10 @@ namespace IXVANOR.Financial
                             fr.sjr_Title = "供货商付款";
                             fr.Icon = this.Icon;
                             fr.ShowDialog();
+                        }
+                        else
+                        {
+                            tMessage.ShowMsg_Exclamation("付款失败。");
                         }
                     }
                     else
