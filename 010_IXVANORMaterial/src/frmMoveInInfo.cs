@@ -342,7 +342,11 @@ namespace IXVANOR.Material
                 }
                 string _backFlag = "";
                 //入库
-                StorageIn(ref _backFlag);
+                if (!StorageIn(ref _backFlag))
+                {
+                    tMessage.ShowMsg_Exclamation("入库失败。" + _backFlag);
+                    return;
+                }
                 if (tdb.bllWF.TaskPass(strWfName, m_ID, "03", _sp, loginInfo.loginUserInfo, null, ref _msg))
                 {
                     if (!m_jysh.Equals("yes"))
