@@ -111,7 +111,7 @@ namespace IXVANOR.Material
                 }
 
                 DataTable dtWorkStep = tdb.bllBasicStepMgr.getStep_dt(strWfName, strCurrentStep);
-                if (dtWorkStep == null)
+                if (dtWorkStep == null || dtWorkStep.Rows.Count == 0)
                 {
                     tMessage.ShowMsg_Exclamation("未配置工作流。");
                     return;
