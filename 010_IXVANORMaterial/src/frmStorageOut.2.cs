@@ -33,8 +33,8 @@ namespace IXVANOR.Material
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // Every exception in the save path ends in the empty catch at the end, so the form
-            // stays open without a message.
+            // Every exception in the save path ends in the catch at the end, which shows its
+            // message and leaves the form open.
             try
             {
             //循环提交的记录集 
@@ -384,7 +384,7 @@ SqlText(this.txtWhID.Text.Trim()) + "',[fPayeeUserName] ='" + SqlText(this.txtPa
                     }
                 }
             }//记录信息
-            } catch { }
+            } catch (Exception ex) { tMessage.ShowMsg_Exclamation("保存失败。" + ex.Message); }
         }
 
         /// <summary>
