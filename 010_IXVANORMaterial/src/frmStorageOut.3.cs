@@ -190,6 +190,7 @@ namespace IXVANOR.Material
                             sqlList.Add(strSQL);
 
                             strSQL = "UPDATE tblStorageOutList SET fStorageInOutID ='" + strStorageInOutLogID + @"',fIsCK='1',fSyncLastModifyDate='" + BELVATRA.Common.Utils.GetDateTimeF() + @"' WHERE fStorageOutID='" + SqlText(modInfo.fStorageOutID) + "'";
+                            sqlList.Add(strSQL);
                             //修改最新价格
                             strSQL = "UPDATE tblGoodsInfo SET [fPriceCost] ='" + fAvgPrice + @"',fSyncLastModifyDate='" + BELVATRA.Common.Utils.GetDateTimeF() + @"' WHERE fGoodsID='" + SqlText(dgGrid.Rows[i].Cells["GoodsID"].Value) + @"'";
 
