@@ -87,7 +87,7 @@ namespace IXVANOR.Material
 
                             for (int j = 0; j < dgGrid.Rows.Count; j++)
                             {
-                                fNumber1 = Utils.StrToDecimal(dgGrid.Rows[j].Cells["fNumber"].Value, 0);
+                                fNumber1 = Utils.StrToDecimal(dgGrid.Rows[j].Cells[m_jysh.Equals("yes") ? "fApplyNumber" : "fNumber"].Value, 0);
 
                                 fQuoteGoodsID11 = Utils.ObjToStr(dgGrid.Rows[j].Cells["fQuoteGoodsID"].Value, "");
 
