@@ -148,7 +148,7 @@ where tblGoodsInfo.fSyncRecordStatus>=0 and tblGoodsType.fSyncRecordStatus>=0 ";
                     }
                     strTxt = @"select fGoodsID ,fGoodsNb,fGoodsName,fOfferName,tblGoodsType.fGoodsTypeName,
                                 fPinPaiListName, fUnit,fSpec,fPriceCost ,fPricePrj,fTxt ,fPrice,
-                                fIsCheck from tblGoodsInfo 
+                                fIsCheck,(select sum(tblGoodStorage.fNumber) from tblGoodStorage where tblGoodStorage.fGoodsID=tblGoodsInfo.fGoodsID " + str + @") as fNumber from tblGoodsInfo 
                                 inner join tblGoodsType on tblGoodsType.fGoodsTypeID= tblGoodsInfo.fGoodsTypeID 
                                 where tblGoodsInfo.fSyncRecordStatus>=0 and tblGoodsType.fSyncRecordStatus>=0" + strWhere;
                     DataTable data = tdb.dbSQLRemote.Query_dt(strTxt);
