@@ -415,6 +415,7 @@ namespace IXVANOR.Material
 
                 #region 生成sqlList
                 string sql = "";
+                sqlList = new List<string>();
 
                 if (Type.Equals("add"))
                 {
@@ -730,7 +731,7 @@ namespace IXVANOR.Material
 
                             strGoods = "";
 
-                            // Only an existing stock row for this goods and warehouse is updated.
+                            // An existing stock row for this goods and warehouse is updated, else one is inserted.
                             // The ledger insert below is added whether or not such a row was
                             // found. fNumber and fDoNumber both get the new quantity.
                             if (strGoodsSotrage != null && strGoodsSotrage.Trim().Length > 0)
@@ -739,6 +740,16 @@ namespace IXVANOR.Material
                                     + BLL.tUtils.Round(BELVATRA.Common.Utils.ObjToDouble(afterPrice, 0), 2) + "',fMoney='"
                                     + BLL.tUtils.Round(BELVATRA.Common.Utils.ObjToDouble(afterMoney, 0), 2) + "',fIsUpdate='1',fLastInDate='" + BLL.loginInfo.DateToday + "',fLastInAvgPrice='"
                                     + BLL.tUtils.Round(BELVATRA.Common.Utils.ObjToDouble(decPrice, 0), 2) + "',fLastDate='" + SafeSql(strTime) + "',fSyncLastModifyDate='" + BELVATRA.Common.Utils.GetDateTimeF() + "' where fID='" + SafeSql(strGoodsSotrage) + "' and fWareHouseID='" + SafeSql(strWareHouseID) + "'";
+                                sqlList.Add(strGoods);
+                            }
+                            else
+                            {
+                                strGoods = "insert into tblGoodStorage(fID,fGoodsID,fWareHouseID,fNumber,fDoNumber,fAvgPrice,fMoney,fIsUpdate,fLastInDate,fLastInAvgPrice,fLastDate,fSyncLastModifyDate) values('"
+                                    + BELVATRA.Common.Utils.getGUID() + "','" + SafeSql(strGoodsID) + "','" + SafeSql(strWareHouseID) + "','"
+                                    + afterQty + "','" + afterQty + "','"
+                                    + BLL.tUtils.Round(BELVATRA.Common.Utils.ObjToDouble(afterPrice, 0), 2) + "','"
+                                    + BLL.tUtils.Round(BELVATRA.Common.Utils.ObjToDouble(afterMoney, 0), 2) + "','1','" + BLL.loginInfo.DateToday + "','"
+                                    + BLL.tUtils.Round(BELVATRA.Common.Utils.ObjToDouble(decPrice, 0), 2) + "','" + SafeSql(strTime) + "','" + BELVATRA.Common.Utils.GetDateTimeF() + "')";
                                 sqlList.Add(strGoods);
                             }
                             #endregion
