@@ -107,11 +107,15 @@ namespace IXVANOR.OA
                     VALUES('" + SqlEsc(model.fID) + "','" + SqlEsc(model.fAskID) + "','" + SqlEsc(model.fAskTitle) + "','" + SqlEsc(model.fAskDrafterName) + "','" + SqlEsc(model.fAskDrafterID) + "','" + SqlEsc(model.fAskDate) + "','" + SqlEsc(model.fAskContent) + "','" + SqlEsc(model.fAskDepartmentID) + "','" + SqlEsc(model.fAskDepartmentName) + "','" + model.fAskState + "','" + SqlEsc(model.fAskSize) + "','" + SqlEsc(model.fAskDegree) + "','" + SqlEsc(model.fAskDegreeName) + "','" + model.fAskAmount + "','" + SqlEsc(model.fAskLeaderID) + "','" + SqlEsc(model.fAskLeaderName) + "','" + SqlEsc(model.fAskSecret) + "','" + SqlEsc(model.fAskSecretName) + "','" + SqlEsc(model.fListID) + "','" + SqlEsc(model.fName) + "','" + SqlEsc(model.fSyncLastModifyDate) + "'," + model.fSyncRecordStatus + ")";
                 lssql.Add(strSqlFAsk);
                 bool bSave = false;
-                // bSave becomes true only when TaskAdd succeeded; nothing further happens
-                // otherwise.
+                // bSave becomes true only when TaskAdd succeeded; otherwise its message is raised
+                // as the save error.
                 if (BLL.tdb.bllWF.TaskAdd(modBasic.fWFName, model.fID, loginInfo.loginUserInfo, lssql, ref sStr, "保存"))
                 {
                     bSave = true;
+                }
+                else
+                {
+                    throw new Exception(sStr);
                 }
                 if (bSave)
                 {
@@ -144,8 +148,10 @@ namespace IXVANOR.OA
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                tMessage.ShowMsg_Exclamation("保存失败：" + ex.Message);
+                throw;
             }
         }
         #endregion
@@ -225,9 +231,15 @@ namespace IXVANOR.OA
                     }
 
                 }
+                else
+                {
+                    throw new Exception("未更新任何记录");
+                }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                tMessage.ShowMsg_Exclamation("修改失败：" + ex.Message);
+                throw;
             }
         }
         #endregion
@@ -483,8 +495,8 @@ order by TWFUserInfo.fusernb
 
         #region 保存
         /// <summary>
-        /// Dispatches to Save, Update or Audit by mode. The form then closes with OK whatever the
-        /// outcome of those calls. Modes other than add, edit and audit just close.
+        /// Dispatches to Save, Update or Audit by mode. The form then closes with OK unless Save or
+        /// Update throws. Modes other than add, edit and audit just close.
         /// </summary>
         private void btnSubmit_Click(object sender, EventArgs e)
         {
