@@ -489,9 +489,8 @@ where 1=1  and t.fSyncRecordStatus>-1 and b.fSyncRecordStatus>-1 and ask.fSyncRe
                                 {
                                     //满足请示时间没审核,请示退回
                                     string strMsg = "";
-                                    // modBasic must be set at this point, because its fWFName
-                                    // names the workflow for the return.
-                                    tdb.bllWF.SQTaskReturn(modBasic.fWFName, drsView["fID"].ToString(), drsView["fStepNb"].ToString(), "请示时间已到，并未审核，请示退回。", loginInfo.loginUserInfo,null, ref strMsg);
+                                    // The row's own fWFName names the workflow for the return.
+                                    tdb.bllWF.SQTaskReturn(drsView["fWFName"].ToString(), drsView["fID"].ToString(), drsView["fStepNb"].ToString(), "请示时间已到，并未审核，请示退回。", loginInfo.loginUserInfo,null, ref strMsg);
                                 }
                             }
                         }
@@ -614,19 +613,22 @@ where 1=1  and t.fSyncRecordStatus>-1 and b.fSyncRecordStatus>-1 and ask.fSyncRe
                 //调整列
                 tDgData.dgData.Columns["fID"].Visible = false;
                 tDgData.dgData.Columns["fAskID"].Visible = false;
-                tDgData.dgData.Columns["SID"].Visible = false;
-                tDgData.dgData.Columns["fWFName"].Visible = false;
-                tDgData.dgData.Columns["fYXDate"].Visible = false;
-                tDgData.dgData.Columns["fDealTime"].Visible = false;
-                tDgData.dgData.Columns["fAskSize"].Visible = false;
-                tDgData.dgData.Columns["fStepNb"].Visible = false;
-                tDgData.dgData.Columns["fUserIDList"].Visible = false;
-                tDgData.dgData.Columns["fUserNamelist"].Visible = false;
-                tDgData.dgData.Columns["fUserPartID"].Visible = false;
-                tDgData.dgData.Columns["fIsStop"].Visible = false;
-                tDgData.dgData.Columns["fSqlOrder"].Visible = false;
-                tDgData.dgData.Columns["fAskDrafterID"].Visible = false;
-                tDgData.dgData.Columns["fYXTime"].Visible = false;
+                if (tagNum.Equals("wf_award_0"))
+                {
+                    tDgData.dgData.Columns["SID"].Visible = false;
+                    tDgData.dgData.Columns["fWFName"].Visible = false;
+                    tDgData.dgData.Columns["fYXDate"].Visible = false;
+                    tDgData.dgData.Columns["fDealTime"].Visible = false;
+                    tDgData.dgData.Columns["fAskSize"].Visible = false;
+                    tDgData.dgData.Columns["fStepNb"].Visible = false;
+                    tDgData.dgData.Columns["fUserIDList"].Visible = false;
+                    tDgData.dgData.Columns["fUserNamelist"].Visible = false;
+                    tDgData.dgData.Columns["fUserPartID"].Visible = false;
+                    tDgData.dgData.Columns["fIsStop"].Visible = false;
+                    tDgData.dgData.Columns["fSqlOrder"].Visible = false;
+                    tDgData.dgData.Columns["fAskDrafterID"].Visible = false;
+                    tDgData.dgData.Columns["fYXTime"].Visible = false;
+                }
                 if (this.tagNum.Equals("wf_award_01") || tagNum.Equals("wf_award_02"))
                 {
                     tDgData.dgData.Columns["fStepName"].Visible = false;
