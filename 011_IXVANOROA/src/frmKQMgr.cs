@@ -594,7 +594,7 @@ namespace IXVANOR.OA
 			this.BeLate = "";
 			// Set to "1" once the current slot was still empty before this punch. Late minutes are
 			// added to fBeLate only then, so re-downloading the same log does not count them
-			// twice. It is never reset inside the loop, though.
+			// twice. It is cleared for each punch read.
 			string type_ = "";
 			try
 			{
@@ -630,6 +630,7 @@ namespace IXVANOR.OA
 							while (axCZKEM.SSR_GetGeneralLogData(this.iMachineNumber, out dwEnrollNumber, out dwVerifyMode, out dwInOutMode, out iYear, out iMonth, out iDay, out iHour, out iMinute, out iSecond, ref dWorkcode))
 							{
 								iCount++;
+								type_ = "";
 								modelUser = tdb.bllUserInfo.GetModel(dwEnrollNumber);
 								if (modelUser != null)
 								{
@@ -676,7 +677,17 @@ namespace IXVANOR.OA
 									this.PanDuanTime(dtTime);
 									if (!this.Howtime.Equals("") && this.Howtime.Length > 0)
 									{
-										this.PanDuan(this.isWeek, dtTime);
+										// The first pass rates the punch without the message box. A punch left
+										// unrated outside the break is rated again, so overtime still counts.
+										this.PanDuan("导入", dtTime);
+										if (this.Howtime.Equals("") && !this.isLate.Equals("0"))
+										{
+											this.PanDuan(this.isWeek, dtTime);
+										}
+										if (this.Howtime.Equals(""))
+										{
+											continue;
+										}
 										if (this.isLate.Equals(""))
 										{
 											// An unmatched rating defaults to "2", so that the
@@ -727,7 +738,7 @@ namespace IXVANOR.OA
 											{
 												// On a new record, the late minutes are taken as
 												// they are. A parse failure keeps the model default.
-												if (this.BeLate.Trim() != "")
+												if (this.BeLate.Trim() != "" && this.isLate.Equals("1"))
 												{
 													model.fBeLate = System.Convert.ToInt32(this.BeLate);
 												}
@@ -741,7 +752,7 @@ namespace IXVANOR.OA
 										{
 											try
 											{
-												if (type_.Equals("1"))
+												if (type_.Equals("1") && this.isLate.Equals("1") && this.BeLate.Trim() != "")
 												{
 													// On an existing record, the minutes are added to
 													// the stored total. If either value is not numeric,
@@ -1690,6 +1701,8 @@ namespace IXVANOR.OA
 											dr["工作时间(下/全)"] = rowsb2[0]["工作时间(下/全)"];
 											dr["迟到(下)"] = rowsb2[0]["迟到(下)"];
 											dr["早退(下)"] = rowsb2[0]["早退(下)"];
+											dr["迟到(下)分钟"] = rowsb2[0]["迟到(下)分钟"];
+											dr["早退(下)分钟"] = rowsb2[0]["早退(下)分钟"];
 											dr["说明"] = rowsb2[0]["说明"];
 											dr["加班时间"] = rowsb2[0]["加班时间"];
 											drDel = rowsb2[0];
@@ -1791,6 +1804,8 @@ namespace IXVANOR.OA
 											dr["工作时间(上)"] = rowsb[0]["工作时间(上)"];
 											dr["迟到(上)"] = rowsb[0]["迟到(上)"];
 											dr["早退(上)"] = rowsb[0]["早退(上)"];
+											dr["迟到(上)分钟"] = rowsb[0]["迟到(上)分钟"];
+											dr["早退(上)分钟"] = rowsb[0]["早退(上)分钟"];
 											dr["工作时间(下/全)"] = rowsb[0]["工作时间(下/全)"];
 											dr["迟到(下)"] = rowsb[0]["迟到(下)"];
 											dr["早退(下)"] = rowsb[0]["早退(下)"];
