@@ -116,11 +116,11 @@ namespace IXVANOR.OA
                      
                      
                     // strUserListID and strUserListName hold the saved recipients. BtnSendSave
-                    // copies them back into showNameId and showNameList when it sends an edited
-                    // message.
+                    // replaces them with the current showNameId and showNameList when it sends an
+                    // edited message.
                     strUserListID = modInfo.fUserID;
-                    showNameId=modInfo.fMailFromUserID;
-                    showNameList = modInfo.fMailFromEmail;
+                    showNameId=modInfo.fUserID;
+                    showNameList = modInfo.fMailToEmail;
 
                     strUserListName = modInfo.fMailToEmail;
                     
@@ -176,11 +176,10 @@ namespace IXVANOR.OA
                     // comma.
                     chk_Popedom(treeUser.Nodes, modInfo.fMailFromUserID + ",");
                     txtSJR.Text = modInfo.fMailFromUserName;
-                    // The reply is addressed only to the original sender. The lists end without a
-                    // trailing comma here, and the empty-entry check in BtnSendSave does not
-                    // depend on one.
-                    showNameList = modInfo.fMailFromUserName;
-                    showNameId = modInfo.fMailFromUserID;
+                    // The reply is addressed only to the original sender. The lists are
+                    // comma-terminated here, as getSelectedUser and BtnSendSave expect.
+                    showNameList = modInfo.fMailFromUserName + ",";
+                    showNameId = modInfo.fMailFromUserID + ",";
 
                     txtBody.Focus();
                     
@@ -540,13 +539,13 @@ namespace IXVANOR.OA
                 if (mType.Equals("edit"))
                 {
                     // In edit mode, mod is still null when this runs, so the opened message itself
-                    // becomes the record to update. The recipients are restored from the lists
-                    // captured in Load_Data.
+                    // becomes the record to update. The current recipient lists are kept in
+                    // strUserListID and strUserListName.
                     if (mod==null)
                     {
                         mod = modInfo;
-                        showNameId = strUserListID;
-                        showNameList = strUserListName;
+                        strUserListID = showNameId;
+                        strUserListName = showNameList;
                     }
                 }
                 // showNameId is a comma-terminated id list. An empty string means no recipient was
@@ -855,8 +854,8 @@ namespace IXVANOR.OA
 
         /// <summary>
         /// A ticked user is appended as "name," and "id," unless both already occur. An unticked
-        /// user is removed by replacing "name," and "id,". These checks use substring matching, so
-        /// one id contained in another can match.
+        /// user is removed as a whole "name," and "id," entry. The presence checks use substring
+        /// matching, so one id contained in another can match.
         /// </summary>
         private void getSelectedUser(Node _node)
         {
@@ -878,8 +877,8 @@ namespace IXVANOR.OA
                 }
                 else if (_node.Checked == false && showNameId.IndexOf(_node.Name) > -1)
                 {
-                    showNameList = showNameList.Replace(_node.Text + ",", "");
-                    showNameId = showNameId.Replace(_node.Name + ",", "");
+                    showNameList = ("," + showNameList).Replace("," + _node.Text + ",", ",").Substring(1);
+                    showNameId = ("," + showNameId).Replace("," + _node.Name + ",", ",").Substring(1);
                 }
             }
             catch
