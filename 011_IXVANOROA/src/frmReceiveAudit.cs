@@ -26,6 +26,10 @@ namespace IXVANOR.OA
         private void tToolBar161_OnCheckButtonClick(object sender, EventArgs e)
         {
             //审核领用
+            if (dgData.dgData.CurrentRow == null)
+            {
+                return;
+            }
             frmReceiveAuditInfo frm = new frmReceiveAuditInfo();
             string id = dgData.dgData.CurrentRow.Cells["fID"].Value.ToString();
             tblAppliance appInfo = tdb.bllAppliance.GetModel(id);
