@@ -180,7 +180,7 @@ namespace IXVANOR.OA
                 // The dates are compared as whole numbers by dropping the dashes, e.g.
                 // "2024-03-05" becomes 20240305; this orders correctly only while all three boxes
                 // show the fixed yyyy-MM-dd format. Any other text makes Convert.ToInt32 throw,
-                // and the empty catch below then swallows it.
+                // and the catch below then reports it.
                 int a = Convert.ToInt32(dtStatime.Text.Replace("-", ""));
                 int b = Convert.ToInt32(dateEndTime.Text.Replace("-", ""));
                 int c = Convert.ToInt32(dtSJTime.Text.Replace("-", ""));
@@ -200,7 +200,7 @@ namespace IXVANOR.OA
                 string result = "";
                 string sql = "";
                 // SelectedValue is read before the stock lookup; with no item selected this throws
-                // and the empty catch ends the save silently.
+                // and the catch ends the save with a message.
                 appInfo.fApplianceID = this.cmApplianceName.SelectedValue.ToString();
                 appInfo.fApplianceName = this.cmApplianceName.Text;
                 appInfo.fModelType = this.cmbModelType.Text;
@@ -227,9 +227,8 @@ namespace IXVANOR.OA
 
                 }
                 // A zero count and a missing storage row both read as zero and both count as out
-                // of stock. A positive count is not compared with the requested number, so the
-                // update below can write a negative stock.
-                if (Num != 0)
+                // of stock. A count below the requested number also counts as out of stock.
+                if (Num != 0 && Num >= Convert.ToInt32(appInfo.fAppNum))
                 {
                     sql = "";
                     // The new stock is computed here from the count read earlier, e.g. 10 in stock
@@ -242,7 +241,7 @@ namespace IXVANOR.OA
                     {
 
                         // Stock is deducted before the review is saved and before the workflow
-                        // step, and neither later failure puts the stock back.
+                        // step, and either later failure puts the stock back.
                         bool flag = tdb.bllAppliance.Update(appInfo);
                         if (flag)
                         {
@@ -261,12 +260,18 @@ namespace IXVANOR.OA
                             else
                             {
                                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                                tdb.dbSQLRemote.ExecuteSql("update tblGoodStorage set fNumber = fNumber + @fNumber where fgoodsID = @fgoodsID", new Dictionary<string, object> { { "fNumber", appInfo.fAppNum }, { "fgoodsID", appInfo.fApplianceID } });
                                 result = "审核失败";
                                 tMessage.ShowMsg_Exclamation(result);
                                 this.Close();
                             }
 
 
+                        }
+                        else
+                        {
+                            tdb.dbSQLRemote.ExecuteSql("update tblGoodStorage set fNumber = fNumber + @fNumber where fgoodsID = @fgoodsID", new Dictionary<string, object> { { "fNumber", appInfo.fAppNum }, { "fgoodsID", appInfo.fApplianceID } });
+                            tMessage.ShowMsg_Exclamation("审核失败");
                         }
                     }
                 }
@@ -278,6 +283,7 @@ namespace IXVANOR.OA
             }
             catch (Exception ex)
             {
+                tMessage.ShowMsg_Exclamation(ex.Message);
             }
 
 
@@ -313,10 +319,14 @@ namespace IXVANOR.OA
             //退回按钮
             try
             {
-                // The workflow rollback runs first and the record is saved with state -1
-                // regardless of its result; the user sees a message only when the rollback
-                // succeeded.
+                // The workflow rollback runs first; if it fails a message is shown and the record
+                // is not saved with state -1.
                 bool iReturn = ReturnAppInfo();
+                if (!iReturn)
+                {
+                    tMessage.ShowMsg_Exclamation("退回失败");
+                    return;
+                }
                 appInfo.fAudtiTime = System.DateTime.Now.ToString();
                 appInfo.fAuditId = loginInfo.loginUserInfo.fUserID;
                 appInfo.fAuditName = loginInfo.loginUserInfo.fUserName;
