@@ -698,6 +698,7 @@ namespace IXVANOR.OA
             }
             catch (Exception ex)
             {
+                tMessage.ShowMsg(ex.Message);
             }
         }
         #endregion
@@ -730,8 +731,9 @@ namespace IXVANOR.OA
         {
             // This handler runs on every text change of the department box, including the change
             // made in FrmLoadIng.
-            string selectValue = cmbDepartmentName.SelectedValue.ToString();
-            if (selectValue != null || selectValue != "")
+            object selected = cmbDepartmentName.SelectedValue;
+            string selectValue = (selected == null || selected is DataRowView) ? "" : selected.ToString();
+            if (selectValue != "")
             {
                 //绑定领用人
                 string strSql = "";
