@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -146,6 +147,8 @@ namespace IXVANOR.OA
         }
         private void btnSave_Click(object sender, EventArgs e)
         {
+            string restoreSql = "";
+            Dictionary<string, object> restoreParms = new Dictionary<string, object>();
             try
             {
                 string sSql = "";
@@ -189,26 +192,37 @@ namespace IXVANOR.OA
                         sqlStr = " update tblGoodStorage set fNumber = " + (allAppNum + num) + "where  fgoodsID ='" + EscapeSql(appInfo.fApplianceID) + "'";
                         int okNum = tdb.dbSQLRemote.ExecuteSql(sqlStr);
                         // The workflow moves on only when the stock update touched a row, and the
-                        // record is saved only after TaskPass succeeds. Stock is already changed
-                        // if either later step fails.
+                        // record is saved only after TaskPass succeeds. The stock change is taken
+                        // back if either later step fails.
                         if (okNum > 0)
                         {
+                            restoreSql = " update tblGoodStorage set fNumber = fNumber - @fNumber where fgoodsID = @fgoodsID";
+                            restoreParms.Add("fNumber", num);
+                            restoreParms.Add("fgoodsID", appInfo.fApplianceID);
                             if (tdb.bllWF.TaskPass("ly_lead", appInfo.fID, "ly_lead_3", "已归还", loginInfo.loginUserInfo, null, ref sSql))
                             {
                                 bool inID = tdb.bllAppliance.Update(appInfo);
                                 if (inID)
                                 {
+                                    restoreSql = "";
                                     this.DialogResult = DialogResult.OK;
                                     sSql = "用品归还成功";
                                     tMessage.ShowMsg(sSql);
                                     this.Close();
                                 }
+                                else
+                                {
+                                    tdb.dbSQLRemote.ExecuteSql(restoreSql, restoreParms);
+                                    restoreSql = "";
+                                    tMessage.ShowMsg_Exclamation("用品归还失败");
+                                }
                             }
                             else
                             {
-                                // A failed workflow step still returns DialogResult.OK to the
-                                // caller, with a warning message shown instead.
-                                this.DialogResult = DialogResult.OK;
+                                // A failed workflow step puts the stock back and closes without
+                                // DialogResult.OK, with a warning message shown instead.
+                                tdb.dbSQLRemote.ExecuteSql(restoreSql, restoreParms);
+                                restoreSql = "";
                                 sSql = "用品归还失败";
                                 tMessage.ShowMsg_Exclamation(sSql);
                                 this.Close();
@@ -221,8 +235,13 @@ namespace IXVANOR.OA
                     this.Close();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (restoreSql != "")
+                {
+                    tdb.dbSQLRemote.ExecuteSql(restoreSql, restoreParms);
+                }
+                tMessage.ShowMsg_Exclamation(ex.Message);
             }
         }
 
