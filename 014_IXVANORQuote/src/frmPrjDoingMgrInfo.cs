@@ -195,8 +195,8 @@ namespace IXVANOR.Quote
 
                 DataTable dt = bllPrjDoingMgr.getPrjDoingList(strPrjID, strWhere);
 
-                // When the query returns no rows, the grid keeps whatever it already held and the
-                // columns keep their current visibility.
+                // When the query returns no rows, the grid is emptied and the columns keep their
+                // current visibility.
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     dgData.Columns["ID"].Visible = false;
@@ -236,6 +236,10 @@ namespace IXVANOR.Quote
 
 
                     }
+                }
+                else if (dt != null)
+                {
+                    dgData.Rows.Clear();
                 }
                 // Restores the saved column widths even when no rows were loaded.
                 tGrid.GridColumnWidth_Load(ref dgData, this.gridID, loginInfo.loginUserInfo.fUserID);
