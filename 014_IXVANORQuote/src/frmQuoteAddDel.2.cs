@@ -555,21 +555,21 @@ namespace IXVANOR.Quote
 
                             if (strTypeID.Equals("0"))//全部
                             {
-                                sqlxx = " and fPrjID='" + modInfo.fPrjID + "' and fPrjQuoteID='" + modPrjQuote.fPrjQuoteID + "' order by fSort ";
+                                sqlxx = " and fPrjID='" + modInfo.fPrjID + "' and fPrjQuoteID='" + strItemAddDelQuoteID + "' order by fSort ";
                             }
                             else if (strTypeID.Equals("1"))//按组
                             {
-                                sqlxx = " and fPrjID='" + modInfo.fPrjID + "' and fPrjQuoteID='" + modPrjQuote.fPrjQuoteID + "' " +
+                                sqlxx = " and fPrjID='" + modInfo.fPrjID + "' and fPrjQuoteID='" + strItemAddDelQuoteID + "' " +
                                     "and ( fprjhouseid is not null  and fprjhouseid <> '' ) and ( fhousename is not null and fhousename <> '') order by fSort ";
                             }
                             else if (strTypeID.Equals("2"))//按组外项目
                             {
-                                sqlxx = " and fPrjID='" + modInfo.fPrjID + "' and fPrjQuoteID='" + modPrjQuote.fPrjQuoteID + "' " +
+                                sqlxx = " and fPrjID='" + modInfo.fPrjID + "' and fPrjQuoteID='" + strItemAddDelQuoteID + "' " +
                                     "and ( fprjhouseid is null  or fprjhouseid = '' ) and ( fhousename is null or fhousename = '') order by fSort ";
                             }
                             else
                             {
-                                sqlxx = " and fPrjID='" + modInfo.fPrjID + "' and fPrjQuoteID='" + modPrjQuote.fPrjQuoteID + "' and fprjhouseid='" + strTypeID + "' order by fSort ";
+                                sqlxx = " and fPrjID='" + modInfo.fPrjID + "' and fPrjQuoteID='" + strItemAddDelQuoteID + "' and fprjhouseid='" + strTypeID + "' order by fSort ";
 
                             }
 
