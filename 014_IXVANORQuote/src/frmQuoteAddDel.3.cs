@@ -690,7 +690,7 @@ namespace IXVANOR.Quote
                                         _modPrjItem.fSHBFB = _modItem.fSHBFB;
                                         _modPrjItem.fPriceCost = _modItem.fPriceCost;
                                         _modPrjItem.fMgrXS = _modItem.fMgrXS;
-                                        _modPrjItem.fPrjMgrPrice = _modItem.fPriceMgr;
+                                        _modPrjItem.fMgrPrice = _modItem.fPriceMgr;
                                         // The sort order is the 1-based position in the grid at
                                         // save time.
                                         _modPrjItem.fSort = i + 1;
