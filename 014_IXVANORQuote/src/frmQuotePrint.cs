@@ -431,7 +431,7 @@ namespace IXVANOR.Quote
                 if (reportPID.Equals("Quote_PrjItem_SD_A4_W_1"))//试点取水电的最新报表
                 {
                     M_QuoteID = PrjQuoteID;
-                    string sql = "select fPrjQuoteID from tblPrjQuote where fPrjID='" + SqlText(PrjID) + "' and fquotetypeid='item_sd'";
+                    string sql = "select fPrjQuoteID from tblPrjQuote where fSyncRecordStatus>-1 and fPrjID='" + SqlText(PrjID) + "' and fquotetypeid='item_sd'";
                     DataTable dt = tdb.dbSQLRemote.Query(sql).Tables[0];
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -613,11 +613,11 @@ namespace IXVANOR.Quote
                                         obWhere = obWhere + " (" + obSql + ")";
                                         // Goods are grouped by brand, name, unit, spec and note.
                                         // fTxt is converted to varchar(8000) so it can be grouped.
-                                        // Only distinct quantities are summed within a group, so
-                                        // two equal quantities in one group count once: for
-                                        // example 3, 3 and 5 add up to 8, not 11.
+                                        // Every quantity is summed within a group, so equal
+                                        // quantities each count: for example 3, 3 and 5 add up
+                                        // to 11.
                                         string dataSql = @"select fPinPai as 品牌,fGoodsName AS 材料名称,fUnit,
-fSpec as 规格, sum(distinct dbo.tblPrjItemGoods.fPrjNumberGoods) as 总数量,
+fSpec as 规格, sum(dbo.tblPrjItemGoods.fPrjNumberGoods) as 总数量,
  convert(varchar(8000),tblPrjItemGoods.fTxt) as fTxt from tblprjitemgoods where " + obWhere + " group by fPinPai,fGoodsName,fUnit,fSpec, convert(varchar(8000),tblPrjItemGoods.fTxt)";
                                         DataTable dtdd = tdb.dbSQLRemote.Query_dt(dataSql);
                                         for (int i = 0; i < dtdd.Rows.Count; i++)
