@@ -330,8 +330,8 @@ namespace IXVANOR.Quote
 
                 strSql = "update tblPrjItemWork set fSyncLastModifyDate='" + Utils.GetDateTimeF() + "',fSyncRecordStatus=-1 " +
                         "where fPrjID='" + SqlStr(_modPrjItem.fPrjID) + "' and fPrjQuoteID='" + SqlStr(_modPrjItem.fPrjQuoteID) +
-                        "' and fHouseName='" + SqlStr(_modPrjItem.fHouseName) +
-                        "' and fItemID='" + SqlStr(_modPrjItem.fItemID) + "' and fSyncRecordStatus>=0";
+                        "' and " + (string.IsNullOrEmpty(_modPrjItem.fHouseName) ? "(fHouseName='' or fHouseName is null)" : "fHouseName='" + SqlStr(_modPrjItem.fHouseName) + "'") +
+                        " and fItemID='" + SqlStr(_modPrjItem.fItemID) + "' and fSyncRecordStatus>=0";
 
                 tdb.dbSQLRemote.ExecuteSql(strSql);
 
@@ -410,8 +410,8 @@ namespace IXVANOR.Quote
                 // this item and room are marked deleted first.
                 strSql = "update tblPrjItemGoods set fSyncLastModifyDate='" + Utils.GetDateTimeF() + "',fSyncRecordStatus=-1 " +
                        "where fPrjID='" + SqlStr(_modPrjItem.fPrjID) + "' and fPrjQuoteID='" + SqlStr(_modPrjItem.fPrjQuoteID) +
-                       "' and fHouseName='" + SqlStr(_modPrjItem.fHouseName) +
-                       "'  and fItemID='" + SqlStr(_modPrjItem.fItemID) + "' and fSyncRecordStatus>=0";
+                       "' and " + (string.IsNullOrEmpty(_modPrjItem.fHouseName) ? "(fHouseName='' or fHouseName is null)" : "fHouseName='" + SqlStr(_modPrjItem.fHouseName) + "'") +
+                       "  and fItemID='" + SqlStr(_modPrjItem.fItemID) + "' and fSyncRecordStatus>=0";
 
                 tdb.dbSQLRemote.ExecuteSql(strSql);
 
@@ -594,6 +594,7 @@ namespace IXVANOR.Quote
                 if (roomname == null || roomname.Trim().Length < 1)
                 {
                     tMessage.MsgTip(treeHousePrj, "请选择房间。");
+                    blnGridChanged = false;
                     return;
                 }
 
