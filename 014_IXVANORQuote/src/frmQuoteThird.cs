@@ -602,7 +602,7 @@ namespace IXVANOR.Quote
         {
             BELVATRA.Model.tblList modList = IXVANOR.BLL.tdb.bllList.GetModel("SJS_ZKL");
 
-            double a = BELVATRA.Common.Utils.ObjToDouble(modList.fTag.Trim(), 80);
+            double a = (modList != null && modList.fTag != null) ? BELVATRA.Common.Utils.ObjToDouble(modList.fTag.Trim(), 80) : 80;
             if (dobZk.Value < a)
             {
                 tMessage.MsgTip(this.dobZk, "小于最低折扣率,请重新输入。");
