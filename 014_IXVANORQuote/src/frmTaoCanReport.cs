@@ -430,11 +430,11 @@ namespace IXVANOR.Quote
                 // what tblPrjInOut stores.
                 strYS = "select sum(fMoney) as 收入合计 from tblPrjInOut where fPrjID='" + SqlStr(PrjID) + "' and fInOutType='收入'";
                 DataTable DTSR = tdb.dbSQLRemote.Query(strYS).Tables[0];
-                SumSR = Convert.ToDecimal(DTSR.Rows[0]["收入合计"].ToString());
+                SumSR = DTSR.Rows[0]["收入合计"] == DBNull.Value ? 0m : Convert.ToDecimal(DTSR.Rows[0]["收入合计"].ToString());
 
                 strYS = "select sum(fMoney) as 支出合计 from tblPrjInOut where fPrjID='" + SqlStr(PrjID) + "' and fInOutType='支出'";
                 DataTable DTZC = tdb.dbSQLRemote.Query(strYS).Tables[0];
-                SumZC = Convert.ToDecimal(DTZC.Rows[0]["支出合计"].ToString());
+                SumZC = DTZC.Rows[0]["支出合计"] == DBNull.Value ? 0m : Convert.ToDecimal(DTZC.Rows[0]["支出合计"].ToString());
 
                 // Net = income minus expense, e.g. 5000 - 1200 = 3800. A negative result means
                 // spending exceeded income.
