@@ -445,6 +445,7 @@ namespace IXVANOR.Quote
                             }
                         }
 
+                        sqlList.Clear();
                         strSql = @"UPDATE [tblClientInfo]
                             SET [fMobile] ='" + SqlStr(modClient.fMobile) + "',fSyncLastModifyDate='" + Utils.GetDateTimeF()
                              + "' WHERE fClientID='" + SqlStr(Convert.ToString(modClient.fClientID)) + "'";
