@@ -180,8 +180,9 @@ namespace IXVANOR.BLL
                     tMessage.ShowMsg_Exclamation("错误数据已删除，未找到需要重新计算的项。");
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                tMessage.ShowMsg_Exclamation(ex.Message);
 
 
             }
