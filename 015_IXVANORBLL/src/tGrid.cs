@@ -221,14 +221,15 @@ namespace IXVANOR.BLL
         /// <param name="_ExcelFileName"></param>
         public static void DataGridExportExcel(DataGridViewX _dGrid, string _Title, string _ExcelFileName)
         {
+            Microsoft.Office.Interop.Excel.Application app = null;
+            Microsoft.Office.Interop.Excel.Workbook xBook = null;
             try
             {
                 Object Nothing = System.Reflection.Missing.Value;
-                // Starts a hidden Excel instance. It is only closed on the path that saves to a
-                // file.
-                Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.Application();
+                // Starts a hidden Excel instance. It is always closed before this method returns.
+                app = new Microsoft.Office.Interop.Excel.Application();
                 app.Visible = false;
-                Microsoft.Office.Interop.Excel.Workbook xBook = app.Workbooks.Add(Nothing);
+                xBook = app.Workbooks.Add(Nothing);
                 Microsoft.Office.Interop.Excel.Worksheet xSheet = (Microsoft.Office.Interop.Excel.Worksheet)xBook.ActiveSheet;
                 xSheet.Visible = Microsoft.Office.Interop.Excel.XlSheetVisibility.xlSheetVisible;
 
@@ -313,8 +314,7 @@ namespace IXVANOR.BLL
                     }
                 }
 
-                // With an empty file name the workbook is neither saved nor closed, and no log
-                // line is written.
+                // With an empty file name the workbook is not saved, and no log line is written.
                 if (_ExcelFileName.Trim().Equals("") == false)
                 {
                     // SaveAs with access mode xlNoChange writes to the given path using Excel's
@@ -326,7 +326,9 @@ namespace IXVANOR.BLL
                           Missing.Value, Missing.Value);
 
                     xBook.Close(false, Missing.Value, Missing.Value);
+                    xBook = null;
                     app.Quit();
+                    app = null;
                     tMessage.ShowMsg("导出完成。");
                     // The log line records the logged-in user's name and number, plus the export
                     // title.
@@ -339,6 +341,17 @@ namespace IXVANOR.BLL
                 // Any COM or Excel failure is reported to the user with the full exception text,
                 // rather than thrown.
                 tMessage.ShowMsg_Exclamation("导出失败。" + er.ToString());
+            }
+            finally
+            {
+                if (xBook != null)
+                {
+                    try { xBook.Close(false, Missing.Value, Missing.Value); } catch { }
+                }
+                if (app != null)
+                {
+                    try { app.Quit(); } catch { }
+                }
             }
         }
         /// <summary>
