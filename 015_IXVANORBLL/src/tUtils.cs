@@ -1717,10 +1717,10 @@ namespace IXVANOR.BLL
                     drNew[_TitCol] = _TitTxt;
                     drNew["数量"] = _c1;
                     drNew["签单"] = _c3;
-                    drNew["签单比例%"] = Utils.Round(_c3 / _c1 * 100, 2);
+                    drNew["签单比例%"] = _c1 != 0 ? Utils.Round(_c3 / _c1 * 100, 2) : 0;
                     drNew["竣工"] = _c4;
-                    drNew["竣工比例%"] = Utils.Round(_c4 / _c1 * 100, 2);
-                    drNew["签单竣工比例%"] = Utils.Round(_c4 / _c3 * 100, 2);
+                    drNew["竣工比例%"] = _c1 != 0 ? Utils.Round(_c4 / _c1 * 100, 2) : 0;
+                    drNew["签单竣工比例%"] = _c3 != 0 ? Utils.Round(_c4 / _c3 * 100, 2) : 0;
                     _dt.Rows.Add(drNew);
                 }
             }
@@ -1790,6 +1790,11 @@ namespace IXVANOR.BLL
             }
             catch
             {
+            }
+            finally
+            {
+                br.Close();
+                fs.Close();
             }
             return isSucceed;
         }
@@ -2161,7 +2166,7 @@ namespace IXVANOR.BLL
                 {
                     Directory.CreateDirectory(GetClientImgLocation("login", "ClientImg") + "\\ClientImg");
                     string fileName_Client = GetClientImgLocation("login", "ClientImg") + "\\ClientImg\\" + _WJName + "." + hzName;
-                    FileStream fs2 = new FileStream(fileName_Client, FileMode.CreateNew, FileAccess.Write);
+                    FileStream fs2 = new FileStream(fileName_Client, FileMode.Create, FileAccess.Write);
                     fs2.Write(fileBytes, 0, fileBytes.Length);
                     fs2.Close();
                     fs2.Dispose();
@@ -2170,6 +2175,11 @@ namespace IXVANOR.BLL
             }
             catch
             {
+            }
+            finally
+            {
+                br.Close();
+                fs.Close();
             }
             return succeed;
         }

@@ -79,7 +79,7 @@ namespace Quote.Tests
                 Ui.Click(frm, "btnQuery");
                 Ui.Pump(800);
                 DataGridViewX grid = Ui.Get<DataGridViewX>(frm, "dgrid");
-                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal("朋友介绍", Convert.ToString(grid.Rows[0].Cells["来源"].Value));
                 Assert.Equal("1", Convert.ToString(grid.Rows[0].Cells["数量"].Value));
             });
