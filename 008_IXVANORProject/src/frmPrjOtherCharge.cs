@@ -644,9 +644,9 @@ namespace IXVANOR.Project
                         strInClientID = txtClientID.Text;
                         strInClientName = txtClientName.Text;
                     }
-                    // The statistics entry records the payment-type text and the account text
+                    // The statistics entry records the payment-type text and the cost-type text
                     // separated by two spaces.
-                    strInSpare3 = itemType.Text + "  " + baitem.Text;
+                    strInSpare3 = itemType.Text + "  " + modCharge.fCostType;
                     //同步工程统计收支信息
                     if (blnDetailSaved && !tUtils.Cost_PrjInOut(modCharge.fPrjID, modCharge.fID, strInSpare3,
                         strInClientID, strInClientName,//客户数据临时放在这
