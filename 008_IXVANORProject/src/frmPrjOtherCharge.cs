@@ -531,6 +531,7 @@ namespace IXVANOR.Project
                 modelInOut.fClientID = modCharge.fClientNb;
                 modelInOut.fClientName = modCharge.fClientName;
                 modelInOut.fJBUserName = modCharge.fJBR;//(经办人Nb)
+                string oldAccountID = modelInOut.fAccountID;
                 modelInOut.fAccountID = modCharge.fSpare1;//(账户Nb)
                 modelInOut.fAccountName = modCharge.fSpare2;
                 modelInOut.fSpare2 = modCharge.fJKR;
@@ -701,6 +702,12 @@ namespace IXVANOR.Project
                     {
                         //收支管理
                         tdb.bllMoneyInOut.Update(modelInOut);
+                        // The previous account is recomputed too when the entry moved away from it.
+                        if (!string.IsNullOrEmpty(oldAccountID) && oldAccountID != modelInOut.fAccountID)
+                        {
+                            string strOldInfo = "";
+                            tdb.bllMoneyInOutMgr.MoneyInOutAccountSum(oldAccountID, ref strOldInfo);
+                        }
 
                         tdb.bllPrjOtherCharge.Update(modCharge);
                         tMessage.ShowMsg("修改成功。");
