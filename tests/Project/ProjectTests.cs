@@ -335,6 +335,32 @@ namespace Project.Tests
                 Assert.Equal("quote_sg", Query("select fStateTag from tblPrjInfo where fPrjID='P2'").Rows[0][0].ToString());
             });
         }
+        [Fact]
+        public void Progress_completes_a_project_and_marks_its_client_completed()
+        {
+            Ui.Run(() =>
+            {
+                AddSignedProject("P801", "严一");
+                Sql("update tblPrjInfo set fItemMgrID='000', fStateTag='quote_gb' where fPrjID='P801'");
+                Sql("update tblPrjQuote set fStateTag='quote_gb', fYWStateListID='STATE_6', fQDMoney=1000, fSumPrice=1000 where fPrjID='P801'");
+                Sql("insert into tblPrjDoing (fPrjDoingID, fPrjID, fIndex, fDoingTxt, fEndDate, fSyncRecordStatus) values ('D801', 'P801', 1, N'水电', '2026-07-30', 1)");
+
+                Form list = OpenMenu("2501");
+                SelectRow(Ui.Get<DataGridViewX>(list, "dgData"), "工程名称", "严一新居");
+                Ui.Pump();
+                Ui.When<IXVANOR.Quote.frmStateUpdate>(f =>
+                {
+                    Ui.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(f, "dtJGDate").Value = new DateTime(2026, 8, 1);
+                    Ui.Click(f, "btnSave");
+                    CloseIfOpen(f);
+                });
+                ClickItem(list, "btnPrjJG");
+                Ui.Pump();
+
+                Assert.True(Ui.Messages.Contains("竣工操作完成。"), Said());
+                Assert.Equal("STATE_7", Query("select fClientStateListID from tblClientInfo where fClientID='CP801'").Rows[0][0].ToString());
+            });
+        }
         /// <summary>Selects the item of a combo box whose text is _text.</summary>
         private static void Pick(ComboBox _combo, string _text)
         {
@@ -381,6 +407,62 @@ namespace Project.Tests
                 DataTable ledger = Query("select fInMoney, fListTypeNb from tblMoneyInOut where fAccountID='BA3'");
                 Assert.Equal(500m, Convert.ToDecimal(ledger.Rows[0]["fInMoney"]));
                 Assert.Equal(500m, Convert.ToDecimal(Query("select fMoney from tblBankAccount where fBankAccountID='BA3'").Rows[0][0]));
+            });
+        }
+
+        /// <summary>Opens other charges (menu 290503) on project _PrjID, edits the charge _ID there and runs _act on its form.</summary>
+        private static void EditCharge<T>(string _PrjID, string _ID, Action<T> _act) where T : Form
+        {
+            Form list = OpenMenu("290503");
+            DevComponents.AdvTree.AdvTree tree = Ui.Get<DevComponents.AdvTree.AdvTree>(list, "TreePrj");
+            tree.SelectedNode = tree.Nodes[0].Nodes.Cast<DevComponents.AdvTree.Node>().First(n => n.Name == _PrjID);
+            Pick(Ui.Get<ComboBox>(list, "cmbPrjCharge"), "");
+            Ui.Pump();
+            SelectRow(Ui.Get<DataGridViewX>(list, "dgData"), "ID", _ID);
+            Ui.When<T>(f =>
+            {
+                _act(f);
+                Ui.Click(f, "btnSave");
+                CloseIfOpen(f);
+            });
+            ClickItem(list, "btnGridEdit");
+            Ui.Pump();
+            list.Close();
+        }
+
+        [Fact]
+        public void Editing_other_charges_saves_the_last_item_and_moves_a_payment_and_a_receipt_to_another_account()
+        {
+            Ui.Run(() =>
+            {
+                AddSignedProject("P802", "严二");
+                Sql("insert into tblBankAccount (fBankAccountID, fBankAccountName, fBankTypeListID, fMoney, fState, fSort, fSyncRecordStatus) values ('BA802', N'旧户', '07', 0, '1', 1, 1)");
+                Sql("insert into tblBankAccount (fBankAccountID, fBankAccountName, fBankTypeListID, fMoney, fState, fSort, fSyncRecordStatus) values ('BA803', N'新户', '07', 0, '1', 1, 1)");
+                // a water and electricity payment of two items, 100 + 200, on a project whose fFBXS is not set
+                Sql("insert into tblPrjOtherCharge (fID, fPrjID, fPrjName, fClientNb, fClientName, fType, fCostTypeID, fCostType, fMoney, fYSMoney, fTime, fSpare1, fSpare2, fSyncRecordStatus) values ('OC802', 'P802', N'严二新居', 'CP802', N'严二', '0', 'Charge_item_1', N'水电实际发生', 300, 0, '2026-08-01', 'BA802', N'旧户', 1)");
+                Sql("insert into tblMoneyInOut (fMInOutID, fPrjChargeID, fAccountID, fInMoney, fOutMoney, fListTypeNb, fSyncRecordStatus) values ('M802', 'OC802', 'BA802', 0, 300, '212', 1)");
+                Sql("insert into tblPrjCostInfo (fGuid, fPrjID, fFYID, fName, fPrice, fNum, fSyncLastModifyDate, fSyncRecordStatus) values ('G802a', 'P802', 'OC802', N'水泥', 100, 1, '2026-08-01 10:00:00', 1)");
+                Sql("insert into tblPrjCostInfo (fGuid, fPrjID, fFYID, fName, fPrice, fNum, fSyncLastModifyDate, fSyncRecordStatus) values ('G802b', 'P802', 'OC802', N'沙子', 200, 1, '2026-08-01 11:00:00', 1)");
+                // a client receipt of 500 booked into the same account
+                Sql("insert into tblPrjOtherCharge (fID, fPrjID, fPrjName, fClientNb, fClientName, fType, fCostTypeID, fCostType, fMoney, fYSMoney, fTime, fSpare1, fSpare2, fSyncRecordStatus) values ('OC803', 'P802', N'严二新居', 'CP802', N'严二', '1', 'Charge_1', N'其他费用', 500, 0, '2026-08-02', 'BA802', N'旧户', 1)");
+                Sql("insert into tblMoneyInOut (fMInOutID, fPrjChargeID, fAccountID, fInMoney, fOutMoney, fListTypeNb, fSyncRecordStatus) values ('M803', 'OC803', 'BA802', 500, 0, '211', 1)");
+
+                EditCharge<IXVANOR.Project.frmPrjOtherCharge>("P802", "OC802", f =>
+                {
+                    DataGridViewX grid = Ui.Get<DataGridViewX>(f, "dgData");
+                    grid.CurrentCell = grid.Rows[1].Cells["fPrice"];
+                    grid.Rows[1].Cells["fPrice"].Value = 250;
+                    Pick(Ui.Get<ComboBox>(f, "cmbBankAccount"), "银行账户 --> 新户");
+                });
+                Assert.Equal(250m, Convert.ToDecimal(Query("select fPrice from tblPrjCostInfo where fGuid='G802b'").Rows[0][0]));
+                Assert.Equal(350m, Convert.ToDecimal(Query("select fOutMoney from tblMoneyInOut where fMInOutID='M802'").Rows[0][0]));
+                Assert.Equal(-350m, Convert.ToDecimal(Query("select fMoney from tblBankAccount where fBankAccountID='BA803'").Rows[0][0]));
+                Assert.Equal(500m, Convert.ToDecimal(Query("select fMoney from tblBankAccount where fBankAccountID='BA802'").Rows[0][0]));
+
+                EditCharge<IXVANOR.Project.frmPrjOtherChargeInfo>("P802", "OC803", f => Pick(Ui.Get<ComboBox>(f, "cmbBankAccount"), "银行账户 --> 新户"));
+                Assert.True(Ui.Messages.Count(m => m == "修改成功。") == 2, Said());
+                Assert.Equal(150m, Convert.ToDecimal(Query("select fMoney from tblBankAccount where fBankAccountID='BA803'").Rows[0][0]));
+                Assert.Equal(0m, Convert.ToDecimal(Query("select fMoney from tblBankAccount where fBankAccountID='BA802'").Rows[0][0]));
             });
         }
         /// <summary>Opens client payments (menu 290501) on project _PrjID's nodes in payment mode and runs _act on the payment form.</summary>
@@ -918,6 +1000,37 @@ namespace Project.Tests
                 // 未收 = 1000 − the 100 received; 结算 = 800 − 100 − 16 (维修基金 2% of 800) − 3
                 Assert.Equal(new[] { 1000m, 800m, 100m, 3m, 20m, 30m, 900m, 681m }, shown.Where((t, i) => i != 0 && i != 2).Select(t => Convert.ToDecimal(t)).ToArray());
                 Assert.Equal("SZ14", Query("select fPIPNb from tblPrjIncomePay where fPrjID='P14'").Rows[0][0].ToString());
+            });
+        }
+
+        [Fact]
+        public void The_income_and_expense_window_counts_the_delay_of_a_late_completion()
+        {
+            Ui.Run(() =>
+            {
+                AddSignedProject("P804", "严四");
+                Sql("update tblPrjInfo set fKGDate='2026-07-01', fJGDate='2026-07-31' where fPrjID='P804'");
+                Sql("update tblPrjQuote set fQDMoney=1000, fSumPrice=1000 where fPrjID='P804'");
+                Sql("insert into tblPrjOtherCharge (fID, fPrjID, fPrjName, fType, fCostTypeID, fCostType, fMoney, fSyncRecordStatus) values ('OC804', 'P804', N'严四新居', '1', 'Charge_1', N'其他费用', 100, 1)");
+
+                Form list = OpenMenu("290503");
+                DevComponents.AdvTree.AdvTree tree = Ui.Get<DevComponents.AdvTree.AdvTree>(list, "TreePrj");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<DevComponents.AdvTree.Node>().First(n => n.Name == "P804");
+                string shown = null;
+                Ui.When<IXVANOR.Project.frmPrjIncomePay>(f =>
+                {
+                    Ui.Get<TextBoxX>(f, "txtPIPNb").Text = "SZ804";
+                    // finished on the 40th day of a 30-day period
+                    Ui.Get<DevComponents.Editors.DateTimeAdv.DateTimeInput>(f, "txtPIPSJJGDate").Value = new DateTime(2026, 8, 10);
+                    shown = Ui.Get<Control>(f, "lblPIPYQDate").Text;
+                    Ui.Click(f, "btnSave");
+                    CloseIfOpen(f);
+                });
+                ClickItem(list, "btnPrjSZInfo");
+                Ui.Pump();
+
+                Assert.True(shown == "<u>10</u>", shown + " | " + Said());
+                Assert.Equal("10", Query("select fPIPYQDate from tblPrjIncomePay where fPrjID='P804'").Rows[0][0].ToString());
             });
         }
 
