@@ -405,8 +405,7 @@ namespace IXVANOR.Material
                 modInfo.fTxt = txtTxt.Text.Trim();
 
                 // An empty total becomes "0" because Convert.ToDecimal in both statements throws
-                // on an empty string. The exception would be swallowed by the outer catch, and
-                // nothing would be saved.
+                // on an empty string, and the save would stop in the outer catch.
                 if (txtMoney.Text.Trim().Length <= 0)
                 {
                     txtMoney.Text = "0";
@@ -610,8 +609,9 @@ namespace IXVANOR.Material
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                tMessage.ShowMsg_Exclamation("保存失败。" + ex.Message);
             }
         }
 
