@@ -546,10 +546,14 @@ namespace IXVANOR.Material
                     sh = "同意";
                 }
                 string strMsg = "";
-                StorageOut(ref strMsg);
+                if (!StorageOut(ref strMsg))
+                {
+                    tMessage.ShowMsg_Exclamation("出库失败。" + strMsg);
+                    return;
+                }
 
 
-                // Step 03 is passed after StorageOut regardless of StorageOut's return value. The
+                // Step 03 is passed only after StorageOut has booked the stock. The
                 // "调出成功" message appears only on the manual approval path.
                 if (IXVANOR.BLL.tdb.bllWF.TaskPass(strWfName, m_ID, "03", sh, IXVANOR.BLL.loginInfo.loginUserInfo, null, ref strMsg) && !m_jysh.Equals("yes"))
                 {
