@@ -753,6 +753,64 @@ namespace Project.Tests
             });
         }
 
+        /// <summary>Opens the sales return noted _Txt from the list of menu _MenuNb and presses _Button in it.</summary>
+        private static void ActOnReturn(string _MenuNb, string _Txt, string _Button)
+        {
+            Form list = OpenMenu(_MenuNb);
+            Ui.When<IXVANOR.Material.frmStorageOutTui>(f =>
+            {
+                Ui.Toolbar(f, "tToolBar162", _Button);
+                CloseIfOpen(f);
+            });
+            SelectRow(Ui.Get<DataGridViewX>(list, "dgData"), "备注", _Txt);
+            Ui.Click(list, "btnOK");
+            Ui.Pump();
+            list.Close();
+        }
+
+        [Fact]
+        public void A_sales_return_saved_again_after_a_refused_save_is_one_bill_and_books_its_goods_into_a_warehouse_without_them()
+        {
+            Ui.Run(() =>
+            {
+                AddGoods("G17", "瓷砖胶");
+                Sql("update tblGoodsInfo set fPriceCost=4 where fGoodsID='G17'");
+                Form list = OpenMenu("260411");
+                Ui.When<IXVANOR.Material.frmStorageOutTui>(f =>
+                {
+                    Ui.Get<TextBoxX>(f, "txtProjectName").Text = "王五新居";
+                    Ui.Get<TextBoxX>(f, "txtClientName").Text = "王五";
+                    Ui.Get<TextBoxX>(f, "txtTxt").Text = "退回瓷砖胶";
+                    Ui.Get<TextBoxX>(f, "txtPayeeUserName").Text = "王师傅";
+                    Ui.When<IXVANOR.Selected.frmSelectedGoods>(g =>
+                    {
+                        SelectRow(Ui.Get<DataGridViewX>(g, "dgData"), "材料名称", "瓷砖胶");
+                        Ui.Click(g, "btnOK");
+                    });
+                    Ui.Toolbar(f, "tToolBar161", "btnAdd");
+                    Ui.Pump();
+                    // saved before the quantity is typed: refused, then saved again with it
+                    Ui.Toolbar(f, "tToolBar162", "btnSave");
+                    Ui.Pump();
+                    Ui.Get<DataGridView>(f, "dgGrid").Rows[0].Cells["fNumber"].Value = 3m;
+                    Ui.Toolbar(f, "tToolBar162", "btnSave");
+                    CloseIfOpen(f);
+                });
+                Ui.Click(list, "btnAdd");
+                Ui.Pump();
+                list.Close();
+                Assert.Equal(1, Query("select * from tblStorageOut where fTxt=N'退回瓷砖胶'").Rows.Count);
+
+                ActOnReturn("260412", "退回瓷砖胶", "btnPass");
+                Ui.When<Drarelin.Print.frmPrintPreviewDlg>(d => d.Close());
+                ActOnReturn("260413", "退回瓷砖胶", "btnStorageOut");
+
+                DataTable stock = Query("select fNumber from tblGoodStorage where fGoodsID='G17'");
+                Assert.True(stock.Rows.Count == 1, Said());
+                Assert.Equal(3m, Convert.ToDecimal(stock.Rows[0][0]));
+            });
+        }
+
         /// <summary>Raises the DropDown event of _combo, as opening its list does.</summary>
         private static void DropDown(ComboBox _combo)
         {
