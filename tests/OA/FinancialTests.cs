@@ -282,6 +282,84 @@ namespace OA.Tests
             }
         }
 
+        [Fact]
+        public void A_returned_payment_for_an_order_is_corrected_keeping_its_amount_and_debt()
+        {
+            Ui.Run(() =>
+            {
+                // A supplier owing 1000 from before, a cash account to pay from, and an order of the supplier confirmed
+                // at 4000 and received (step goods_xd_6, where payments pick orders).
+                string offerID = Guid.NewGuid().ToString();
+                Assert.True(tdb.bllOffer.Add(new tblOffer { fOfferID = offerID, fOfferName = "远大五金", fQKMoney = 1000, fSyncRecordStatus = 1 }));
+                Assert.True(tdb.bllBankAccount.Add(new tblBankAccount { fBankAccountID = Guid.NewGuid().ToString(), fBankAccountName = "备用金", fBankTypeListID = "09", fMoney = 0, fState = "1", fSyncRecordStatus = 1 }));
+                string orderID = Guid.NewGuid().ToString();
+                tdb.dbSQLRemote.ExecuteSql("insert into TblOrder (FGuid, FOrderNb, FSupplierID, FSupplierName, FOrderRmb, FOrderRmbAffirm, FCreateDate, fSyncRecordStatus) values ('" + orderID + "', 'D20261215009', '" + offerID + "', N'远大五金', 4000, 4000, '2026-12-01', 1)");
+                string msg = "";
+                Assert.True(tdb.bllWF.TaskAdd("goods_xd", orderID, loginInfo.loginUserInfo, null, ref msg), msg);
+                while (tdb.bllWF.getCurrentStepByTaskNb("goods_xd", orderID, ref msg) != "goods_xd_6")
+                {
+                    Assert.True(tdb.bllWF.TaskPass("goods_xd", orderID, tdb.bllWF.getCurrentStepByTaskNb("goods_xd", orderID, ref msg), "", loginInfo.loginUserInfo, null, ref msg), msg);
+                }
+
+                // The order is picked in the new payment, 3500 of its 4000 paid, the rest kept as debt; saved and submitted.
+                Form list = OpenList("29050701", offerID);
+                Ui.When<IXVANOR.BaseInfo.frmGoodsXD>(f =>
+                {
+                    Ui.DoubleClickCell(Ui.Get<DataGridView>(f, "dgData"), 1, 0);
+                    Ui.Click(f, "btnOK");
+                });
+                Ui.When<frmPayOfferMoney>(pay =>
+                {
+                    try
+                    {
+                        Ui.Click(pay, "btnFKJE");
+                        Ui.Get<DoubleInput>(pay, "dobMoney").Value = 3500;
+                        Ui.Get<TextBox>(pay, "txtPayUserName").Text = "李会计";
+                        ComboBox accounts = Ui.Get<ComboBox>(pay, "cmbBankAccount");
+                        accounts.SelectedIndex = accounts.Items.Count - 1;
+                        Ui.Toolbar(pay, "tToolBar161", "btnSave");
+                    }
+                    finally
+                    {
+                        pay.Close();
+                    }
+                });
+                Ui.Toolbar(list, "tToolBar161", "btnAdd");
+                Ui.Pump();
+                list.Close();
+                string id = tdb.dbSQLRemote.Query_dt("select fID from tblPayOfferList where fOfferID='" + offerID + "'").Rows[0][0].ToString();
+                Assert.Equal("goods_fk_2", StepOf(id));
+
+                // The project manager returns it; its author opens it again, notes the invoice and resubmits it.
+                Approve("29050702", offerID, "btnReturn");
+                Assert.Equal("goods_fk_1", StepOf(id));
+                list = OpenList("29050701", offerID);
+                Ui.When<frmPayOfferMoney>(pay =>
+                {
+                    try
+                    {
+                        Ui.Get<TextBox>(pay, "txtTxt").Text = "发票随货";
+                        Ui.Toolbar(pay, "tToolBar161", "btnSave");
+                    }
+                    finally
+                    {
+                        pay.Close();
+                    }
+                });
+                Ui.Messages.Clear();
+                Ui.DoubleClickCell(Ui.Get<DataGridView>(list, "dgPay"), 1, 0);
+                Ui.Pump();
+                list.Close();
+                Assert.Contains("付款金额比供应商确认金额少500元\r\n是：为欠款金额！\r\n否：为优惠金额！", Ui.Messages);
+                Assert.Contains("修改成功。提交成功。", Ui.Messages);
+                System.Data.DataRow saved = tdb.dbSQLRemote.Query_dt("select fMoney,fQKLJMoney,fTxt from tblPayOfferList where fID='" + id + "'").Rows[0];
+                Assert.Equal(3500m, Convert.ToDecimal(saved["fMoney"]));
+                Assert.Equal(500m, Convert.ToDecimal(saved["fQKLJMoney"]));
+                Assert.Equal("发票随货", saved["fTxt"].ToString());
+                Assert.Equal("goods_fk_2", StepOf(id));
+            });
+        }
+
         private static Node FindNode(NodeCollection _nodes, string _name)
         {
             foreach (Node node in _nodes)
