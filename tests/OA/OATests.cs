@@ -159,6 +159,40 @@ namespace OA.Tests
         }
 
         [Fact]
+        public void Attendance_download_keeps_the_mornings_late_minutes_through_later_punches()
+        {
+            Ui.Run(() =>
+            {
+                Form kq = OpenMenu("0112");
+                SetWorkTimes(kq);
+                // Late by 8 minutes, a second punch in the same slot, one in the lunch break (within the grace after
+                // slot 2) and 3 minutes of overtime in the evening.
+                string log = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "zkemkeeper.txt");
+                string[] punches = { "admin\t1\t0\t2026\t11\t4\t8\t38\t0\t0", "admin\t1\t0\t2026\t11\t4\t8\t39\t0\t0", "admin\t1\t0\t2026\t11\t4\t12\t35\t0\t0", "admin\t1\t1\t2026\t11\t4\t18\t33\t0\t0" };
+                System.IO.File.WriteAllLines(log, punches);
+                try
+                {
+                    Ui.Get<IntegerInput>(kq, "txtNb").Value = 1;
+                    Ui.Messages.Clear();
+                    ClickItem(kq, "btnDownLoad");
+                    Ui.Pump();
+                }
+                finally
+                {
+                    System.IO.File.Delete(log);
+                }
+                Assert.Contains("考勤数据下载完毕。", Ui.Messages);
+                Assert.DoesNotContain("打卡时间不在有效时间内", Ui.Messages);
+                List<tblPersonwrokList> days = tdb.bllPersonwrokList.GetModelList(" fDate='2026-11-04'");
+                Assert.Single(days);
+                Assert.Equal("1", days[0].fFirst);
+                Assert.Equal(8, days[0].fBeLate);
+                Assert.True(string.IsNullOrEmpty(days[0].fSecond));
+                Assert.Equal("3", days[0].fFourth);
+            });
+        }
+
+        [Fact]
         public void Attendance_imports_an_excel_sheet_and_stores_it_when_confirmed()
         {
             string xls = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "kq-" + Guid.NewGuid().ToString("N") + ".xls");
@@ -210,6 +244,64 @@ namespace OA.Tests
                     Assert.Equal("1", days[0].fFirst);
                     Assert.Equal(5, days[0].fBeLate);
                     Assert.Equal("0", days[0].fSecond);
+                });
+            }
+            finally
+            {
+                System.IO.File.Delete(xls);
+            }
+        }
+
+        [Fact]
+        public void Attendance_import_merges_a_morning_and_an_afternoon_row_with_their_late_minutes()
+        {
+            // One day with the morning row first, one with the afternoon row first; each half is late.
+            string xls = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "kq-" + Guid.NewGuid().ToString("N") + ".xls");
+            NPOI.HSSF.UserModel.HSSFWorkbook book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("考勤");
+            string[][] rows =
+            {
+                new[] { "员工账号", "姓名", "工作日期", "对应时段", "是否旷工", "签到时间", "签退时间", "加班时间", "工作时间", "例外情况" },
+                new[] { "admin", "系统管理员", "2026-11-05", "上午", "", "08:35", "12:00", "", "", "" },
+                new[] { "admin", "系统管理员", "2026-11-05", "下午", "", "13:00", "17:30", "", "", "" },
+                new[] { "admin", "系统管理员", "2026-11-06", "下午", "", "14:03", "17:30", "", "", "" },
+                new[] { "admin", "系统管理员", "2026-11-06", "上午", "", "08:35", "12:00", "", "", "" },
+            };
+            for (int r = 0; r < rows.Length; r++)
+            {
+                NPOI.SS.UserModel.IRow row = sheet.CreateRow(r);
+                for (int c = 0; c < rows[r].Length; c++)
+                {
+                    row.CreateCell(c).SetCellValue(rows[r][c]);
+                }
+            }
+            using (System.IO.FileStream fs = System.IO.File.Create(xls))
+            {
+                book.Write(fs);
+            }
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Form kq = OpenMenu("0112");
+                    SetWorkTimes(kq);
+                    System.Windows.Forms.Timer picker = AnswerFileDialog(Ui.Get<OpenFileDialog>(kq, "openFileDialog1"), xls);
+                    ClickItem(kq, "btnDRExcel");
+                    Ui.Pump();
+                    picker.Stop();
+                    Assert.Equal(2, Ui.Get<DataGridView>(kq, "dgData").Rows.Count);
+                    Ui.Messages.Clear();
+                    ClickItem(kq, "btnSaveExcel");
+                    Ui.Pump();
+                    Assert.Contains("导入成功数：2；", Ui.Messages);
+                    tblPersonwrokList first = tdb.bllPersonwrokList.GetModelList(" fDate='2026-11-05'")[0];
+                    Assert.Equal("1", first.fFirst);
+                    Assert.Equal(5, first.fBeLate);
+                    Assert.Equal("0", first.fThird);
+                    tblPersonwrokList second = tdb.bllPersonwrokList.GetModelList(" fDate='2026-11-06'")[0];
+                    Assert.Equal("1", second.fThird);
+                    Assert.Equal("3", second.fSpare4);
+                    Assert.Equal(5, second.fBeLate);
                 });
             }
             finally
