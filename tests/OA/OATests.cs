@@ -413,7 +413,7 @@ namespace OA.Tests
                 DataGridView requests = Ui.Get<BELVATRA.Lib.tToolBox.tDataGrid.tDataGridPage>(audit, "dgData").dgData;
                 Assert.Equal(1, requests.Rows.Count);
                 requests.CurrentCell = requests.Rows[0].Cells["fAppGoods"];
-                Action handOut = () =>
+                Action<Form> handOut = (screen) =>
                 {
                     Ui.When<frmReceiveAuditInfo>(f =>
                     {
@@ -429,10 +429,10 @@ namespace OA.Tests
                         }
                     });
                     Ui.Messages.Clear();
-                    Ui.Toolbar(audit, "tToolBar161", "btnCheck");
+                    Ui.Toolbar(screen, "tToolBar161", "btnCheck");
                     Ui.Pump();
                 };
-                handOut();
+                handOut(audit);
                 Assert.Contains("物品库存不足不能领取", Ui.Messages);
                 Assert.Equal(0, tdb.bllAppliance.GetModel(apps[0].fID).fAppState);
                 Assert.Equal("ly_lead_2", tdb.dbSQLRemote.Query_dt("select fStepNb from TWFTask where fTaskNb='" + apps[0].fID + "'").Rows[0][0].ToString());
@@ -441,13 +441,25 @@ namespace OA.Tests
                 // leaves the stock and the request waits for its return.
                 string goodsID = tdb.dbSQLRemote.Query_dt("select fGoodsID from tblGoodsInfo where fGoodsName='订书机'").Rows[0][0].ToString();
                 Assert.True(tdb.bllGoodStorage.Add(new tblGoodStorage { fID = Guid.NewGuid().ToString(), fGoodsID = goodsID, fWareHouseID = "GOODS_WAREHOUSE_01", fNumber = 10, fSyncRecordStatus = 1 }));
-                handOut();
+                Form audit2 = OpenMenu("011504");
+                DataGridView requests2 = Ui.Get<BELVATRA.Lib.tToolBox.tDataGrid.tDataGridPage>(audit2, "dgData").dgData;
+                requests2.CurrentCell = requests2.Rows[0].Cells["fAppGoods"];
+                handOut(audit);
                 Assert.Contains("审核成功", Ui.Messages);
                 Assert.Equal(9m, tdb.bllGoodStorage.GetModelList(" fGoodsID='" + goodsID + "'")[0].fNumber);
+                // A second screen that still lists the request hands it out again: the workflow step fails and the
+                // stapler goes back into stock.
+                handOut(audit2);
+                Assert.Contains("审核失败", Ui.Messages);
+                Assert.Equal(9m, tdb.bllGoodStorage.GetModelList(" fGoodsID='" + goodsID + "'")[0].fNumber);
+                audit2.Close();
                 tblAppliance approved = tdb.bllAppliance.GetModel(apps[0].fID);
                 Assert.Equal(1, approved.fAppState);
                 Assert.Equal(goodsID, approved.fApplianceID);
                 Assert.Equal(0, requests.Rows.Count);
+                // With no request listed the approval does nothing.
+                Ui.Toolbar(audit, "tToolBar161", "btnCheck");
+                Ui.Pump();
                 audit.Close();
 
                 // The return (menu 011502) puts it back into stock and closes the request.
@@ -455,26 +467,38 @@ namespace OA.Tests
                 DataGridView lent = Ui.Get<BELVATRA.Lib.tToolBox.tDataGrid.tDataGridPage>(back, "dgData").dgData;
                 Assert.Equal(1, lent.Rows.Count);
                 lent.CurrentCell = lent.Rows[0].Cells["fAppGoods"];
-                Ui.When<frmRenturnAppInfo>(f =>
+                Form back2 = OpenMenu("011502");
+                DataGridView lent2 = Ui.Get<BELVATRA.Lib.tToolBox.tDataGrid.tDataGridPage>(back2, "dgData").dgData;
+                lent2.CurrentCell = lent2.Rows[0].Cells["fAppGoods"];
+                Action<Form> giveBack = (screen) =>
                 {
-                    try
+                    Ui.When<frmRenturnAppInfo>(f =>
                     {
-                        Ui.Get<DateTimeInput>(f, "dtiEndTime").Value = DateTime.Today.AddDays(2);
-                        Ui.Get<IntegerInput>(f, "txtEndNum").Value = 1;
-                        Ui.Click(f, "btnSave");
-                    }
-                    finally
-                    {
-                        f.Close();
-                    }
-                });
-                Ui.Messages.Clear();
-                Ui.Toolbar(back, "tToolBar161", "btnEdit");
-                Ui.Pump();
+                        try
+                        {
+                            Ui.Get<DateTimeInput>(f, "dtiEndTime").Value = DateTime.Today.AddDays(2);
+                            Ui.Get<IntegerInput>(f, "txtEndNum").Value = 1;
+                            Ui.Click(f, "btnSave");
+                        }
+                        finally
+                        {
+                            f.Close();
+                        }
+                    });
+                    Ui.Messages.Clear();
+                    Ui.Toolbar(screen, "tToolBar161", "btnEdit");
+                    Ui.Pump();
+                };
+                giveBack(back);
                 Assert.Contains("用品归还成功", Ui.Messages);
                 Assert.Equal(10m, tdb.bllGoodStorage.GetModelList(" fGoodsID='" + goodsID + "'")[0].fNumber);
                 Assert.Equal(2, tdb.bllAppliance.GetModel(apps[0].fID).fAppState);
                 Assert.Equal("ly_lead_4", tdb.dbSQLRemote.Query_dt("select fStepNb from TWFTask where fTaskNb='" + apps[0].fID + "'").Rows[0][0].ToString());
+                // A second screen that still lists the loan returns it again: the workflow step fails and the stock
+                // stays as it was.
+                giveBack(back2);
+                Assert.Contains("用品归还失败", Ui.Messages);
+                Assert.Equal(10m, tdb.bllGoodStorage.GetModelList(" fGoodsID='" + goodsID + "'")[0].fNumber);
             });
         }
         /// <summary>Drafts a request through menu 011802 and submits it (the screen asks, the test answers yes).</summary>
