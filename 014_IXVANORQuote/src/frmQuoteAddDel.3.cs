@@ -60,9 +60,9 @@ namespace IXVANOR.Quote
 
             tblList modList = null;
             // The minimum discount comes from the list entry "SJS_ZKL". Its fTag text is parsed as
-            // a number, and 80 is used when it does not parse.
+            // a number, and 80 is used when it is missing or does not parse.
             modList = tdb.bllList.GetModel("SJS_ZKL");
-            double _dblZKL = Utils.ObjToDouble(modList.fTag.Trim(), 80d);
+            double _dblZKL = (modList != null && modList.fTag != null) ? Utils.ObjToDouble(modList.fTag.Trim(), 80d) : 80d;
             if (dobZk.Value < _dblZKL)
             {
                 tMessage.MsgTip(dobZk, "小于最低折扣率,请重新输入。");
