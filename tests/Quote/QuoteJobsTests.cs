@@ -255,6 +255,59 @@ namespace Quote.Tests
         }
 
         [Fact]
+        public void Items_outside_the_package_keep_one_set_of_material_lines_when_the_budget_is_saved_again()
+        {
+            // a package budget (fTag_1 "1") without rooms: its editor opens on the 套餐外项目 entry, whose lines have no room
+            Budget b = NewBudget("套餐外客户", false);
+            b.Quote.fTag_1 = "1";
+            Assert.True(tdb.bllPrjQuote.Update(b.Quote));
+            foreach (tblPrjHouse house in tdb.bllPrjHouse.GetModelList(" fPrjQuoteID='" + b.Quote.fPrjQuoteID + "'"))
+            {
+                Assert.True(tdb.bllPrjHouse.Delete(house.fPrjHouseID));
+            }
+            if (tdb.bllItem.GetModel("T01") == null)
+            {
+                tblItem cat = new tblItem();
+                cat.fItemID = "T01";
+                cat.fItemName = "水槽安装";
+                cat.fUnit = "项";
+                cat.fPrice = 200m;
+                Assert.True(tdb.bllItem.Add(cat));
+                tblItemGoods goods = new tblItemGoods();
+                goods.fItemGoodsID = BELVATRA.Common.Utils.getGUID();
+                goods.fItemID = "T01";
+                goods.fGoodsName = "水槽";
+                goods.fUnit = "个";
+                goods.fNumber = 1m;
+                Assert.True(tdb.bllItemGoods.Add(goods));
+            }
+            Ui.Run(() =>
+            {
+                Ui.When<frmQuoteThird>(f =>
+                {
+                    Ui.When<IXVANOR.Selected.frmSelectedItem>(p =>
+                    {
+                        DataGridView items = Ui.Get<DataGridView>(p, "dgData");
+                        items.CurrentCell = items.Rows[Column(items, "项目编号").IndexOf("T01")].Cells["项目名称"];
+                        Ui.Click(p, "btnOK");
+                    });
+                    BarItem(f, "btnGridAdd");
+                    DataGridView grid = Ui.Get<DataGridView>(f, "dgData");
+                    grid.CurrentCell = grid["fPrjNum", grid.Rows.Count - 1];
+                    grid.CurrentCell.Value = 2m;
+                    Ui.Get<DevComponents.Editors.DoubleInput>(f, "dobZk").Value = 100;
+                    Ui.Click(f, "btnSave");
+                    Ui.Click(f, "btnSave");
+                    f.Close();
+                });
+                new clsQuote().QuotePrice_Form("3", b.Prj, b.Quote, null, "", "");
+            });
+            List<tblPrjItemGoods> lines = tdb.bllPrjItemGoods.GetModelList(" fPrjQuoteID='" + b.Quote.fPrjQuoteID + "' and fSyncRecordStatus>=0");
+            Assert.Single(lines);
+            Assert.Equal(2m, lines[0].fPrjNumberGoods);
+        }
+
+        [Fact]
         public void A_budget_saved_as_a_template_loads_its_rooms_and_lines_into_another_budget()
         {
             Budget from = NewBudget("模板来源客户");
