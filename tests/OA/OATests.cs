@@ -195,70 +195,42 @@ namespace OA.Tests
         [Fact]
         public void Attendance_imports_an_excel_sheet_and_stores_it_when_confirmed()
         {
-            string xls = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "kq-" + Guid.NewGuid().ToString("N") + ".xls");
-            NPOI.HSSF.UserModel.HSSFWorkbook book = new NPOI.HSSF.UserModel.HSSFWorkbook();
-            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("考勤");
             string[][] rows =
             {
                 new[] { "员工账号", "姓名", "工作日期", "对应时段", "是否旷工", "签到时间", "签退时间", "加班时间", "工作时间", "例外情况" },
                 new[] { "admin", "系统管理员", "2026-11-03", "上午", "", "08:35", "12:00", "", "", "" },
                 new[] { "nobody", "无此人", "2026-11-03", "上午", "", "08:00", "12:00", "", "", "" },
             };
-            for (int r = 0; r < rows.Length; r++)
+            Ui.Run(() =>
             {
-                NPOI.SS.UserModel.IRow row = sheet.CreateRow(r);
-                for (int c = 0; c < rows[r].Length; c++)
-                {
-                    row.CreateCell(c).SetCellValue(rows[r][c]);
-                }
-            }
-            using (System.IO.FileStream fs = System.IO.File.Create(xls))
-            {
-                book.Write(fs);
-            }
-            try
-            {
-                Ui.Run(() =>
-                {
-                    Form kq = OpenMenu("0112");
-                    SetWorkTimes(kq);
-                    Ui.Messages.Clear();
-                    System.Windows.Forms.Timer picker = AnswerFileDialog(Ui.Get<OpenFileDialog>(kq, "openFileDialog1"), xls);
-                    ClickItem(kq, "btnDRExcel");
-                    Ui.Pump();
-                    picker.Stop();
-                    // The unknown account is counted and left out of the preview; nothing is stored before the confirm.
-                    Assert.Contains("账号错误信息数：1", Ui.Messages);
-                    DataGridView grid = Ui.Get<DataGridView>(kq, "dgData");
-                    Assert.Equal(1, grid.Rows.Count);
-                    Assert.Equal("迟到", Convert.ToString(grid.Rows[0].Cells["迟到(上)"].Value));
-                    Assert.Empty(tdb.bllPersonwrokList.GetModelList(" fDate='2026-11-03'"));
+                Form kq = OpenMenu("0112");
+                SetWorkTimes(kq);
+                Ui.Messages.Clear();
+                ImportSheet(kq, rows);
+                // The unknown account is counted and left out of the preview; nothing is stored before the confirm.
+                Assert.Contains("账号错误信息数：1", Ui.Messages);
+                DataGridView grid = Ui.Get<DataGridView>(kq, "dgData");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("迟到", Convert.ToString(grid.Rows[0].Cells["迟到(上)"].Value));
+                Assert.Empty(tdb.bllPersonwrokList.GetModelList(" fDate='2026-11-03'"));
 
-                    ClickItem(kq, "btnSaveExcel");
-                    Ui.Pump();
-                    Assert.Contains("确认导入考勤信息？", Ui.Messages);
-                    Assert.Contains("导入成功数：1；", Ui.Messages);
-                    List<tblPersonwrokList> days = tdb.bllPersonwrokList.GetModelList(" fDate='2026-11-03'");
-                    Assert.Single(days);
-                    Assert.Equal("000", days[0].fUserID);
-                    Assert.Equal("1", days[0].fFirst);
-                    Assert.Equal(5, days[0].fBeLate);
-                    Assert.Equal("0", days[0].fSecond);
-                });
-            }
-            finally
-            {
-                System.IO.File.Delete(xls);
-            }
+                ClickItem(kq, "btnSaveExcel");
+                Ui.Pump();
+                Assert.Contains("确认导入考勤信息？", Ui.Messages);
+                Assert.Contains("导入成功数：1；", Ui.Messages);
+                List<tblPersonwrokList> days = tdb.bllPersonwrokList.GetModelList(" fDate='2026-11-03'");
+                Assert.Single(days);
+                Assert.Equal("000", days[0].fUserID);
+                Assert.Equal("1", days[0].fFirst);
+                Assert.Equal(5, days[0].fBeLate);
+                Assert.Equal("0", days[0].fSecond);
+            });
         }
 
         [Fact]
         public void Attendance_import_merges_a_morning_and_an_afternoon_row_with_their_late_minutes()
         {
             // One day with the morning row first, one with the afternoon row first; each half is late.
-            string xls = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "kq-" + Guid.NewGuid().ToString("N") + ".xls");
-            NPOI.HSSF.UserModel.HSSFWorkbook book = new NPOI.HSSF.UserModel.HSSFWorkbook();
-            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("考勤");
             string[][] rows =
             {
                 new[] { "员工账号", "姓名", "工作日期", "对应时段", "是否旷工", "签到时间", "签退时间", "加班时间", "工作时间", "例外情况" },
@@ -267,12 +239,39 @@ namespace OA.Tests
                 new[] { "admin", "系统管理员", "2026-11-06", "下午", "", "14:03", "17:30", "", "", "" },
                 new[] { "admin", "系统管理员", "2026-11-06", "上午", "", "08:35", "12:00", "", "", "" },
             };
-            for (int r = 0; r < rows.Length; r++)
+            Ui.Run(() =>
+            {
+                Form kq = OpenMenu("0112");
+                SetWorkTimes(kq);
+                ImportSheet(kq, rows);
+                Assert.Equal(2, Ui.Get<DataGridView>(kq, "dgData").Rows.Count);
+                Ui.Messages.Clear();
+                ClickItem(kq, "btnSaveExcel");
+                Ui.Pump();
+                Assert.Contains("导入成功数：2；", Ui.Messages);
+                tblPersonwrokList first = tdb.bllPersonwrokList.GetModelList(" fDate='2026-11-05'")[0];
+                Assert.Equal("1", first.fFirst);
+                Assert.Equal(5, first.fBeLate);
+                Assert.Equal("0", first.fThird);
+                tblPersonwrokList second = tdb.bllPersonwrokList.GetModelList(" fDate='2026-11-06'")[0];
+                Assert.Equal("1", second.fThird);
+                Assert.Equal("3", second.fSpare4);
+                Assert.Equal(5, second.fBeLate);
+            });
+        }
+
+        /// <summary>Imports _rows through 导入Excel, from a sheet written to a temporary .xls file.</summary>
+        private static void ImportSheet(Form _kq, string[][] _rows)
+        {
+            string xls = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "kq-" + Guid.NewGuid().ToString("N") + ".xls");
+            NPOI.HSSF.UserModel.HSSFWorkbook book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("考勤");
+            for (int r = 0; r < _rows.Length; r++)
             {
                 NPOI.SS.UserModel.IRow row = sheet.CreateRow(r);
-                for (int c = 0; c < rows[r].Length; c++)
+                for (int c = 0; c < _rows[r].Length; c++)
                 {
-                    row.CreateCell(c).SetCellValue(rows[r][c]);
+                    row.CreateCell(c).SetCellValue(_rows[r][c]);
                 }
             }
             using (System.IO.FileStream fs = System.IO.File.Create(xls))
@@ -281,28 +280,10 @@ namespace OA.Tests
             }
             try
             {
-                Ui.Run(() =>
-                {
-                    Form kq = OpenMenu("0112");
-                    SetWorkTimes(kq);
-                    System.Windows.Forms.Timer picker = AnswerFileDialog(Ui.Get<OpenFileDialog>(kq, "openFileDialog1"), xls);
-                    ClickItem(kq, "btnDRExcel");
-                    Ui.Pump();
-                    picker.Stop();
-                    Assert.Equal(2, Ui.Get<DataGridView>(kq, "dgData").Rows.Count);
-                    Ui.Messages.Clear();
-                    ClickItem(kq, "btnSaveExcel");
-                    Ui.Pump();
-                    Assert.Contains("导入成功数：2；", Ui.Messages);
-                    tblPersonwrokList first = tdb.bllPersonwrokList.GetModelList(" fDate='2026-11-05'")[0];
-                    Assert.Equal("1", first.fFirst);
-                    Assert.Equal(5, first.fBeLate);
-                    Assert.Equal("0", first.fThird);
-                    tblPersonwrokList second = tdb.bllPersonwrokList.GetModelList(" fDate='2026-11-06'")[0];
-                    Assert.Equal("1", second.fThird);
-                    Assert.Equal("3", second.fSpare4);
-                    Assert.Equal(5, second.fBeLate);
-                });
+                System.Windows.Forms.Timer picker = AnswerFileDialog(Ui.Get<OpenFileDialog>(_kq, "openFileDialog1"), xls);
+                ClickItem(_kq, "btnDRExcel");
+                Ui.Pump();
+                picker.Stop();
             }
             finally
             {

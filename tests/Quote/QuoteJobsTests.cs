@@ -207,16 +207,7 @@ namespace Quote.Tests
                 });
                 Ui.When<frmQuoteThird>(f =>
                 {
-                    Ui.When<IXVANOR.Selected.frmSelectedItem>(p =>
-                    {
-                        DataGridView items = Ui.Get<DataGridView>(p, "dgData");
-                        items.CurrentCell = items.Rows[Column(items, "项目编号").IndexOf("I03")].Cells["项目名称"];
-                        Ui.Click(p, "btnOK");
-                    });
-                    BarItem(f, "btnGridAdd");
-                    DataGridView grid = Ui.Get<DataGridView>(f, "dgData");
-                    grid.CurrentCell = grid["fPrjNum", grid.Rows.Count - 1];
-                    grid.CurrentCell.Value = 2m;
+                    AddItem(f, "I03", 2m);
                     Ui.Get<DevComponents.Editors.DoubleInput>(f, "dobZk").Value = 95;
                     Ui.Click(f, "btnSave");
                     f.Close();
@@ -285,16 +276,7 @@ namespace Quote.Tests
             {
                 Ui.When<frmQuoteThird>(f =>
                 {
-                    Ui.When<IXVANOR.Selected.frmSelectedItem>(p =>
-                    {
-                        DataGridView items = Ui.Get<DataGridView>(p, "dgData");
-                        items.CurrentCell = items.Rows[Column(items, "项目编号").IndexOf("T01")].Cells["项目名称"];
-                        Ui.Click(p, "btnOK");
-                    });
-                    BarItem(f, "btnGridAdd");
-                    DataGridView grid = Ui.Get<DataGridView>(f, "dgData");
-                    grid.CurrentCell = grid["fPrjNum", grid.Rows.Count - 1];
-                    grid.CurrentCell.Value = 2m;
+                    AddItem(f, "T01", 2m);
                     Ui.Get<DevComponents.Editors.DoubleInput>(f, "dobZk").Value = 100;
                     Ui.Click(f, "btnSave");
                     Ui.Click(f, "btnSave");
@@ -448,6 +430,21 @@ namespace Quote.Tests
             Assert.Equal("/srv/drawings/zhitu", prj.fUNZTLJ);
         }
 
+        /// <summary>Adds the catalogue item _ItemID through the item picker of the editor _form, with quantity _Num.</summary>
+        private static void AddItem(Form _form, string _ItemID, decimal _Num)
+        {
+            Ui.When<IXVANOR.Selected.frmSelectedItem>(p =>
+            {
+                DataGridView items = Ui.Get<DataGridView>(p, "dgData");
+                items.CurrentCell = items.Rows[Column(items, "项目编号").IndexOf(_ItemID)].Cells["项目名称"];
+                Ui.Click(p, "btnOK");
+            });
+            BarItem(_form, "btnGridAdd");
+            DataGridView grid = Ui.Get<DataGridView>(_form, "dgData");
+            grid.CurrentCell = grid["fPrjNum", grid.Rows.Count - 1];
+            grid.CurrentCell.Value = _Num;
+        }
+
         /// <summary>Presses the command _item (a ButtonItem) of whichever command bar of _form holds it.</summary>
         private static void BarItem(Control _form, string _item)
         {
@@ -517,16 +514,7 @@ namespace Quote.Tests
                 list.sTitleName = "item_";
                 Ui.When<frmQuoteAddDel>(f =>
                 {
-                    Ui.When<IXVANOR.Selected.frmSelectedItem>(p =>
-                    {
-                        DataGridView items = Ui.Get<DataGridView>(p, "dgData");
-                        items.CurrentCell = items.Rows[Column(items, "项目编号").IndexOf("I01")].Cells["项目名称"];
-                        Ui.Click(p, "btnOK");
-                    });
-                    BarItem(f, "btnGridAdd");
-                    DataGridView grid = Ui.Get<DataGridView>(f, "dgData");
-                    grid.CurrentCell = grid["fPrjNum", grid.Rows.Count - 1];
-                    grid.CurrentCell.Value = 3m;
+                    AddItem(f, "I01", 3m);
                     Ui.Get<DevComponents.Editors.DoubleInput>(f, "dobZk").Value = 100;
                     Ui.Click(f, "btnSave");
                     Ui.Pump();
