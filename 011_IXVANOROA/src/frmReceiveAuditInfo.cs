@@ -242,6 +242,8 @@ namespace IXVANOR.OA
 
                         // Stock is deducted before the review is saved and before the workflow
                         // step, and either later failure puts the stock back.
+                        string restoreSql = "update tblGoodStorage set fNumber = fNumber + @fNumber where fgoodsID = @fgoodsID";
+                        Dictionary<string, object> restoreParms = new Dictionary<string, object> { { "fNumber", appInfo.fAppNum }, { "fgoodsID", appInfo.fApplianceID } };
                         bool flag = tdb.bllAppliance.Update(appInfo);
                         if (flag)
                         {
@@ -260,7 +262,7 @@ namespace IXVANOR.OA
                             else
                             {
                                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
-                                tdb.dbSQLRemote.ExecuteSql("update tblGoodStorage set fNumber = fNumber + @fNumber where fgoodsID = @fgoodsID", new Dictionary<string, object> { { "fNumber", appInfo.fAppNum }, { "fgoodsID", appInfo.fApplianceID } });
+                                tdb.dbSQLRemote.ExecuteSql(restoreSql, restoreParms);
                                 result = "审核失败";
                                 tMessage.ShowMsg_Exclamation(result);
                                 this.Close();
@@ -270,7 +272,7 @@ namespace IXVANOR.OA
                         }
                         else
                         {
-                            tdb.dbSQLRemote.ExecuteSql("update tblGoodStorage set fNumber = fNumber + @fNumber where fgoodsID = @fgoodsID", new Dictionary<string, object> { { "fNumber", appInfo.fAppNum }, { "fgoodsID", appInfo.fApplianceID } });
+                            tdb.dbSQLRemote.ExecuteSql(restoreSql, restoreParms);
                             tMessage.ShowMsg_Exclamation("审核失败");
                         }
                     }
